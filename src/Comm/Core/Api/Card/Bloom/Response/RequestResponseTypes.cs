@@ -1,0 +1,31 @@
+using Comm.Core.Api.GenericObjects.Others.ItemSaveInfo;
+
+namespace Comm.Core.Api.Card.Bloom.Response
+{
+	/// <summary>
+	/// Bloom reply carries only item_save_info for the client to refresh its saved items.
+	/// </summary>
+	public class Main
+	{
+		public Main() { }
+
+		public Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject item_save_info { get; set; }
+	}
+	/// <summary>
+	/// Same envelope shape as every other reply; keep the field names identical so one deserializer
+	/// fits all.
+	/// </summary>
+	public class Root
+	{
+		public Root() { }
+
+		public int status_code { get; set; }
+		public string reason_phrase { get; set; }
+		public string execute_date { get; set; }
+		public string dialog_message { get; set; }
+		public string exception_file { get; set; }
+		public int exception_line { get; set; }
+		public string error_message { get; set; }
+		public Main body { get; set; }
+	}
+}

@@ -1,0 +1,30 @@
+using Comm.Core.Api.GenericObjects.Others.ItemSaveInfo;
+
+namespace Comm.Core.Api.Cardalbum.Read.Response
+{
+	/// <summary>
+	/// Album read reply carries only item_save_info.
+	/// </summary>
+	public class Main
+	{
+		public Main() { }
+
+		public Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject item_save_info { get; set; }
+	}
+	/// <summary>
+	/// Envelope for the album read reply; body is only set on success.
+	/// </summary>
+	public class Root
+	{
+		public Root() { }
+
+		public int status_code { get; set; }
+		public string reason_phrase { get; set; }
+		public string execute_date { get; set; }
+		public string dialog_message { get; set; }
+		public string exception_file { get; set; }
+		public int exception_line { get; set; }
+		public string error_message { get; set; }
+		public Main body { get; set; }
+	}
+}

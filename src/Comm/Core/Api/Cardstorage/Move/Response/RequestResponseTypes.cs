@@ -1,0 +1,36 @@
+using Comm.Core.Api.GenericObjects.Others.ItemSaveInfo;
+using Comm.Core.Api.Cardstorage.Move.Response.User;
+
+namespace Comm.Core.Api.Cardstorage.Move.Response
+{
+	/// <summary>
+	/// in_card_list and out_card_list both come back so the client can update both sides of the
+	/// move.
+	/// </summary>
+	public class Main
+	{
+		public Main() { }
+
+		public Comm.Core.Api.Cardstorage.Move.Response.User.UserObject user { get; set; }
+		public string hash { get; set; }
+		public long[] in_card_list { get; set; }
+		public long[] out_card_list { get; set; }
+		public Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject item_save_info { get; set; }
+	}
+	/// <summary>
+	/// Envelope for the storage move reply; check status_code first.
+	/// </summary>
+	public class Root
+	{
+		public Root() { }
+
+		public int status_code { get; set; }
+		public string reason_phrase { get; set; }
+		public string execute_date { get; set; }
+		public string dialog_message { get; set; }
+		public string exception_file { get; set; }
+		public int exception_line { get; set; }
+		public string error_message { get; set; }
+		public Main body { get; set; }
+	}
+}

@@ -1,0 +1,30 @@
+using Comm.Core.Api.GenericObjects.User.UDeckBattle;
+
+namespace Comm.Core.Api.Deck.Battle.Response
+{
+	/// <summary>
+	/// Battle deck reply returns the saved decks as stored by the server.
+	/// </summary>
+	public class Main
+	{
+		public Main() { }
+
+		public Comm.Core.Api.GenericObjects.User.UDeckBattle.UDeckBattleObject[] u_deck_battle { get; set; }
+	}
+	/// <summary>
+	/// Envelope for the battle deck reply.
+	/// </summary>
+	public class Root
+	{
+		public Root() { }
+
+		public int status_code { get; set; }
+		public string reason_phrase { get; set; }
+		public string execute_date { get; set; }
+		public string dialog_message { get; set; }
+		public string exception_file { get; set; }
+		public int exception_line { get; set; }
+		public string error_message { get; set; }
+		public Main body { get; set; }
+	}
+}

@@ -1,0 +1,30 @@
+using Comm.Core.Api.GenericObjects.Others.FriendList;
+
+namespace Comm.Core.Api.Friend.Search.Response
+{
+	/// <summary>
+	/// guest_list may be empty when nothing matches.
+	/// </summary>
+	public class Main
+	{
+		public Main() { }
+
+		public Comm.Core.Api.GenericObjects.Others.FriendList.FriendListObject[] guest_list { get; set; }
+	}
+	/// <summary>
+	/// Envelope for the search reply.
+	/// </summary>
+	public class Root
+	{
+		public Root() { }
+
+		public int status_code { get; set; }
+		public string reason_phrase { get; set; }
+		public string execute_date { get; set; }
+		public string dialog_message { get; set; }
+		public string exception_file { get; set; }
+		public int exception_line { get; set; }
+		public string error_message { get; set; }
+		public Main body { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class DigestLogoMain : MonoBehaviour 
+{
+	//*********************************************************
+	//  public variables.
+	//*********************************************************
+	public UITexture logo;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class EmoIconScript : MonoBehaviour
+{
+	public GameObject ctrlFukiBaseObj;
+	public Animator ctrlFukiBaseAnimator;
+}

@@ -1,0 +1,19 @@
+using Comm.Core.Api.Communications;
+using Comm.Core.Api.GenericObjects.Master;
+using Comm.Core.Api.GenericObjects.User.UCardInfo;
+using Comm.Core.Api.GenericObjects.User.UItem;
+using Comm.Core.Api.GenericObjects.User.UMaterials;
+using Comm.Core.Api.GenericObjects.User.UUser;
+using Comm.Ulibrary;
+using UnityEngine;
+
+public class LessonEtudeRival : MonoBehaviour {
+	//座標.
+	public GameObject main;
+	//テクスチャー.
+	public UITexture imgChr;
+	//ライバル名.
+	public UILabel rivalName;
+	//ふきだしテキスト.
+	public UILabel balloonText;
+}

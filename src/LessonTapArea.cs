@@ -1,0 +1,30 @@
+using UnityEngine;
+using Timer;
+using PrideRia;
+using Core.Api.Net;
+using Core.Api.Net.Lms.User.Net.MissionProgress;
+using Comm.Core.Api.GenericObjects.Master;
+using Comm.Core.Api.GenericObjects.User;
+using Comm.Core.Api.GenericObjects.Db;
+
+//=============================================================================
+/// <summary>
+/// レッスンタップエリア
+/// </summary>
+public class LessonTapArea : MonoBehaviour
+{
+	public static LessonTapArea instance = null;
+
+	public GameObject	tapArea;	//タップエリア
+
+	//=========================================================================
+	private void Awake()
+	{
+		// Only the first instance registers; a later LessonTapArea leaves instance pointing at the
+		// first one.
+		if( instance == null )
+		{
+			instance = this;
+		}
+	}
+}

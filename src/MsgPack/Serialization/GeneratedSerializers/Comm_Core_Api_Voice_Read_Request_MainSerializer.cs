@@ -1,0 +1,110 @@
+namespace MsgPack.Serialization.GeneratedSerializers {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public class Comm_Core_Api_Voice_Read_Request_MainSerializer : MessagePackSerializer<Comm.Core.Api.Voice.Read.Request.Main> {
+        private MessagePackSerializer<string> _serializer0;
+        private MessagePackSerializer<int[]> _serializer1;
+        public Comm_Core_Api_Voice_Read_Request_MainSerializer(SerializationContext context) : 
+                base(context) {
+            PolymorphismSchema schema0 = default(PolymorphismSchema);
+            schema0 = null;
+            this._serializer0 = context.GetSerializer<string>(schema0);
+            PolymorphismSchema schema1 = default(PolymorphismSchema);
+            schema1 = null;
+            this._serializer1 = context.GetSerializer<int[]>(schema1);
+        }
+
+        protected override void PackToCore(global::MsgPack.Packer packer, Comm.Core.Api.Voice.Read.Request.Main objectTree) {
+            packer.PackMapHeader(1);
+            this._serializer0.PackTo(packer, "voice_id_list");
+            this._serializer1.PackTo(packer, objectTree.voice_id_list);
+        }
+
+        protected override Comm.Core.Api.Voice.Read.Request.Main UnpackFromCore(global::MsgPack.Unpacker unpacker) {
+            Comm.Core.Api.Voice.Read.Request.Main result = default(Comm.Core.Api.Voice.Read.Request.Main);
+            result = new Comm.Core.Api.Voice.Read.Request.Main();
+            if (unpacker.IsArrayHeader) {
+                int itemsCount = default(int);
+                itemsCount = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                int[] nullable1 = default(int[]);
+                if ((0 < itemsCount)) {
+                    if ((unpacker.Read() == false)) {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(0);
+                    }
+                    if (((unpacker.IsArrayHeader == false) 
+                                && (unpacker.IsMapHeader == false))) {
+                        nullable1 = this._serializer1.UnpackFrom(unpacker);
+                    }
+                    else {
+                        global::MsgPack.Unpacker disposable0 = default(global::MsgPack.Unpacker);
+                        disposable0 = unpacker.ReadSubtree();
+                        try {
+                            nullable1 = this._serializer1.UnpackFrom(disposable0);
+                        }
+                        finally {
+                            if ((disposable0 != null)) {
+                                disposable0.Dispose();
+                            }
+                        }
+                    }
+                }
+                if ((nullable1 != null)) {
+                    result.voice_id_list = nullable1;
+                }
+            }
+            else {
+                int count = default(int);
+                count = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                for (int i = 0; (i < count); i = (i + 1)) {
+                    string id = default(string);
+                    string nullable2 = default(string);
+                    nullable2 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Request.Main), "MemberName");
+                    if ((nullable2 != null)) {
+                        id = nullable2;
+                    }
+                    else {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+                    }
+                    if ((id == "voice_id_list")) {
+                        int[] nullable3 = default(int[]);
+                        if ((unpacker.Read() == false)) {
+                            throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(i);
+                        }
+                        if (((unpacker.IsArrayHeader == false) 
+                                    && (unpacker.IsMapHeader == false))) {
+                            nullable3 = this._serializer1.UnpackFrom(unpacker);
+                        }
+                        else {
+                            global::MsgPack.Unpacker disposable1 = default(global::MsgPack.Unpacker);
+                            disposable1 = unpacker.ReadSubtree();
+                            try {
+                                nullable3 = this._serializer1.UnpackFrom(disposable1);
+                            }
+                            finally {
+                                if ((disposable1 != null)) {
+                                    disposable1.Dispose();
+                                }
+                            }
+                        }
+                        if ((nullable3 != null)) {
+                            result.voice_id_list = nullable3;
+                        }
+                    }
+                    else {
+                        unpacker.Skip();
+                    }
+                }
+            }
+            return result;
+        }
+        
+        private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+            if ((condition == true)) {
+                return whenTrue;
+            }
+            else {
+                return whenFalse;
+            }
+        }
+    }
+}

@@ -1,0 +1,229 @@
+namespace MsgPack.Serialization.GeneratedSerializers {
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public class Comm_Core_Api_Voice_Read_Response_RootSerializer : MessagePackSerializer<Comm.Core.Api.Voice.Read.Response.Root> {
+        private MessagePackSerializer<string> _serializer0;
+        private MessagePackSerializer<Comm.Core.Api.Voice.Read.Response.Main> _serializer1;
+        private MessagePackSerializer<int> _serializer2;
+        public Comm_Core_Api_Voice_Read_Response_RootSerializer(SerializationContext context) : 
+                base(context) {
+            PolymorphismSchema schema0 = default(PolymorphismSchema);
+            schema0 = null;
+            this._serializer0 = context.GetSerializer<string>(schema0);
+            PolymorphismSchema schema1 = default(PolymorphismSchema);
+            schema1 = null;
+            this._serializer1 = context.GetSerializer<Comm.Core.Api.Voice.Read.Response.Main>(schema1);
+            PolymorphismSchema schema2 = default(PolymorphismSchema);
+            schema2 = null;
+            this._serializer2 = context.GetSerializer<int>(schema2);
+        }
+
+        protected override void PackToCore(global::MsgPack.Packer packer, Comm.Core.Api.Voice.Read.Response.Root objectTree) {
+            packer.PackMapHeader(8);
+            this._serializer0.PackTo(packer, "body");
+            this._serializer1.PackTo(packer, objectTree.body);
+            this._serializer0.PackTo(packer, "dialog_message");
+            this._serializer0.PackTo(packer, objectTree.dialog_message);
+            this._serializer0.PackTo(packer, "error_message");
+            this._serializer0.PackTo(packer, objectTree.error_message);
+            this._serializer0.PackTo(packer, "exception_file");
+            this._serializer0.PackTo(packer, objectTree.exception_file);
+            this._serializer0.PackTo(packer, "exception_line");
+            this._serializer2.PackTo(packer, objectTree.exception_line);
+            this._serializer0.PackTo(packer, "execute_date");
+            this._serializer0.PackTo(packer, objectTree.execute_date);
+            this._serializer0.PackTo(packer, "reason_phrase");
+            this._serializer0.PackTo(packer, objectTree.reason_phrase);
+            this._serializer0.PackTo(packer, "status_code");
+            this._serializer2.PackTo(packer, objectTree.status_code);
+        }
+
+        protected override Comm.Core.Api.Voice.Read.Response.Root UnpackFromCore(global::MsgPack.Unpacker unpacker) {
+            Comm.Core.Api.Voice.Read.Response.Root result = default(Comm.Core.Api.Voice.Read.Response.Root);
+            result = new Comm.Core.Api.Voice.Read.Response.Root();
+            if (unpacker.IsArrayHeader) {
+                int itemsCount = default(int);
+                itemsCount = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                Comm.Core.Api.Voice.Read.Response.Main nullable1 = default(Comm.Core.Api.Voice.Read.Response.Main);
+                if ((0 < itemsCount)) {
+                    if ((unpacker.Read() == false)) {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(0);
+                    }
+                    if (((unpacker.IsArrayHeader == false) 
+                                && (unpacker.IsMapHeader == false))) {
+                        nullable1 = this._serializer1.UnpackFrom(unpacker);
+                    }
+                    else {
+                        global::MsgPack.Unpacker disposable0 = default(global::MsgPack.Unpacker);
+                        disposable0 = unpacker.ReadSubtree();
+                        try {
+                            nullable1 = this._serializer1.UnpackFrom(disposable0);
+                        }
+                        finally {
+                            if ((disposable0 != null)) {
+                                disposable0.Dispose();
+                            }
+                        }
+                    }
+                }
+                if ((nullable1 != null)) {
+                    result.body = nullable1;
+                }
+                string nullable2 = default(string);
+                if ((1 < itemsCount)) {
+                    nullable2 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String dialog_message");
+                }
+                if ((nullable2 != null)) {
+                    result.dialog_message = nullable2;
+                }
+                string nullable3 = default(string);
+                if ((2 < itemsCount)) {
+                    nullable3 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String error_message");
+                }
+                if ((nullable3 != null)) {
+                    result.error_message = nullable3;
+                }
+                string nullable4 = default(string);
+                if ((3 < itemsCount)) {
+                    nullable4 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String exception_file");
+                }
+                if ((nullable4 != null)) {
+                    result.exception_file = nullable4;
+                }
+                int? nullable5 = default(int?);
+                if ((4 < itemsCount)) {
+                    nullable5 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "Int32 exception_line");
+                }
+                if (nullable5.HasValue) {
+                    result.exception_line = nullable5.Value;
+                }
+                string nullable6 = default(string);
+                if ((5 < itemsCount)) {
+                    nullable6 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String execute_date");
+                }
+                if ((nullable6 != null)) {
+                    result.execute_date = nullable6;
+                }
+                string nullable7 = default(string);
+                if ((6 < itemsCount)) {
+                    nullable7 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String reason_phrase");
+                }
+                if ((nullable7 != null)) {
+                    result.reason_phrase = nullable7;
+                }
+                int? nullable8 = default(int?);
+                if ((7 < itemsCount)) {
+                    nullable8 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "Int32 status_code");
+                }
+                if (nullable8.HasValue) {
+                    result.status_code = nullable8.Value;
+                }
+            }
+            else {
+                int count = default(int);
+                count = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                for (int i = 0; (i < count); i = (i + 1)) {
+                    string id = default(string);
+                    string nullable9 = default(string);
+                    nullable9 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "MemberName");
+                    if ((nullable9 != null)) {
+                        id = nullable9;
+                    }
+                    else {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+                    }
+                    if ((id == "status_code")) {
+                        int? nullable10 = default(int?);
+                        nullable10 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "Int32 status_code");
+                        if (nullable10.HasValue) {
+                            result.status_code = nullable10.Value;
+                        }
+                    }
+                    else if ((id == "reason_phrase")) {
+                        string nullable11 = default(string);
+                        nullable11 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String reason_phrase");
+                        if ((nullable11 != null)) {
+                            result.reason_phrase = nullable11;
+                        }
+                    }
+                    else if ((id == "execute_date")) {
+                        string nullable12 = default(string);
+                        nullable12 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String execute_date");
+                        if ((nullable12 != null)) {
+                            result.execute_date = nullable12;
+                        }
+                    }
+                    else if ((id == "exception_line")) {
+                        int? nullable13 = default(int?);
+                        nullable13 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "Int32 exception_line");
+                        if (nullable13.HasValue) {
+                            result.exception_line = nullable13.Value;
+                        }
+                    }
+                    else if ((id == "exception_file")) {
+                        string nullable14 = default(string);
+                        nullable14 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String exception_file");
+                        if ((nullable14 != null)) {
+                            result.exception_file = nullable14;
+                        }
+                    }
+                    else if ((id == "error_message")) {
+                        string nullable15 = default(string);
+                        nullable15 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String error_message");
+                        if ((nullable15 != null)) {
+                            result.error_message = nullable15;
+                        }
+                    }
+                    else if ((id == "dialog_message")) {
+                        string nullable16 = default(string);
+                        nullable16 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Voice.Read.Response.Root), "System.String dialog_message");
+                        if ((nullable16 != null)) {
+                            result.dialog_message = nullable16;
+                        }
+                    }
+                    else if ((id == "body")) {
+                        Comm.Core.Api.Voice.Read.Response.Main nullable17 = default(Comm.Core.Api.Voice.Read.Response.Main);
+                        if ((unpacker.Read() == false)) {
+                            throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(i);
+                        }
+                        if (((unpacker.IsArrayHeader == false) 
+                                    && (unpacker.IsMapHeader == false))) {
+                            nullable17 = this._serializer1.UnpackFrom(unpacker);
+                        }
+                        else {
+                            global::MsgPack.Unpacker disposable1 = default(global::MsgPack.Unpacker);
+                            disposable1 = unpacker.ReadSubtree();
+                            try {
+                                nullable17 = this._serializer1.UnpackFrom(disposable1);
+                            }
+                            finally {
+                                if ((disposable1 != null)) {
+                                    disposable1.Dispose();
+                                }
+                            }
+                        }
+                        if ((nullable17 != null)) {
+                            result.body = nullable17;
+                        }
+                    }
+                    else {
+                        unpacker.Skip();
+                    }
+                }
+            }
+            return result;
+        }
+        
+        private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+            if ((condition == true)) {
+                return whenTrue;
+            }
+            else {
+                return whenFalse;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.Rendering;
+
+/// <summary>
+/// Holds the render texture panel object and has no behaviour.
+/// </summary>
+public class PerformanceRenderTexMain : MonoBehaviour {
+    public GameObject panelRenderTexObj;
+}

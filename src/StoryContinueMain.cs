@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// ラベルとコマンド連続処理クラス.
+/// </summary>
+public class StoryContinueMain : MonoBehaviour
+{
+    public Animator storyContinue;
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using AppDefine;
+using AppDefine.UI;
+using Comm;
+using Comm.Api;
+
+/// <summary>
+/// Holds the button references for this sort bar, set in the inspector.
+/// </summary>
+public class StoryCtrlSortBtnBack02 : StoryBtnBase
+{
+
+	[SerializeField]
+	public ButtonLabel main;
+	[SerializeField]
+	public ButtonSprite sub;
+	[SerializeField]
+	public ButtonSprite disp;
+
+}

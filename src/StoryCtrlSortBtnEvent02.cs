@@ -1,0 +1,18 @@
+using UnityEngine;
+using AppDefine;
+using AppDefine.UI;
+using Comm;
+using Comm.Api;
+
+/// <summary>
+/// Holds the filter toggle and summary buttons used by StoryCtrlEvent02.
+/// </summary>
+public class StoryCtrlSortBtnEvent02 : StoryBtnBase
+{
+
+	[SerializeField]
+	public ButtonSprite disp;
+	[SerializeField]
+	public new Button summary;
+
+}

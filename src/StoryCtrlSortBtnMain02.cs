@@ -1,0 +1,16 @@
+using UnityEngine;
+using AppDefine;
+using AppDefine.UI;
+using Comm;
+using Comm.Api;
+
+/// <summary>
+/// Holds the read-filter toggle used by StoryCtrlMain02.
+/// </summary>
+public class StoryCtrlSortBtnMain02 : StoryBtnBase
+{
+
+	[SerializeField]
+	public ButtonSprite disp;
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds the object that takes taps on the story screen.
+/// </summary>
+public class StoryTapAreaMain : MonoBehaviour
+{
+    public GameObject tapArea;
+}
