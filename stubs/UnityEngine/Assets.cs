@@ -194,7 +194,7 @@ namespace UnityEngine
 		public void Unload(bool unloadAllLoadedObjects) => m_destroyed = true;
 	}
 
-	/// <summary>Reads a local path, a file:// URL or an http(s) URL in the background.</summary>
+	/// <summary>Reads a local path or a file:// URL at once, an http(s) URL in the background.</summary>
 	public class WWW : CustomYieldInstruction, IDisposable
 	{
 		static readonly HttpClient s_http = new HttpClient();
@@ -203,21 +203,29 @@ namespace UnityEngine
 		public WWW(string url)
 		{
 			this.url = url;
-			m_task = Task.Run(() => Read(url));
+			bool http = url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
+			m_task = http ? Task.Run(() => Get(url)) : Task.FromResult(ReadFile(url));
 		}
 
-		static async Task<(byte[], string)> Read(string url)
+		static async Task<(byte[], string)> Get(string url)
 		{
 			try
 			{
-				if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
-				{
-					using var response = await s_http.GetAsync(url);
-					byte[] body = await response.Content.ReadAsByteArrayAsync();
-					return response.IsSuccessStatusCode ? (body, null) : (body, (int)response.StatusCode + " " + response.ReasonPhrase);
-				}
-				string path = url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? new Uri(url).LocalPath : url;
-				return (await File.ReadAllBytesAsync(path), null);
+				using var response = await s_http.GetAsync(url);
+				byte[] body = await response.Content.ReadAsByteArrayAsync();
+				return response.IsSuccessStatusCode ? (body, null) : (body, (int)response.StatusCode + " " + response.ReasonPhrase);
+			}
+			catch (Exception e)
+			{
+				return (new byte[0], e.Message);
+			}
+		}
+
+		static (byte[], string) ReadFile(string url)
+		{
+			try
+			{
+				return (File.ReadAllBytes(url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? new Uri(url).LocalPath : url), null);
 			}
 			catch (Exception e)
 			{

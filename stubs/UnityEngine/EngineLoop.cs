@@ -16,7 +16,7 @@ namespace UnityEngine
 		static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
 		static readonly List<(Object obj, float at)> s_toDestroy = new List<(Object, float)>();
 		static readonly Dictionary<string, Object> s_assets = new Dictionary<string, Object>();
-		static readonly Dictionary<(Type, string), MethodInfo> s_methods = new Dictionary<(Type, string), MethodInfo>();
+		static readonly Dictionary<(Type, string), (MethodInfo, bool)> s_methods = new Dictionary<(Type, string), (MethodInfo, bool)>();
 		static bool s_quitSent;
 
 		public static TextWriter Log { get; set; } = Console.Out;
@@ -81,8 +81,23 @@ namespace UnityEngine
 			IsQuitting = s_quitSent = false;
 		}
 
-		/// <summary>Resources.Load/LoadAsync and AssetBundle.LoadAsset(Async) find the asset by this path, with or without extension.</summary>
-		public static void RegisterAsset(string path, Object asset) => s_assets[AssetKey(path)] = asset;
+		/// <summary>
+		/// Resources.Load/LoadAsync and AssetBundle.LoadAsset(Async) find the asset by this path, with or without extension.
+		/// A GameObject becomes a prefab: it leaves the scene, and nothing on it wakes or updates (register it before
+		/// adding components, or build it inactive, so that no Awake runs on it); Instantiate gives live copies.
+		/// </summary>
+		public static void RegisterAsset(string path, Object asset)
+		{
+			s_assets[AssetKey(path)] = asset;
+			if (asset is GameObject go && !go.m_asset)
+			{
+				bool before = go.activeInHierarchy;
+				go.transform.Detach();
+				go.transform.m_parent = null;
+				go.m_asset = true;
+				ActiveChanged(go, before);
+			}
+		}
 		internal static Object FindAsset(string path) => s_assets.TryGetValue(AssetKey(path), out var asset) && asset ? asset : null;
 		internal static IEnumerable<Object> FindAssets(string bundle) =>
 			s_assets.Where(a => (a.Key == bundle || a.Key.StartsWith(bundle + "/")) && a.Value).Select(a => a.Value);
@@ -92,9 +107,10 @@ namespace UnityEngine
 
 		// --- the component life cycle ---
 
+		internal static void Register(MonoBehaviour b) => s_behaviours.Add(b);
 		internal static void Added(MonoBehaviour b)
 		{
-			s_behaviours.Add(b);
+			Register(b);
 			if (b.m_gameObject.activeInHierarchy)
 				Wake(b);
 		}
@@ -163,12 +179,12 @@ namespace UnityEngine
 		/// <summary>Calls a message method found by name, private or in a base class too; an exception is logged as Unity does.</summary>
 		internal static object Send(Object target, string name, object arg = null)
 		{
-			MethodInfo m = FindMethod(target.GetType(), name);
+			var (m, hasParameter) = FindMethod(target.GetType(), name);
 			if (m == null)
 				return null;
 			try
 			{
-				return m.Invoke(target, m.GetParameters().Length == 0 ? null : new[] { arg });
+				return m.Invoke(target, hasParameter ? new[] { arg } : null);
 			}
 			catch (TargetInvocationException e)
 			{
@@ -177,15 +193,16 @@ namespace UnityEngine
 			}
 		}
 
-		static MethodInfo FindMethod(Type type, string name)
+		static (MethodInfo, bool) FindMethod(Type type, string name)
 		{
-			if (s_methods.TryGetValue((type, name), out var found))
-				return found;
+			if (s_methods.TryGetValue((type, name), out var cached))
+				return cached;
+			MethodInfo found = null;
 			for (Type t = type; found == null && t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
 				found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
 					.Where(m => m.Name == name && m.GetParameters().Length <= 1 && !m.IsGenericMethod)
 					.OrderBy(m => m.GetParameters().Length).FirstOrDefault();
-			return s_methods[(type, name)] = found;
+			return s_methods[(type, name)] = (found, found?.GetParameters().Length == 1);
 		}
 
 		// --- coroutines ---
@@ -275,6 +292,8 @@ namespace UnityEngine
 				return;
 			}
 			co.m_done = true;
+			foreach (var waiting in s_coroutines.Where(c => c.m_wait == co && !c.m_done).ToArray())
+				Step(waiting);
 		}
 	}
 

@@ -95,13 +95,18 @@ namespace UnityEngine
 			map[s] = t;
 			foreach (var c in source.m_components)
 				if (!(c is Transform) && !c.m_destroyed)
-					map[c] = copy.Attach((Component)Activator.CreateInstance(c.GetType(), true));
+				{
+					var cc = copy.Attach((Component)Activator.CreateInstance(c.GetType(), true));
+					if (cc is MonoBehaviour b)
+						EngineLoop.Register(b);
+					map[c] = cc;
+				}
 			foreach (var child in s.m_children.ToArray())
 			{
-				var cc = CopyTree(child.gameObject, map).transform;
-				Transform.s_roots.Remove(cc);
-				cc.m_parent = t;
-				t.m_children.Add(cc);
+				var ct = CopyTree(child.gameObject, map).transform;
+				Transform.s_roots.Remove(ct);
+				ct.m_parent = t;
+				t.m_children.Add(ct);
 			}
 			return copy;
 		}
@@ -114,6 +119,7 @@ namespace UnityEngine
 		internal bool m_activeSelf = true;
 		internal int m_layer;
 		internal string m_tag = "Untagged";
+		internal bool m_asset;   // a registered prefab: out of the scene, never active in the hierarchy
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] components)
@@ -131,7 +137,7 @@ namespace UnityEngine
 		public string tag { get => m_tag; set => m_tag = value; }
 		public bool CompareTag(string tag) => m_tag == tag;
 		public bool activeSelf => m_activeSelf;
-		public bool activeInHierarchy => m_activeSelf && (m_transform.m_parent == null || m_transform.m_parent.m_gameObject.activeInHierarchy);
+		public bool activeInHierarchy => m_activeSelf && (m_transform.m_parent == null ? !m_asset : m_transform.m_parent.m_gameObject.activeInHierarchy);
 
 		public void SetActive(bool value)
 		{
@@ -345,13 +351,13 @@ namespace UnityEngine
 		}
 
 		static bool IsSerialized(FieldInfo f) =>
-			!f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && IsSerializable(f.FieldType);
+			!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute)) && (f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && IsSerializable(f.FieldType);
 
 		static bool IsSerializable(Type t) =>
 			t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)
 			|| (t.IsArray && t.GetArrayRank() == 1 && IsSerializable(t.GetElementType()))
 			|| (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsSerializable(t.GetGenericArguments()[0]))
-			|| (t.IsSerializable && !t.IsGenericType && !typeof(Delegate).IsAssignableFrom(t) && t.Assembly != typeof(object).Assembly);
+			|| (t.IsDefined(typeof(SerializableAttribute), false) && !t.IsGenericType && !typeof(Delegate).IsAssignableFrom(t) && t.Assembly != typeof(object).Assembly);
 
 		static object Copy(object value, Dictionary<Object, Object> map, int depth)
 		{
