@@ -121,9 +121,9 @@ public class UIScrollView : MonoBehaviour
 		Vector4 r = p.baseClipRegion;
 		Vector2 size = new Vector2(r.z, r.w);
 		Vector2 clipMin = new Vector2(r.x, r.y) + p.clipOffset - size * 0.5f;
-		Vector2 f = new Vector2((int)contentPivot % 3 * 0.5f, 1f - (int)contentPivot / 3 * 0.5f);
+		Vector2 f = NGUIMath.GetPivotOffset(contentPivot);
 		Vector2 content = new Vector2(b.min.x + b.size.x * f.x, b.min.y + b.size.y * f.y);
-		Vector2 clip = clipMin + Vector2.Scale(size, f);
+		Vector2 clip = clipMin + new Vector2(size.x * f.x, size.y * f.y);
 		MoveBy(this, clip - content);
 	}
 

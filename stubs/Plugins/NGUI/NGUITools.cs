@@ -57,14 +57,19 @@ public static class NGUIMath
 		foreach (UIWidget w in trans.GetComponentsInChildren<UIWidget>(considerInactive))
 		{
 			if (!considerDisabled && !w.enabled) continue;
-			Vector3 half = new Vector3(w.width * 0.5f, w.height * 0.5f, 0f);
-			Vector3 min = w.transform.TransformPoint(-half);
+			Vector2 po = w.pivotOffset;
+			Vector3 min = w.transform.TransformPoint(new Vector3(-po.x * w.width, -po.y * w.height, 0f));
 			if (!found) b = new Bounds(min, Vector3.zero);
 			else b.Encapsulate(min);
-			b.Encapsulate(w.transform.TransformPoint(half));
+			b.Encapsulate(w.transform.TransformPoint(new Vector3((1f - po.x) * w.width, (1f - po.y) * w.height, 0f)));
 			found = true;
 		}
 		return b;
+	}
+
+	internal static Vector2 GetPivotOffset(UIWidget.Pivot pivot)
+	{
+		return new Vector2((int)pivot % 3 * 0.5f, 1f - (int)pivot / 3 * 0.5f);
 	}
 
 	// Those bounds in relativeTo's space.

@@ -43,7 +43,14 @@ public class UIWidget : UIRect
 	public Color color = Color.white;
 	public int width = 100;
 	public int height = 100;
+	public Pivot pivot = Pivot.Center;
 	public HitCheck hitCheck;
+
+	// Where the pivot sits in the rectangle: (0, 0) bottom left, (1, 1) top right.
+	public Vector2 pivotOffset
+	{
+		get { return NGUIMath.GetPivotOffset(pivot); }
+	}
 
 	public override float alpha
 	{
@@ -54,6 +61,16 @@ public class UIWidget : UIRect
 	public bool isVisible
 	{
 		get { return enabled && gameObject.activeInHierarchy && finalAlpha > 0.001f; }
+	}
+
+	// Fits the box collider to the widget's rectangle (an inactive widget's only when considerInactive).
+	public void ResizeCollider(bool considerInactive)
+	{
+		BoxCollider box = GetComponent<BoxCollider>();
+		if (box == null || (!considerInactive && !gameObject.activeInHierarchy)) return;
+		Vector2 po = pivotOffset;
+		box.center = new Vector3((0.5f - po.x) * width, (0.5f - po.y) * height, box.center.z);
+		box.size = new Vector3(width, height, box.size.z);
 	}
 }
 
