@@ -86,6 +86,6 @@ public static class RealTime
 {
 	public static float time
 	{
-		get { return Time.realtimeSinceStartup; }
+		get { return Time.unscaledTime; }
 	}
 }
