@@ -1,0 +1,11 @@
+namespace Comm.Core.Api.Transfer.Register.Request
+{
+	/// <summary>
+	/// Public id and transfer code of the account to take over.
+	/// </summary>
+	public class Main
+	{
+		public uint public_id { set; get; }
+		public string transfer_code { set; get; }
+	}
+}

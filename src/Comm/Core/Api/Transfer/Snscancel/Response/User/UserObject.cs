@@ -1,0 +1,10 @@
+namespace Comm.Core.Api.Transfer.Snscancel.Response.User
+{
+	/// <summary>
+	/// Link state of the player.
+	/// </summary>
+	public class UserObject
+	{
+		public int open_id_state { set; get; }
+	}
+}
