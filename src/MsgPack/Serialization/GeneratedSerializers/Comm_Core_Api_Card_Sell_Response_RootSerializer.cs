@@ -4,7 +4,6 @@ using System.CodeDom;
 using System.CodeDom.Compiler;
 using MsgPack;
 using MsgPack.Serialization;
-using MsgPack.Serialization.CodeDomSerializers;
 
 namespace MsgPack.Serialization.GeneratedSerializers
 {

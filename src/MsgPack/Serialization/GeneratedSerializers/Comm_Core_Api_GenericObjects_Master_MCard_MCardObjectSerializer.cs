@@ -2,7 +2,6 @@ using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 using MsgPack;
 using MsgPack.Serialization;
-using MsgPack.Serialization.AbstractSerializers;
 using System;
 
 namespace MsgPack.Serialization.GeneratedSerializers

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using MsgPack.Serialization;
-using MsgPack.Serialization.CollectionSerializers;
 using MsgPack.Serialization.GeneratedSerializers;
 
 namespace MsgPack.Serialization.GeneratedSerializers {

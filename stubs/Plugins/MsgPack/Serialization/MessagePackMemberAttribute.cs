@@ -1,0 +1,16 @@
+// Stands in for MsgPack-Cli's MessagePackMemberAttribute.
+using System;
+
+namespace MsgPack.Serialization
+{
+	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
+	public class MessagePackMemberAttribute : Attribute
+	{
+		public MessagePackMemberAttribute(int id)
+		{
+			Id = id;
+		}
+
+		public int Id { get; private set; }
+	}
+}

@@ -1,0 +1,47 @@
+// Stands in for MsgPack-Cli's SerializationContext and its serializer repository.
+using System;
+using System.Collections.Generic;
+
+namespace MsgPack.Serialization
+{
+	public class SerializationContext
+	{
+		public SerializerRepository Serializers { get; } = new SerializerRepository();
+
+		// The registered override; else a built-in one for scalars, nullables, arrays and dictionaries;
+		// else one that takes the override registered later.
+		public MessagePackSerializer<T> GetSerializer<T>(PolymorphismSchema schema)
+		{
+			Type t = typeof(T);
+			object found;
+			if (Serializers.m_overrides.TryGetValue(t, out found))
+			{
+				return (MessagePackSerializer<T>)found;
+			}
+			if (t.IsArray)
+			{
+				return (MessagePackSerializer<T>)Activator.CreateInstance(typeof(ArraySerializer<>).MakeGenericType(t.GetElementType()), this);
+			}
+			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+			{
+				return (MessagePackSerializer<T>)Activator.CreateInstance(typeof(DictionarySerializer<,>).MakeGenericType(t.GetGenericArguments()), this);
+			}
+			if (t.IsPrimitive || t == typeof(string) || Nullable.GetUnderlyingType(t) != null)
+			{
+				return new ScalarSerializer<T>(this);
+			}
+			return new LateSerializer<T>(this);
+		}
+	}
+
+	public class SerializerRepository
+	{
+		internal readonly Dictionary<Type, object> m_overrides = new Dictionary<Type, object>();
+
+		public bool RegisterOverride<T>(MessagePackSerializer<T> serializer)
+		{
+			m_overrides[typeof(T)] = serializer;
+			return true;
+		}
+	}
+}
