@@ -1,40 +1,5 @@
 using System.Linq;
 using MsgPack.Serialization;
-namespace Comm
-{
-	namespace Core
-	{
-		namespace Api
-		{
-			namespace Outing
-			{
-				namespace Open
-				{
-					namespace Response
-					{
-						/// <summary>
-						/// レスポンスのオブジェクト
-						/// </summary>
-						public class Main
-						{
-							/// <summary>
-							/// item_save_info
-							/// </summary>
-							public Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject item_save_info
-							{ get; set; }
-
-							/// <summary>
-							/// outing_spot_open
-							/// </summary>
-							public Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject outing_spot_open
-							{ get; set; }
-						}
-					}
-				}
-			}
-		}
-	}
-}
 namespace MsgPack.Serialization.GeneratedSerializers
 {
 	/// <summary>

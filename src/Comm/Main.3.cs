@@ -1,47 +1,6 @@
 using System;
 using System.Linq;
 using MsgPack.Serialization;
-namespace Comm
-{
-	namespace Core
-	{
-		namespace Api
-		{
-			namespace Outing
-			{
-				namespace Retire
-				{
-					namespace Request
-					{
-						/// <summary>
-						/// リクエストのオブジェクト
-						/// </summary>
-						public class Main
-						{
-							/// <summary>
-							/// outing_id
-							/// </summary>
-							public int outing_id
-							{ get; set; }
-
-							/// <summary>
-							/// program_id
-							/// </summary>
-							public int program_id
-							{ get; set; }
-
-							/// <summary>
-							/// spot_id
-							/// </summary>
-							public int spot_id
-							{ get; set; }
-						}
-					}
-				}
-			}
-		}
-	}
-}
 namespace MsgPack.Serialization.GeneratedSerializers
 {
 	/// <summary>

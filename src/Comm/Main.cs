@@ -1,41 +1,6 @@
 using System;
 using System.Linq;
 using MsgPack.Serialization;
-namespace Comm
-{
-	namespace Core
-	{
-		namespace Api
-		{
-			namespace Outing
-			{
-				namespace Open
-				{
-					namespace Request
-					{
-						/// <summary>
-						/// リクエストのオブジェクト
-						/// </summary>
-						public class Main
-						{
-							/// <summary>
-							/// event_id
-							/// </summary>
-							public int event_id
-							{ get; set; }
-
-							/// <summary>
-							/// spot_id
-							/// </summary>
-							public int spot_id
-							{ get; set; }
-						}
-					}
-				}
-			}
-		}
-	}
-}
 namespace MsgPack.Serialization.GeneratedSerializers
 {
 	/// <summary>
