@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using App;
+using static App;
 
 public class AppAndroidBackManager : MonoSingleton<AppAndroidBackManager>
 {

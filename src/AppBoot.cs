@@ -1,11 +1,9 @@
 using Comm;
 using PrideRia;
-using Setting;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// ブートです

@@ -1,5 +1,5 @@
 using UnityEngine;
-using App;	// 自作UI系関係
+using static App;	// 自作UI系関係
 
 /// <summary>
 /// 通信中関係

@@ -1,6 +1,5 @@
 using Comm;
 using MsgPack;
-using Network;
 using UnityEngine;
 
 /// <summary>

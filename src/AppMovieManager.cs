@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using AppAsset;
+using static AppAsset;
 using System;
 using MsgPack.Serialization;
 /// <summary>

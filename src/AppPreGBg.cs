@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master.MProgram;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
-using Comm.Core.Api.GenericObjects.Master.MMissionGroup;
 
 public class AppPreGBg
 {

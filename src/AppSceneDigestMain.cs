@@ -1,13 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
-using Comm_Cmm.Util;
-using Dbg;
 using PrideRia;
 using UnityEngine;
-using Comm_Digest;
-using Comm_Digest.Data;
-using Comm_OutGame;
-using Comm_OutGame.Data;
 
 public class AppSceneDigestMain : AppScene<AppSceneDigestMain>, IAppScene
 {

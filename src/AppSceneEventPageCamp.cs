@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Sys;
+using static Sys;
 using Comm.Core.Api.GenericObjects.User.UProgramPerformance;
 using Comm.Core.Api.GenericObjects.Master;
 

@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using Sys;
+using static Sys;
 using Comm.Api;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
 using UnityEngine;

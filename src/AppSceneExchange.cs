@@ -7,11 +7,10 @@ using Comm.Core.Api.GenericObjects.Master.MVoicePackage;
 using Comm.Core.Api.GenericObjects.Master.MEventBoostCard;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
 using PrideRia;
-using Sys;
-using Sys.Filter;
+using static Sys;
+using static Sys.Filter;
 using Comm;
 using Comm.Api;
-using PrideRia.ApiCommunication;
 
 public class AppSceneExchange : AppScene<AppSceneExchange>, IAppScene
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using PrideRia;
-using Setting;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using PrideRia;
-using MeltyState;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using Comm.Core.Api.Lesson.Resume.Response;
 using Comm.Core.Api.Lesson.Step.Response;
 using Comm.Core.Api.Lesson.End.Response;
 using Comm.Core.Api.GenericObjects.Master.MProgramLesson;
-using Comm.Core.Api.GenericObjects.Master.MProgramLessonBattleBoss;
 using Comm.Core.Api.GenericObjects.User.UProgramLesson;
 using Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot;
 using Comm.Core.Api.GenericObjects.User.UProgramPerformance;

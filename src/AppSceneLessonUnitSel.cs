@@ -1,20 +1,14 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using App;
-using Core.Api.Request;
-using Core.Api.Net;
+using static App;
 using PrideRia;
-using Comm.Core.Api.GenericObjects.Db;
 
-using Sys = Setting.GameInfo;
 
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
-using DbShop = Comm.Core.Api.GenericObjects.Db;
 
-using Lib.Consts;
-using AppScreen;
+using static AppScreen;
 
 /// <summary>
 /// シーンクラス

@@ -2,16 +2,8 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Comm;
-using Comm.ZalrariaComm;
-using Comm.Args;
-using Comm.Profile;
-using Comm.Args.Page;
-using Comm.Core.Api.Home;
 using Comm.Core.Api.Lesson;
-using Comm.Core.Api.EncyclopediaEveryone;
 using Comm.Core.Api.Mypage;
-using Comm.Core.Api.OtherUsepage;
-using Comm.Core.Api.OtherUserpage;
 
 /// <summary>
 /// Login bonus scene. DownloadResource queues every asset that each bonus kind present in the

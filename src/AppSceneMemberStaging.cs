@@ -3,13 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.User.UCard;
-using Comm.Core.Api.GenericObjects.User.ULive;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MItem;
-using Comm.Core.Api.GenericObjects.Master.MLive;
-using Comm.Core.Net;
-using Sys;
+using static Sys;
 using PrideRia;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using Comm.Api;
 using Comm.Core.Api.GenericObjects.Master.MIllustAlbum;
 using Comm.Core.Api.GenericObjects.User;
-using Comm.Fenlaria.NetCommand;
-using Comm.Fenlaria.NetCommand.Request;
 using PrideRia;
 using System.Collections;
 using System.Collections.Generic;

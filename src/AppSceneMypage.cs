@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Comm.Api;
 using Comm.Core.Api.GenericObjects.Master;
-using Comm.Core.Api.GenericObjects.User.UGachaDeck;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.User.UMypageAnnounce;
 using System.IO;

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using PrideRia;
-using PrideRia.Core.Enum;
 using UnityEngine;
 
 /// <summary>

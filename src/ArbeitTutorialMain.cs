@@ -1,11 +1,6 @@
 using Comm;
-using Comm.Core.GenericObjects.System;
-using Comm.Core.Api.Generic;
 using Comm.Api;
 using Comm.Core.Api.GenericObjects.User.UDeckWorkspot;
-using MemDb;
-using Main;
-using Comm.Core.GenericObjects.User.UDeckWorkspot;
 
 
 /// <summary>

@@ -4,7 +4,7 @@ using Comm.Core.Api.GenericObjects.Master.MEventBoostCard;
 
 using UnityEngine;
 
-using Sys;
+using static Sys;
 
 public class ArbeitUnitSelDialogMember
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using Comm.Api;
 using Comm.Core.Api.GenericObjects.Master;
-using Comm.Core.Api.GenericObjects.User.UGachaDeck;
 using System.IO;
 using Comm;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Sys;
+using static Sys;
 
 public class CardIconAlbamManager : MonoSingleton<CardIconAlbamManager> {
 	private const string PathCardIcon = "Prefab/UI/CardIcon/CardIcon";

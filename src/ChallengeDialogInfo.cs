@@ -1,5 +1,5 @@
 using Comm.Core.Api.GenericObjects.Others;
-using Sys;
+using static Sys;
 using UnityEngine;
 
 public class ChallengeDialogInfo : ChallengeItemInfoBase

@@ -1,11 +1,6 @@
 using UnityEngine;
 using PrideRia;
-using AllafenFramework.Engine;
 using Comm.Core.Api.GenericObjects.Master;
-using Comm.Core.Api.GenericObjects.RequestResult;
-using Comm.Core.Api.GenericObjects.RequestResult.MItemDrop;
-using Comm.Core.Api.GenericObjects.RequestResult.Gatcha;
-using Comm.Core.Api.GenericObjects.RequestResult.RItem;
 
 /// <summary>
 /// Notice for an item exchange, showing the old item, the new item and a message.

@@ -1,7 +1,6 @@
 using System;
 using Dialog = UIBaseInfomationDialog;
 using Button = UIDialogButtonState;
-using M4u;
 using Comm.Api;
 /// <summary>
 /// ネットワークエラー用ダイアログ

@@ -1,7 +1,6 @@
 using System;
 using Dialog = UIBaseInfomationDialog;
 using Button = UIDialogButtonState;
-using M4u;
 
 /// <summary>
 /// リソースエラー用ダイアログ

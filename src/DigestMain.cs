@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master.MCard;
-using Comm.Core.GenericObjects.Setting;
-using Comm.UI.MultiResolution;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Linq;
-using DigestUnitSel;
 
 /// <summary>
 /// ダイジェストユニット選択画面制御.

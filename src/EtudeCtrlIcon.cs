@@ -1,4 +1,3 @@
-using NGUIExtension;
 using UnityEngine;
 
 public class EtudeCtrlIcon : MonoBehaviour

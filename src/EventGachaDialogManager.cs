@@ -1,9 +1,7 @@
-using SourceKamepon.Serializable;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.User.UEvent;
-using Comm.Core.Api.GenericObjects.Master.MEventKameponInfo;
 using Comm.Core.Api.GenericObjects.Master.MEventKamepon;
 using Comm.Core.Api.GenericObjects.User.UEventKameponSheet;
 using Comm.Core.Api.GenericObjects.Master.MEventKameponSheet;

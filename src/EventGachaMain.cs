@@ -1,14 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Comm.Core.Api.GenericObjects.Comm;
-using Comm.Core.Api.GenericObjects.Genus;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Others;
-using Comm.Core.Api.RequestResponseObjects.Request;
-using Comm.Core.Api.RequestResponseObjects.Response;
-using Core.Deleguat;
-using Comm.Core.Api.Factories;
 using Comm.Core.Api;
 
 /// <summary>

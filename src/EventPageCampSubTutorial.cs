@@ -1,4 +1,4 @@
-using Sys;
+using static Sys;
 
 /// <summary>
 /// (合宿)チュートリアルのサブ制御クラス

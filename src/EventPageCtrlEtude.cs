@@ -1,14 +1,12 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Sys;
+using static Sys;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
 using Comm.Core.Api.GenericObjects.User.UProgramEtude;
-using MaVer = Comm.Core.Api.GenericObjects.Master.MAppVersion;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User.UEventKamepon;
 using Comm.Core.Api.GenericObjects.User;
-using Comm.Core.Api.GenericObjects.User.UUser;
 using Comm.Core.Api.GenericObjects.Master.MEventPointReward;
 using Comm.Core.Api.GenericObjects.Master.MProgram;
 using Comm.Core.Api.GenericObjects.Master.MProgramEtude;

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using System;
 using System.Collections.Generic;
-using Dialog;
 using Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot;
 
 // イベントページコントローラー(メインページ)

@@ -1,6 +1,6 @@
 using System;
 
-using Sys;
+using static Sys;
 using Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot;
 
 public class EventPageEventData

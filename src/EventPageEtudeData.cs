@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
-using Sys;
+using static Sys;
 using Comm.Core.Api.GenericObjects.Master.MEventPointReward;
 using Comm.Core.Api.GenericObjects.Master.MEventKamepon;
 using Comm.Core.Api.GenericObjects.User.UEventKamepon;

@@ -1,8 +1,6 @@
 using System;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
-using Comm.Core.Api.Master;
 using Comm.Core.Api.GenericObjects.User.UProgramPerformance;
-using Comm.Core.Api.GenericObjects.User.UEventPerformance;
 using Comm.Core.Api.Core.Log;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
 using Comm.Core.Api.GenericObjects.Master.MProgram;

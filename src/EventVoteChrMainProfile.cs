@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using AppStateMachine;
-using Event.Vote;
 using UnityEngine;
 
 public sealed class EventVoteChrMainProfile : EventVoteChrMainBase

@@ -5,7 +5,7 @@ using Comm.Core.Api.GenericObjects.Master.MEventCheerPlace;
 using Comm.Core.Api.GenericObjects.User.UEventCheerPlace;
 using Comm.Core.Api.Mypage.Eventcheer.Response;
 using Comm.Core.Api.Mypage.Eventcheer.Response.RankingInfo;
-using Sys;
+using static Sys;
 using UnityEngine;
 using Comm.Api;
 

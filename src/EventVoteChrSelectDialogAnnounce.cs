@@ -1,4 +1,4 @@
-using Sys;
+using static Sys;
 
 /// <summary>
 /// 投票：中間発表

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using Sys;
+using static Sys;
 
 /// <summary>
 /// Wraps the sub-tutorial for the vote selection screen, always using screen type YellEvent_02.

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.Serialization;
-using Sys;
+using static Sys;
 
 /// <summary>交換リスト用の共通カード</summary>
 public class ExchangeCardParam : CommonCardParamObject

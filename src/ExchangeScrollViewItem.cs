@@ -4,7 +4,7 @@ using Comm.Core.Api.GenericObjects.Master.MExchange;
 using Comm.Core.Api.GenericObjects.Master.MVoice;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
 using Comm.Core.Api.GenericObjects.User.UExchange;
-using Sys;
+using static Sys;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

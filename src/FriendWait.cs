@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Comm.Api;
-using GameDataEditor;
 using PrideRia;
 using UnityEngine;
 

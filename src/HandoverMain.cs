@@ -1,4 +1,3 @@
-using MeltyState;
 using System;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Comm.Ulibrary.Map;
 using UnityEngine;
 
 public class LessonChr : MonoBehaviour {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Lib.Consts;
-using AppScreen;
+using static AppScreen;
 
 //テキストをまとめたScriptableObjectのクラス
 public class LessonGraffitiDataScriptableObject : ScriptableObject

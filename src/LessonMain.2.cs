@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Comm.Api;
-using Comm.Network.Json.Response.ME_1004_01;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
 using Comm.Core.Api.GenericObjects.Master.MProgramEtude;
 using Comm.Core.Api.GenericObjects.Master.MProgramOuting;
@@ -13,10 +12,9 @@ using Comm.Core.Api.GenericObjects.User.UProgramEtude;
 using Comm.Core.Api.GenericObjects.User.UProgramLesson;
 using Comm.Core.Api.GenericObjects.User.UProgramOuting;
 using Comm.Core.Api.GenericObjects.User.UProgramPerformance;
-using Sys;
+using static Sys;
 using PrideRia;
 using Comm.Core.Api.GenericObjects.User.UEventTrainingCard;
-using Soft.Daphne;
 using AppScene = AppSceneLesson;
 
 /// <summary>

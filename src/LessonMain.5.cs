@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Sys;
+using static Sys;
 using Comm.Core.Api.GenericObjects.Master.MEventBoostCard;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
 

@@ -4,16 +4,8 @@ using System.Collections;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
-using Comm.Core.Api.GenericObjects.MyPage.EventData;
-using Comm.Core.Api.GenericObjects.MyPage;
-using Comm.Core.Api.GenericObjects.User.Gift;
-using AppCore.Lesson.Spine;
 using System.Linq;
 using PrideRia;
-using ZalrariaSilify;
-using dat = PrideRia.LeveledAssetManager;
-using AppSAP;
-using Core.Log;
 
 public partial class LessonMain : MonoBehaviour
 {

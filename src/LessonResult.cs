@@ -1,15 +1,8 @@
 using UnityEngine;
 using PrideRia;
-using Core.Api.Net;
-using Core.Api.Net.Lms;
-using Core.Api.Net.Lms.User.Net.MissionProgress;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
-using Comm.Lib.Consts;
-using Comm.Core.Api.GenericObjects.Db;
-using DbShop = Comm.Core.Api.GenericObjects.Db;
-using Lib.Consts;
-using AppScreen;
+using static AppScreen;
 
 //=============================================================================
 /// <summary>

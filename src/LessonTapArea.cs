@@ -1,11 +1,7 @@
 using UnityEngine;
-using Timer;
 using PrideRia;
-using Core.Api.Net;
-using Core.Api.Net.Lms.User.Net.MissionProgress;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
-using Comm.Core.Api.GenericObjects.Db;
 
 //=============================================================================
 /// <summary>

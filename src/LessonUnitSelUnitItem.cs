@@ -1,10 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Comm;
-using Comm.ZalrariaComm;
-using Comm.Profile;
-using Comm.Args;
-using Comm.Args.Page;
 using Comm.Core.Api.Mypage;
 
 /// <summary>

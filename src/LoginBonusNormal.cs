@@ -1,10 +1,5 @@
 using UnityEngine;
-using Comm.ZalrariaComm;
-using Comm.Args;
-using Comm.Profile;
-using Comm.Args.Page;
 using Comm.Core.Api.Mypage;
-using Comm.Core.Api.Home;
 using System;
 
 /// <summary>

@@ -1,10 +1,5 @@
 using UnityEngine;
-using Comm.ZalrariaComm;
-using Comm.Args;
-using Comm.Profile;
-using Comm.Args.Page;
 using Comm.Core.Api.Mypage;
-using Comm.Core.Api.Home;
 
 /// <summary>
 /// Shows one normal bonus character's card art, loaded under the login bonus tag so the scene can

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Sys;
+using static Sys;
 using UnityEngine;
 using Comm.Api;
 using Comm.Core.Api.GenericObjects.User;
@@ -56,7 +56,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					// On failure the queue is kept and finishDel is not called, so the same
 					// numbers are sent again on the next call.
 					return;
@@ -93,7 +93,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					return;
 				}
 
@@ -129,7 +129,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					return;
 				}
 
@@ -221,7 +221,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
                     default:
                     {
 						// 共通エラー表示
-						Sys.DialogNetworkError.OpenTop( statusCode );
+						DialogNetworkError.OpenTop( statusCode );
                     }
                     break;
 				}
@@ -247,7 +247,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					return;
 				}
 
@@ -302,7 +302,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					return;
 				}
 
@@ -333,7 +333,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					return;
 				}
 
@@ -365,7 +365,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					return;
 				}
 
@@ -409,7 +409,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					return;
 				}
 
@@ -472,7 +472,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					return;
 				}
 
@@ -501,7 +501,7 @@ public class MemberAPIManager : MonoSingleton<MemberAPIManager>
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
 					// 共通エラー表示
-					Sys.DialogNetworkError.OpenTop( statusCode );
+					DialogNetworkError.OpenTop( statusCode );
 					return;
 				}
 

@@ -2,7 +2,6 @@ using Comm.Core.Api.GenericObjects.User.UCard;
 using System.Collections.Generic;
 using System;
 using UnityEngine;
-using Common;
 using Comm.Core.Api.GenericObjects.Master.MEventBoostCard;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using Comm.Core.Api.GenericObjects.User.UCard;
 using System.Collections.Generic;
-using Text;
 using UnityEngine;
 
 public class MemberConfirmSale : MonoBehaviour

@@ -1,10 +1,7 @@
 using UnityEngine;
-using Sys;
+using static Sys;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Master;
-using Comm.Core.Api.GenericObjects.Univ;
-using Comm.Core.Api.GenericObjects.Item;
-using Comm.Core.Api.GenericObjects.Live;
 
 /// <summary>
 /// Pinch-zoomable strip of six favourite-unit cards; zoom only runs after OnStart has finished

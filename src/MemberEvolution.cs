@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Events;
 using PrideRia;
-using Sys;
+using static Sys;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MChara;
 using Comm.Core.Api.GenericObjects.User.UCard;
-using Comm.Core.Api.GenericObjects.Const;
 
 /// <summary>
 /// メンバー開花画面

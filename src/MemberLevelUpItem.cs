@@ -1,6 +1,6 @@
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using PrideRia;
-using Sys;
+using static Sys;
 using System;
 using UnityEngine;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
-using GARNOVEX.UserInterface.Common;
 using Comm.Core.Api.GenericObjects.User.UCard;
 
 /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Sys;
+using static Sys;
 using Comm.Core.Api.GenericObjects.Master.MEventBoostCard;
 using Comm.Core.Api.GenericObjects.User.UCard;
 using Comm.Core.Api.GenericObjects.User.UDeckBattle;
@@ -16,7 +16,7 @@ using PrideRia;
 public class MemberManager : MonoSingleton<MemberManager>
 {
     /// <summary> ユーザー情報の取得 </summary>
-    public Comm.Core.Api.GenericObjects.User.UserObject UserData { get { return Sys.SysUser.Instance; } }
+    public Comm.Core.Api.GenericObjects.User.UserObject UserData { get { return SysUser.Instance; } }
     /// <summary> レッスンのユニット情報 取得・代入 </summary>
     public Comm.Core.Api.GenericObjects.User.UDeckLesson.UDeckLessonObject[] LessonUnitData { get { return UserData.u_deck_lesson; } private set { UserData.u_deck_lesson = value; } }
     /// <summary> パフォーマンスのユニット情報 取得・代入 </summary>

@@ -1,22 +1,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Comm.Api.CommRequest;
-using Comm.Api.CommResponse;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MChara;
-using Comm.Core.Api.GenericObjects.Master.MTrans;
 using Comm.Core.Api.GenericObjects.User.UCard;
-using Comm.Request;
 using UnityEngine;
-using UnityEngine.UI;
-using KKUnityExtensions;
-using Comm.Core.Api.GenericObjects.Master.MGachaDisplay;
-using Comm.Core.Api.GenericObjects.Master.MGacha;
 using System.Linq;
-using Comm.Core.Api.GenericObjects.User.UResource;
 using Comm.Core.Api.GenericObjects.User.UStatus;
-using Comm.Core.Api.GenericObjects.User.UCompVoice;
 
 public class MemberSale : MemberSortBtn
 {

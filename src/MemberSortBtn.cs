@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using Comm.Core.Api.GenericObjects.User.UCard;
-using Common;
 
 /// <summary>
 /// ソートボタン

@@ -1,12 +1,9 @@
 using UnityEngine;
-using Sys;
+using static Sys;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.User.UCard;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Master.MCard;
-using Comm.Core.Api.GenericObjects.Univ;
-using Comm.Core.Api.GenericObjects.Item;
-using Comm.Core.Api.GenericObjects.Live;
 using PrideRia;
 
 /// <summary>

@@ -1,11 +1,8 @@
-using Comm.Core.Api.Definitions;
 using Comm.Core.Api.GenericObjects.User.UCard;
-using Model.Definition.SendParamAPI.Param;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 
 public class MemberTabList : MemberSortBtn
 {

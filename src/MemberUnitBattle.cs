@@ -7,12 +7,7 @@ using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.User.UCard;
 using Comm.Core.Api.GenericObjects.User.UDeckBattle;
-using Comm.Core.Api.GenericObjects.User.UDeckSupport;
-using Comm.Core.Api.GenericObjects.User.UDeckFriend;
-using Comm.Core.Api.GenericObjects.User.UDeckGuildBordMatching;
 
-using AppLogic;
-using AppLogic.Util.System;
 
 /// <summary>
 /// MemberUnitBattle.cs 

@@ -2,12 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.User;
-using Comm.Core.Api.Enums;
-using WebSocketSharp;
-using UnityEngine.UI;
-using Comm.Extension;
-using Comm.Core.ApiResult;
-using Brilevel.LevelGame;
 
 
 public class MemberUnitItem : MonoBehaviour

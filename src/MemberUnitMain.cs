@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using PrideRia;
-using Delegates;
-using SysConst;
-using APIEnums;
 using System;
 
 public class MemberUnitMain : MemberUnitCommon

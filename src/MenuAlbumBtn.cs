@@ -1,5 +1,4 @@
 using UnityEngine;
-using AppDefines;
 using PrideRia;
 
 /// <summary>

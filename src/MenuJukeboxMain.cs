@@ -1,7 +1,5 @@
 using UnityEngine;
-using TableData;
 using Comm.Api;
-using Comm.Model.Response.Data;
 
 /// <summary>
 /// Jukebox screen root: forwards OnAwake, In and Out to its parts and wires the filter, sort and

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TableData;
 
 /// <summary>
 /// Filter button (main) and sort toggle (sub) of the jukebox screen, with their In and Out

@@ -1,6 +1,4 @@
 using UnityEngine;
-using AppLogic;
-using AppLogic.Util.System;
 
 /// <summary>
 /// MenuTitleInfoMain.cs

@@ -5,7 +5,6 @@ using Comm.Core.Api.GenericObjects.Master.MChara;
 using Comm.Core.Api.GenericObjects.Master.MExchange;
 using Comm.Core.Api.GenericObjects.Master.MVoice;
 using Comm.Core.Api.GenericObjects.Master.MVoicePackage;
-using Comm.Core.Api.GenericObjects.Master.MMenuVoice;
 using Comm.Core.Api.GenericObjects.User.UVoice;
 
 /// <summary>

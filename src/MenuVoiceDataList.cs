@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master.MChara;
-using Comm.Core.Api.GenericObjects.Master.MMenuVoice;
 using Comm.Core.Api.GenericObjects.Master.MVoice;
 using Comm.Core.Api.GenericObjects.Master.MVoicePackage;
 using Comm.Core.Api.GenericObjects.User.UVoice;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master.MVoice;
-using Comm.Core.Api.GenericObjects.Login.LoginMasterUpdates;
-using LibraryPool;
 using PrideRia;
 
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Comm.Core.Api.GenericObjects.Master.MEventBoost;
 
 // 交換ダイアログ
 public class Menu_DialogContM_CountExchange : MonoAutoHierarchy {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Comm.Core.Api.GenericObjects.User.UCard;
 using Comm.Core.Api.GenericObjects.Master.MEventBoostCard;
-using UnityEngine.Assertions;
 
 public static class MyMemberCardDataExtensions
 {

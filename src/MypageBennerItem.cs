@@ -1,8 +1,7 @@
 using UnityEngine;
 using PrideRia;
-using AllafenFramework.Engine;
 using Comm.Core.Api.GenericObjects.Master;
-using App;
+using static App;
 
 /// <summary>
 /// Banner entry with its image and page indicator dot.

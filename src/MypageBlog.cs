@@ -1,18 +1,7 @@
 using System;
 using UnityEngine;
 using PrideRia;
-using AllafenFramework.Engine;
 using Comm.Core.Api.GenericObjects.Master;
-using Comm.Core.Api.GenericObjects.RequestResult;
-using Comm.Core.Api.GenericObjects.RequestResult.MItemDrop;
-using Comm.Core.Api.GenericObjects.RequestResult.Gatcha;
-using Comm.Core.Api.GenericObjects.RequestResult.RItem;
-using Comm.Core.Api.GenericObjects.RequestResult.RChara;
-using Comm.Core.Api.GenericObjects.RequestResult.RDeck;
-using Comm.Core.Api.GenericObjects.RequestResult.RSupport;
-using Comm.Core.Api.GenericObjects.RequestResult.RMission;
-using Comm.Core.Api.GenericObjects.UResult;
-using Comm.Core.Smart.Model;
 
 /// <summary>
 /// Blog dialog on the home screen, showing the newest blog entry with its icon, deadline, title,

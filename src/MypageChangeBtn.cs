@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using PrideRia;
-using AllafenFramework.Engine;
 using Comm.Core.Api.GenericObjects.Master;
 
 /// <summary>

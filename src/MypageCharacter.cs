@@ -1,9 +1,8 @@
 using UnityEngine;
 using System;
 using PrideRia;
-using AllafenFramework.Engine;
 using Comm.Core.Api.GenericObjects.Master;
-using App;
+using static App;
 
 /// <summary>
 /// Character picture on the home screen. Tapping it triggers the balloon action.

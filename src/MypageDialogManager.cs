@@ -1,12 +1,9 @@
 using Comm.Api;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
-using Comm.Core.Api.Model;
-using Comm.Core.Api.RequestBodys;
 using PrideRia;
-using Sys;
+using static Sys;
 using System;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 /// <summary>
 /// マイページ用ダイアログ管理

@@ -1,5 +1,5 @@
 using Comm.Core.Api.GenericObjects.Master.MVoice;
-using Sys;
+using static Sys;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master.MEventSdTalk;
-using Sys;
+using static Sys;
 
 public class OutingCtrlBalloon : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Sys;
+using static Sys;
 
 public class OutingMainFlux : BaseFluxManager<OutingMainFlux>
 {

@@ -1,5 +1,4 @@
 using System;
-using Comm.Core.Api.GenericObjects.User.UNetStoreParam;
 using Comm.Api;
 using UnityEngine;
 

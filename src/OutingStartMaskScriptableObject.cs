@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using Sys;
+using static Sys;
 
 /// <summary>
 /// Start-mask art per season; each season holds separate odd and even variants plus a logo sprite

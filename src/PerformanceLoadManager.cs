@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using PerformanceTestMain;
+using static PerformanceTestMain;
 
 /// <summary>
 /// Builds the show's screen, stage, render view, character sprites and timed data in a fixed order

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Sys = CommonDefine.Definition;
 
 /// <summary>
 /// Base for the inbox and history filters: owns the term and kind selections and the manager that

@@ -2,7 +2,7 @@ using UnityEngine;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Master;
 
-using Sys;
+using static Sys;
 
 /// <summary>
 /// Panel for a draw paid with a ticket item; the draw button starts disabled and is only enabled

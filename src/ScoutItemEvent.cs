@@ -2,7 +2,7 @@ using UnityEngine;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Master;
 
-using Sys;
+using static Sys;
 
 /// <summary>
 /// Event draw panel with single, ten and free ten-draw buttons, plus a card preview that rotates

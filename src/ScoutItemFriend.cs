@@ -2,7 +2,7 @@ using UnityEngine;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Master;
 
-using Sys;
+using static Sys;
 
 /// <summary>
 /// Friend-point draw panel; the buttons send the draw request directly with no confirmation dialog.

@@ -2,7 +2,7 @@ using UnityEngine;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Master;
 
-using Sys;
+using static Sys;
 
 /// <summary>
 /// Main draw panel with a paid-diamond single draw, diamond single and ten draws, a medal draw and

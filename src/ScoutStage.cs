@@ -4,7 +4,6 @@ using System.IO;
 using Comm;
 using Comm.Core.Api.Info.Config.Response;
 using PrideRia;
-using PrideRia.Storage;
 using UnityEngine;
 
 /// <summary>

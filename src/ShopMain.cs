@@ -1,6 +1,5 @@
 using System;
 using Comm.Core.Api.GenericObjects.Master;
-using Comm.Core.Extension;
 using PrideRia;
 using UnityEngine;
 

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using SimpleButton;
-using SimplePopup;
 
 public abstract partial class StaffRollMain : MonoBehaviour
 {

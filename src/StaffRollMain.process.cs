@@ -1,6 +1,4 @@
 using UnityEngine;
-using SimpleButton;
-using Stories;
 
 public abstract partial class StaffRollMain : MonoBehaviour
 {

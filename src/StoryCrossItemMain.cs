@@ -1,5 +1,5 @@
 using UnityEngine;
-using StoryData;
+using static StoryData;
 using System;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MChara;

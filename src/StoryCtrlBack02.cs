@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master.MCard;
-using ZalrariaBthSysLib;
-using ZalrariaBthSysLib.Master;
 using PrideRia;
 using UnityEngine;
 

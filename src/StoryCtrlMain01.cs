@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using PrideRia;
-using AppDefine;
-using AppDefine.UI;
 using Comm.Api;
 using CriWare;
 

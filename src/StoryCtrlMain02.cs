@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UI;
 using PrideRia;
-using AppDefine;
-using AppDefine.UI;
 using Comm.Api;
 using CriWare;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using PrideRia;
-using AppDefine;
-using AppDefine.UI;
 using Comm.Api;
 using CriWare;
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using AppDefine;
-using AppDefine.UI;
 using Comm;
 using Comm.Api;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using PrideRia.Animation;
 using System;
 
 /// <summary>

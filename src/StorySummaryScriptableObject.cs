@@ -1,8 +1,5 @@
-using UnityEngine.SceneManagement;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
-using GameDataEditor;
 
 /// <summary>
 /// XXXにアセット作成できるようにする

@@ -4,33 +4,33 @@ using System.Collections.ObjectModel;
 /// <summary>
 /// パス管理Class
 /// </summary>
-public static class SysPath
+public static partial class SysPath
       {
         /// <summary>
         /// Prefabのパス管理Class
         /// </summary>
-        public static class Prefab
+        public static partial class Prefab
         {
           /// <summary>
           /// 3DPrefabのパス管理Class
           /// </summary>
-          public static class _3D
+          public static partial class _3D
           {
             /// <summary>
             /// ShowMainのパス管理Class
             /// </summary>
-            public static class ShowMain
+            public static partial class ShowMain
             {
               /// <summary>
               /// Stageのパス管理Class
               /// </summary>
-              public static class Stage
+              public static partial class Stage
               {
                 #region ModelFilePath
                 /// <summary>
                 /// Stage2003パス情報
                 /// </summary>
-                public static class Stage2003
+                public static partial class Stage2003
                 {
                     #region Effect
                     // Effect項目

@@ -1,5 +1,4 @@
 using Comm.Api;
-using Comm.EndPoints;
 using System;
 using UnityEngine;
 

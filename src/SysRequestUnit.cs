@@ -1,7 +1,6 @@
 using UnityEngine;
 using Comm;
 using Comm.Core;
-using Comm.Core.Api.Library.CardDetail;
 using Comm.Core.Api.Deck.Lesson;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.Deck.Performance;

@@ -9,9 +9,6 @@ using Comm.Core.Api.GenericObjects.Master.MEventBoostCard;
 using Comm.Core.Api.GenericObjects.Master.MChara;
 using Comm.Core.Api.GenericObjects.Master.MVoice;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
-using Comm.Core.Api.GenericObjects.Master.MLive;
-using Comm.Core.Api.GenericObjects.Master.MPresent;
-using Comm.Core.Api.GenericObjects.Master.MShopProduct;
 
 /// <summary>
 /// Card icon widget; Init or SetOption must run before display, since every part starts hidden by

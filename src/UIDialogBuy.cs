@@ -1,6 +1,5 @@
 using UnityEngine;
 using Comm.Api;
-using Comm.Core.Api.WebRequestInfo.MenuProfile;
 
 /// <summary>
 /// ショップ.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Comm.Core.Api.GenericObjects.UserPayment;
 
 /// <summary>
 /// ダイアログ: ショップマネージャー

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 using Comm.Core.Api.GenericObjects;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.Serialization;
 
-using Comm.Core.Api.GenericObjects.Master.MCharaName;
 
 /// <summary>
 /// Character filter panel for one team. Buttons are shown to match the list of character IDs given.

@@ -1,9 +1,6 @@
 using UnityEngine;
-using UnityEngine.UI;
-using ZalrariaRpcApiPack;
 using PrideRia;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
-using Sysimplements;
 
 /// <summary>
 /// プレゼント情報ダイアログ

@@ -1,12 +1,8 @@
 using UnityEngine;
-using UnityEngine.UI;
-using ZalrariaRpcApiPack;
 using PrideRia;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
-using Sysimplements;
 using Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot;
 using Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot.PartnerIds;
-using Comm.Core.Api.GenericObjects.Master.MLesson;
 using Api = Comm.Core.Api;
 
 /// <summary>

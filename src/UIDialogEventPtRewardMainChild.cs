@@ -1,8 +1,6 @@
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
 using PrideRia;
-using Sysimplements;
 using UnityEngine;
-using UnityEngine.UI;
 
 public class UIDialogEventPtRewardMainChild : MonoAutoHierarchy
 {

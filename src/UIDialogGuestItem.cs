@@ -3,8 +3,6 @@ using PrideRia;
 using Comm;
 using Comm.Core.Api;
 using UnityEngine;
-using DG.Tweening;
-using Sysimplements;
 /// <summary>
 /// カードの情報モーダルです.
 /// </summary>

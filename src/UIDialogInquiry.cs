@@ -1,9 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Networking;
-using DarkTonic.MasterAudio;
-using ZalrariaRpcApiPack;
-using Sysimplements;
 
 public class UIDialogInquiry : UIDialog
 {

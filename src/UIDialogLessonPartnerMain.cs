@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 
 using UnityEngine;
-using UnityEngine.UI;
-using ZalrariaRpcApiPack;
 using PrideRia;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
 using Api = Comm.Core.Api;
 using Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot;
 using Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot.PartnerIds;
-using Comm.Core.Api.GenericObjects.Master.MLesson;
 using Comm.Core.Api.GenericObjects.Master.MChara;
-using Sysimplements;
 
 public class UIDialogLessonPartnerMain : MonoAutoHierarchy
 {

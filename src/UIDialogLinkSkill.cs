@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using UnityEngine;
-using Sysimplements;
 using Api = Comm.Core.Api;
-using ZalrariaRpcApiPack;
 
 public class UIDialogLinkSkill : UIDialog
 {

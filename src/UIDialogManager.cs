@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using App;
+using static App;
 
 /// <summary>
 /// All shortcuts are static and end in a call to a creation method of UIDialogManagerBase. Each one

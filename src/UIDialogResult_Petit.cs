@@ -4,14 +4,8 @@ using System;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
-using Comm.Core.Api.GenericObjects.Master.MCardPack;
 using Comm.Core.Api.GenericObjects.Others.RankingBorderInfo;
 using Comm.Core.Api.GenericObjects.Master.MItem;
-using Comm.Core.Api.GenericObjects.Master.MItemSet;
-using Comm.Core.Api.GenericObjects.Master.MItemSkill;
-using Comm.Core.Api.GenericObjects.Master.MItemView;
-using Comm.Core.Api.GenericObjects.Master.MItemType;
-using Comm.Core.Api.GenericObjects.Master.MItemCategory;
 using System.Collections;
 
 /// <summary>

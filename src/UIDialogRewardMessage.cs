@@ -1,5 +1,4 @@
 using UnityEngine;
-using Comm.Core.Api.GenericObjects.Master.MCardPack;
 
 /// <summary>
 /// Wraps the reward item component, so each access fetches it again.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Comm.Core.Api.GenericObjects.Master.MCardPack;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
 
 public class UIDialogRewardStatus : UIDialog

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System;
 using PrideRia;
 using Comm;
-using common;
 
 /// <summary>
 /// Reminder text is picked by the character id of the first card in the player's first favourite

@@ -2,7 +2,6 @@ namespace OutingMain
 {
 	using System.Collections.Generic;
 	using UnityEngine;
-	using UnityEngine.Events;
 	
 	/// <summary>
 	/// Drives one main Flux sequence plus optional sub-sequences as a group; call Set before any
