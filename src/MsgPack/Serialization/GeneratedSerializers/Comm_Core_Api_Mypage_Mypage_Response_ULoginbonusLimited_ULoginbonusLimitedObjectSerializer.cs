@@ -1,0 +1,100 @@
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_Mypage_Mypage_Response_ULoginbonusLimited_ULoginbonusLimitedObjectSerializer : MessagePackSerializer<Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject> {
+		
+		private MessagePackSerializer<string> _serializer0;
+		
+		private MessagePackSerializer<int> _serializer1;
+		
+		public Comm_Core_Api_Mypage_Mypage_Response_ULoginbonusLimited_ULoginbonusLimitedObjectSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<int>(schema1);
+		}
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject objectTree) {
+			packer.PackMapHeader(2);
+			this._serializer0.PackTo(packer, "login_count");
+			this._serializer1.PackTo(packer, objectTree.login_count);
+			this._serializer0.PackTo(packer, "loginbonus_limited_id");
+			this._serializer1.PackTo(packer, objectTree.loginbonus_limited_id);
+		}
+		
+		protected override Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject result = default(Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject);
+			result = new Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				System.Nullable<int> nullable0 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable0 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject), "Int32 login_count");
+				}
+				if (nullable0.HasValue) {
+					result.login_count = nullable0.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable1 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable1 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject), "Int32 loginbonus_limited_id");
+				}
+				if (nullable1.HasValue) {
+					result.loginbonus_limited_id = nullable1.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
+					}
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+					}
+					if ((memberName == "loginbonus_limited_id")) {
+						System.Nullable<int> nullable2 = default(System.Nullable<int>);
+						nullable2 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject), "Int32 loginbonus_limited_id");
+						if (nullable2.HasValue) {
+							result.loginbonus_limited_id = nullable2.Value;
+						}
+					}
+					else {
+						if ((memberName == "login_count")) {
+							System.Nullable<int> nullable3 = default(System.Nullable<int>);
+							nullable3 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Mypage.Mypage.Response.ULoginbonusLimited.ULoginbonusLimitedObject), "Int32 login_count");
+							if (nullable3.HasValue) {
+								result.login_count = nullable3.Value;
+							}
+						}
+						else {
+							unpacker.Skip();
+						}
+					}
+				}
+			}
+			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
+		}
+	}
+}

@@ -1,0 +1,177 @@
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_Transfer_Change_Response_MainSerializer : MessagePackSerializer<Comm.Core.Api.Transfer.Change.Response.Main> {
+		
+		private MessagePackSerializer<string> _serializer0;
+		
+		private MessagePackSerializer<Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject> _serializer1;
+		
+		private MessagePackSerializer<Comm.Core.Api.Transfer.Change.Response.User.UserObject> _serializer2;
+		
+		public Comm_Core_Api_Transfer_Change_Response_MainSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject>(schema1);
+			MsgPack.Serialization.PolymorphismSchema schema2 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema2 = null;
+			this._serializer2 = context.GetSerializer<Comm.Core.Api.Transfer.Change.Response.User.UserObject>(schema2);
+		}
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.Transfer.Change.Response.Main objectTree) {
+			packer.PackMapHeader(2);
+			this._serializer0.PackTo(packer, "item_save_info");
+			this._serializer1.PackTo(packer, objectTree.item_save_info);
+			this._serializer0.PackTo(packer, "user");
+			this._serializer2.PackTo(packer, objectTree.user);
+		}
+		
+		protected override Comm.Core.Api.Transfer.Change.Response.Main UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.Transfer.Change.Response.Main result = default(Comm.Core.Api.Transfer.Change.Response.Main);
+			result = new Comm.Core.Api.Transfer.Change.Response.Main();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject nullable0 = default(Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					if ((unpacker.Read() == false)) {
+						throw MsgPack.Serialization.SerializationExceptions.NewMissingItem(0);
+					}
+					if (((unpacker.IsArrayHeader == false) 
+								&& (unpacker.IsMapHeader == false))) {
+						nullable0 = this._serializer1.UnpackFrom(unpacker);
+					}
+					else {
+						MsgPack.Unpacker subtreeUnpacker = default(MsgPack.Unpacker);
+						subtreeUnpacker = unpacker.ReadSubtree();
+						try {
+							nullable0 = this._serializer1.UnpackFrom(subtreeUnpacker);
+						}
+						finally {
+							if ((subtreeUnpacker != null)) {
+								subtreeUnpacker.Dispose();
+							}
+						}
+					}
+				}
+				if ((nullable0 != null)) {
+					result.item_save_info = nullable0;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				Comm.Core.Api.Transfer.Change.Response.User.UserObject nullable1 = default(Comm.Core.Api.Transfer.Change.Response.User.UserObject);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					if ((unpacker.Read() == false)) {
+						throw MsgPack.Serialization.SerializationExceptions.NewMissingItem(1);
+					}
+					if (((unpacker.IsArrayHeader == false) 
+								&& (unpacker.IsMapHeader == false))) {
+						nullable1 = this._serializer2.UnpackFrom(unpacker);
+					}
+					else {
+						MsgPack.Unpacker subtreeUnpacker0 = default(MsgPack.Unpacker);
+						subtreeUnpacker0 = unpacker.ReadSubtree();
+						try {
+							nullable1 = this._serializer2.UnpackFrom(subtreeUnpacker0);
+						}
+						finally {
+							if ((subtreeUnpacker0 != null)) {
+								subtreeUnpacker0.Dispose();
+							}
+						}
+					}
+				}
+				if ((nullable1 != null)) {
+					result.user = nullable1;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Transfer.Change.Response.Main), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
+					}
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+					}
+					if ((memberName == "user")) {
+						Comm.Core.Api.Transfer.Change.Response.User.UserObject nullable2 = default(Comm.Core.Api.Transfer.Change.Response.User.UserObject);
+						if ((unpacker.Read() == false)) {
+							throw MsgPack.Serialization.SerializationExceptions.NewMissingItem(unpackingCollectionIndex1);
+						}
+						if (((unpacker.IsArrayHeader == false) 
+									&& (unpacker.IsMapHeader == false))) {
+							nullable2 = this._serializer2.UnpackFrom(unpacker);
+						}
+						else {
+							MsgPack.Unpacker subtreeUnpacker1 = default(MsgPack.Unpacker);
+							subtreeUnpacker1 = unpacker.ReadSubtree();
+							try {
+								nullable2 = this._serializer2.UnpackFrom(subtreeUnpacker1);
+							}
+							finally {
+								if ((subtreeUnpacker1 != null)) {
+									subtreeUnpacker1.Dispose();
+								}
+							}
+						}
+						if ((nullable2 != null)) {
+							result.user = nullable2;
+						}
+					}
+					else {
+						if ((memberName == "item_save_info")) {
+							Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject nullable3 = default(Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject);
+							if ((unpacker.Read() == false)) {
+								throw MsgPack.Serialization.SerializationExceptions.NewMissingItem(unpackingCollectionIndex1);
+							}
+							if (((unpacker.IsArrayHeader == false) 
+										&& (unpacker.IsMapHeader == false))) {
+								nullable3 = this._serializer1.UnpackFrom(unpacker);
+							}
+							else {
+								MsgPack.Unpacker subtreeUnpacker2 = default(MsgPack.Unpacker);
+								subtreeUnpacker2 = unpacker.ReadSubtree();
+								try {
+									nullable3 = this._serializer1.UnpackFrom(subtreeUnpacker2);
+								}
+								finally {
+									if ((subtreeUnpacker2 != null)) {
+										subtreeUnpacker2.Dispose();
+									}
+								}
+							}
+							if ((nullable3 != null)) {
+								result.item_save_info = nullable3;
+							}
+						}
+						else {
+							unpacker.Skip();
+						}
+					}
+				}
+			}
+			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
+		}
+	}
+}

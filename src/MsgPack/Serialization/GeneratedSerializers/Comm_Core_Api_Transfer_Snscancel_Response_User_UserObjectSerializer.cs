@@ -1,0 +1,81 @@
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_Transfer_Snscancel_Response_User_UserObjectSerializer : MessagePackSerializer<Comm.Core.Api.Transfer.Snscancel.Response.User.UserObject> {
+		
+		private MessagePackSerializer<string> _serializer0;
+		
+		private MessagePackSerializer<int> _serializer1;
+		
+		public Comm_Core_Api_Transfer_Snscancel_Response_User_UserObjectSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<int>(schema1);
+		}
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.Transfer.Snscancel.Response.User.UserObject objectTree) {
+			packer.PackMapHeader(1);
+			this._serializer0.PackTo(packer, "open_id_state");
+			this._serializer1.PackTo(packer, objectTree.open_id_state);
+		}
+		
+		protected override Comm.Core.Api.Transfer.Snscancel.Response.User.UserObject UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.Transfer.Snscancel.Response.User.UserObject result = default(Comm.Core.Api.Transfer.Snscancel.Response.User.UserObject);
+			result = new Comm.Core.Api.Transfer.Snscancel.Response.User.UserObject();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				System.Nullable<int> nullable0 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable0 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Transfer.Snscancel.Response.User.UserObject), "Int32 open_id_state");
+				}
+				if (nullable0.HasValue) {
+					result.open_id_state = nullable0.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Transfer.Snscancel.Response.User.UserObject), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
+					}
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+					}
+					if ((memberName == "open_id_state")) {
+						System.Nullable<int> nullable1 = default(System.Nullable<int>);
+						nullable1 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.Transfer.Snscancel.Response.User.UserObject), "Int32 open_id_state");
+						if (nullable1.HasValue) {
+							result.open_id_state = nullable1.Value;
+						}
+					}
+					else {
+						unpacker.Skip();
+					}
+				}
+			}
+			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
+		}
+	}
+}
