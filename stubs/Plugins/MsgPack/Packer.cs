@@ -9,12 +9,11 @@ namespace MsgPack
 	{
 		internal readonly ArrayBufferWriter<byte> m_buffer = new ArrayBufferWriter<byte>();
 
-		public Packer PackMapHeader(int count)
+		public void PackMapHeader(int count)
 		{
 			var w = new MessagePackWriter(m_buffer);
 			w.WriteMapHeader(count);
 			w.Flush();
-			return this;
 		}
 
 		internal void PackArrayHeader(int count)
@@ -24,17 +23,14 @@ namespace MsgPack
 			w.Flush();
 		}
 
-		// One scalar: nil, bool, integer, float, or string.
+		// One scalar: nil, integer or string.
 		internal void PackValue(object value)
 		{
 			var w = new MessagePackWriter(m_buffer);
 			switch (value)
 			{
 				case null: w.WriteNil(); break;
-				case bool b: w.Write(b); break;
 				case string s: w.Write(s); break;
-				case float f: w.Write(f); break;
-				case double d: w.Write(d); break;
 				case ulong u: w.Write(u); break;
 				case IConvertible c: w.Write(c.ToInt64(null)); break;
 				default: throw new NotSupportedException(value.GetType().FullName);

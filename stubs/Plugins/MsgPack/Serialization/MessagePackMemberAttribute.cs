@@ -8,9 +8,6 @@ namespace MsgPack.Serialization
 	{
 		public MessagePackMemberAttribute(int id)
 		{
-			Id = id;
 		}
-
-		public int Id { get; private set; }
 	}
 }

@@ -38,10 +38,9 @@ namespace MsgPack.Serialization
 	{
 		internal readonly Dictionary<Type, object> m_overrides = new Dictionary<Type, object>();
 
-		public bool RegisterOverride<T>(MessagePackSerializer<T> serializer)
+		public void RegisterOverride<T>(MessagePackSerializer<T> serializer)
 		{
 			m_overrides[typeof(T)] = serializer;
-			return true;
 		}
 	}
 }
