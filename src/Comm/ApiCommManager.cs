@@ -186,7 +186,8 @@ namespace Comm
 
 		protected override void coStart()
 		{
-			this.ServerUrl = "https://api.game.example/";
+			// GAME_SERVER_URL points the client at another server (e.g. the stand-in on this machine).
+			this.ServerUrl = System.Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "https://api.game.example/";
 		}
 
 		/// <summary>
