@@ -1,0 +1,9 @@
+// Stands in for BestHTTP's HTTPMethods.
+namespace BestHTTP
+{
+	public enum HTTPMethods
+	{
+		Get,
+		Post,
+	}
+}
