@@ -1,0 +1,20 @@
+using MsgPack.Serialization;
+using MsgPack.Serialization.GeneratedSerializers;
+
+namespace Comm.MsgPackCustomSerializer.Deck.Performance.Response
+{
+	/// <summary>
+	/// Registers the generated serializer of every type the reply can carry, so none is built at run time, and returns the one for Root.
+	/// </summary>
+	public class MsgPackSerializer
+	{
+		public static MessagePackSerializer<Comm.Core.Api.Deck.Performance.Response.Root> GetSerializer()
+		{
+			SerializationContext serializationContext = new SerializationContext();
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject>(new Comm_Core_Api_GenericObjects_User_UDeckPerformance_UDeckPerformanceObjectSerializer(serializationContext));
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Deck.Performance.Response.Main>(new Comm_Core_Api_Deck_Performance_Response_MainSerializer(serializationContext));
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Deck.Performance.Response.Root>(new Comm_Core_Api_Deck_Performance_Response_RootSerializer(serializationContext));
+			return MessagePackSerializer.Get<Comm.Core.Api.Deck.Performance.Response.Root>(serializationContext);
+		}
+	}
+}

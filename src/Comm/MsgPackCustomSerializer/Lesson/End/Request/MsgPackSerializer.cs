@@ -1,0 +1,18 @@
+using MsgPack.Serialization;
+using MsgPack.Serialization.GeneratedSerializers;
+
+namespace Comm.MsgPackCustomSerializer.Lesson.End.Request
+{
+	/// <summary>
+	/// Registers the generated serializer of each type the request carries and returns the one for Main.
+	/// </summary>
+	public class MsgPackSerializer
+	{
+		public static MessagePackSerializer<Comm.Core.Api.Lesson.End.Request.Main> GetSerializer()
+		{
+			SerializationContext serializationContext = new SerializationContext();
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Lesson.End.Request.Main>(new Comm_Core_Api_Lesson_End_Request_MainSerializer(serializationContext));
+			return MessagePackSerializer.Get<Comm.Core.Api.Lesson.End.Request.Main>(serializationContext);
+		}
+	}
+}

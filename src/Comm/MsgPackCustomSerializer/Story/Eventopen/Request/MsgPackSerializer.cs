@@ -1,0 +1,18 @@
+using MsgPack.Serialization;
+using MsgPack.Serialization.GeneratedSerializers;
+
+namespace Comm.MsgPackCustomSerializer.Story.Eventopen.Request
+{
+	/// <summary>
+	/// Registers the generated serializer of each type the request carries and returns the one for Main.
+	/// </summary>
+	public class MsgPackSerializer
+	{
+		public static MessagePackSerializer<Comm.Core.Api.Story.Eventopen.Request.Main> GetSerializer()
+		{
+			SerializationContext serializationContext = new SerializationContext();
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Story.Eventopen.Request.Main>(new Comm_Core_Api_Story_Eventopen_Request_MainSerializer(serializationContext));
+			return MessagePackSerializer.Get<Comm.Core.Api.Story.Eventopen.Request.Main>(serializationContext);
+		}
+	}
+}

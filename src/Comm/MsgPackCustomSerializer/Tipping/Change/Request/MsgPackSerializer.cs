@@ -1,0 +1,18 @@
+using MsgPack.Serialization;
+using MsgPack.Serialization.GeneratedSerializers;
+
+namespace Comm.MsgPackCustomSerializer.Tipping.Change.Request
+{
+	/// <summary>
+	/// Registers the generated serializer of each type the request carries and returns the one for Main.
+	/// </summary>
+	public class MsgPackSerializer
+	{
+		public static MessagePackSerializer<Comm.Core.Api.Tipping.Change.Request.Main> GetSerializer()
+		{
+			SerializationContext serializationContext = new SerializationContext();
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Tipping.Change.Request.Main>(new Comm_Core_Api_Tipping_Change_Request_MainSerializer(serializationContext));
+			return MessagePackSerializer.Get<Comm.Core.Api.Tipping.Change.Request.Main>(serializationContext);
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using MsgPack.Serialization;
+using MsgPack.Serialization.GeneratedSerializers;
+
+namespace Comm.MsgPackCustomSerializer.Work.Deck.Response
+{
+	/// <summary>
+	/// Registers the generated serializer of every type the reply can carry, so none is built at run time, and returns the one for Root.
+	/// </summary>
+	public class MsgPackSerializer
+	{
+		public static MessagePackSerializer<Comm.Core.Api.Work.Deck.Response.Root> GetSerializer()
+		{
+			SerializationContext serializationContext = new SerializationContext();
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.GenericObjects.User.UDeckWorkspot.UDeckWorkspotObject>(new Comm_Core_Api_GenericObjects_User_UDeckWorkspot_UDeckWorkspotObjectSerializer(serializationContext));
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Work.Deck.Response.Main>(new Comm_Core_Api_Work_Deck_Response_MainSerializer(serializationContext));
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Work.Deck.Response.Root>(new Comm_Core_Api_Work_Deck_Response_RootSerializer(serializationContext));
+			return MessagePackSerializer.Get<Comm.Core.Api.Work.Deck.Response.Root>(serializationContext);
+		}
+	}
+}

@@ -1,0 +1,110 @@
+namespace MsgPack.Serialization.GeneratedSerializers {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public class Comm_Core_Api_Deck_Performance_Response_MainSerializer : MessagePackSerializer<Comm.Core.Api.Deck.Performance.Response.Main> {
+        private MessagePackSerializer<string> _serializer0;
+        private MessagePackSerializer<Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject[]> _serializer1;
+        public Comm_Core_Api_Deck_Performance_Response_MainSerializer(SerializationContext context) : 
+                base(context) {
+            PolymorphismSchema schema0 = default(PolymorphismSchema);
+            schema0 = null;
+            this._serializer0 = context.GetSerializer<string>(schema0);
+            PolymorphismSchema schema1 = default(PolymorphismSchema);
+            schema1 = null;
+            this._serializer1 = context.GetSerializer<Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject[]>(schema1);
+        }
+
+        protected override void PackToCore(global::MsgPack.Packer packer, Comm.Core.Api.Deck.Performance.Response.Main objectTree) {
+            packer.PackMapHeader(1);
+            this._serializer0.PackTo(packer, "u_deck_performance");
+            this._serializer1.PackTo(packer, objectTree.u_deck_performance);
+        }
+
+        protected override Comm.Core.Api.Deck.Performance.Response.Main UnpackFromCore(global::MsgPack.Unpacker unpacker) {
+            Comm.Core.Api.Deck.Performance.Response.Main result = default(Comm.Core.Api.Deck.Performance.Response.Main);
+            result = new Comm.Core.Api.Deck.Performance.Response.Main();
+            if (unpacker.IsArrayHeader) {
+                int itemsCount = default(int);
+                itemsCount = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject[] nullable0 = default(Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject[]);
+                if ((0 < itemsCount)) {
+                    if ((unpacker.Read() == false)) {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(0);
+                    }
+                    if (((unpacker.IsArrayHeader == false) 
+                                && (unpacker.IsMapHeader == false))) {
+                        nullable0 = this._serializer1.UnpackFrom(unpacker);
+                    }
+                    else {
+                        global::MsgPack.Unpacker disposable0 = default(global::MsgPack.Unpacker);
+                        disposable0 = unpacker.ReadSubtree();
+                        try {
+                            nullable0 = this._serializer1.UnpackFrom(disposable0);
+                        }
+                        finally {
+                            if ((disposable0 != null)) {
+                                disposable0.Dispose();
+                            }
+                        }
+                    }
+                }
+                if ((nullable0 != null)) {
+                    result.u_deck_performance = nullable0;
+                }
+            }
+            else {
+                int count = default(int);
+                count = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                for (int i = 0; (i < count); i = (i + 1)) {
+                    string id = default(string);
+                    string nullable1 = default(string);
+                    nullable1 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Deck.Performance.Response.Main), "MemberName");
+                    if ((nullable1 != null)) {
+                        id = nullable1;
+                    }
+                    else {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+                    }
+                    if ((id == "u_deck_performance")) {
+                        Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject[] nullable2 = default(Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject[]);
+                        if ((unpacker.Read() == false)) {
+                            throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(i);
+                        }
+                        if (((unpacker.IsArrayHeader == false) 
+                                    && (unpacker.IsMapHeader == false))) {
+                            nullable2 = this._serializer1.UnpackFrom(unpacker);
+                        }
+                        else {
+                            global::MsgPack.Unpacker disposable1 = default(global::MsgPack.Unpacker);
+                            disposable1 = unpacker.ReadSubtree();
+                            try {
+                                nullable2 = this._serializer1.UnpackFrom(disposable1);
+                            }
+                            finally {
+                                if ((disposable1 != null)) {
+                                    disposable1.Dispose();
+                                }
+                            }
+                        }
+                        if ((nullable2 != null)) {
+                            result.u_deck_performance = nullable2;
+                        }
+                    }
+                    else {
+                        unpacker.Skip();
+                    }
+                }
+            }
+            return result;
+        }
+        
+        private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+            if ((condition == true)) {
+                return whenTrue;
+            }
+            else {
+                return whenFalse;
+            }
+        }
+    }
+}

@@ -1,0 +1,208 @@
+namespace MsgPack.Serialization.GeneratedSerializers {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public class Comm_Core_Api_GenericObjects_User_UDeckFavorite_UDeckFavoriteObjectSerializer : MessagePackSerializer<Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject> {
+        private MessagePackSerializer<string> _serializer0;
+        private MessagePackSerializer<long> _serializer1;
+        private MessagePackSerializer<System.Nullable<long>> _serializer2;
+        private MessagePackSerializer<int> _serializer3;
+        public Comm_Core_Api_GenericObjects_User_UDeckFavorite_UDeckFavoriteObjectSerializer(SerializationContext context) : 
+                base(context) {
+            PolymorphismSchema schema0 = default(PolymorphismSchema);
+            schema0 = null;
+            this._serializer0 = context.GetSerializer<string>(schema0);
+            PolymorphismSchema schema1 = default(PolymorphismSchema);
+            schema1 = null;
+            this._serializer1 = context.GetSerializer<long>(schema1);
+            PolymorphismSchema schema2 = default(PolymorphismSchema);
+            schema2 = null;
+            this._serializer2 = context.GetSerializer<System.Nullable<long>>(schema2);
+            PolymorphismSchema schema3 = default(PolymorphismSchema);
+            schema3 = null;
+            this._serializer3 = context.GetSerializer<int>(schema3);
+        }
+
+        protected override void PackToCore(global::MsgPack.Packer packer, Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject objectTree) {
+            packer.PackMapHeader(8);
+            this._serializer0.PackTo(packer, "card_no_1");
+            this._serializer1.PackTo(packer, objectTree.card_no_1);
+            this._serializer0.PackTo(packer, "card_no_2");
+            this._serializer2.PackTo(packer, objectTree.card_no_2);
+            this._serializer0.PackTo(packer, "card_no_3");
+            this._serializer2.PackTo(packer, objectTree.card_no_3);
+            this._serializer0.PackTo(packer, "card_no_4");
+            this._serializer2.PackTo(packer, objectTree.card_no_4);
+            this._serializer0.PackTo(packer, "card_no_5");
+            this._serializer2.PackTo(packer, objectTree.card_no_5);
+            this._serializer0.PackTo(packer, "card_no_6");
+            this._serializer2.PackTo(packer, objectTree.card_no_6);
+            this._serializer0.PackTo(packer, "deck_name");
+            this._serializer0.PackTo(packer, objectTree.deck_name);
+            this._serializer0.PackTo(packer, "deck_no");
+            this._serializer3.PackTo(packer, objectTree.deck_no);
+        }
+
+        protected override Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject UnpackFromCore(global::MsgPack.Unpacker unpacker) {
+            Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject result = default(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject);
+            result = new Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject();
+            if (unpacker.IsArrayHeader) {
+                int itemsCount = default(int);
+                itemsCount = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                long? nullable0 = default(long?);
+                if ((0 < itemsCount)) {
+                    nullable0 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "Int64 card_no_1");
+                }
+                if (nullable0.HasValue) {
+                    result.card_no_1 = nullable0.Value;
+                }
+                long? nullable1 = default(long?);
+                if ((1 < itemsCount)) {
+                    nullable1 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_2");
+                }
+                if (nullable1.HasValue) {
+                    result.card_no_2 = nullable1;
+                }
+                long? nullable2 = default(long?);
+                if ((2 < itemsCount)) {
+                    nullable2 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_3");
+                }
+                if (nullable2.HasValue) {
+                    result.card_no_3 = nullable2;
+                }
+                long? nullable3 = default(long?);
+                if ((3 < itemsCount)) {
+                    nullable3 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_4");
+                }
+                if (nullable3.HasValue) {
+                    result.card_no_4 = nullable3;
+                }
+                long? nullable4 = default(long?);
+                if ((4 < itemsCount)) {
+                    nullable4 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_5");
+                }
+                if (nullable4.HasValue) {
+                    result.card_no_5 = nullable4;
+                }
+                long? nullable5 = default(long?);
+                if ((5 < itemsCount)) {
+                    nullable5 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_6");
+                }
+                if (nullable5.HasValue) {
+                    result.card_no_6 = nullable5;
+                }
+                string nullable6 = default(string);
+                if ((6 < itemsCount)) {
+                    nullable6 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.String deck_name");
+                }
+                if ((nullable6 != null)) {
+                    result.deck_name = nullable6;
+                }
+                int? nullable7 = default(int?);
+                if ((7 < itemsCount)) {
+                    nullable7 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "Int32 deck_no");
+                }
+                if (nullable7.HasValue) {
+                    result.deck_no = nullable7.Value;
+                }
+            }
+            else {
+                int count = default(int);
+                count = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                for (int i = 0; (i < count); i = (i + 1)) {
+                    string id = default(string);
+                    string nullable8 = default(string);
+                    nullable8 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "MemberName");
+                    if ((nullable8 != null)) {
+                        id = nullable8;
+                    }
+                    else {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+                    }
+                    if ((id == "deck_no")) {
+                        int? nullable9 = default(int?);
+                        nullable9 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "Int32 deck_no");
+                        if (nullable9.HasValue) {
+                            result.deck_no = nullable9.Value;
+                        }
+                    }
+                    else {
+                        if ((id == "deck_name")) {
+                            string nullable10 = default(string);
+                            nullable10 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.String deck_name");
+                            if ((nullable10 != null)) {
+                                result.deck_name = nullable10;
+                            }
+                        }
+                        else {
+                            if ((id == "card_no_6")) {
+                                long? nullable11 = default(long?);
+                                nullable11 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_6");
+                                if (nullable11.HasValue) {
+                                    result.card_no_6 = nullable11;
+                                }
+                            }
+                            else {
+                                if ((id == "card_no_5")) {
+                                    long? nullable12 = default(long?);
+                                    nullable12 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_5");
+                                    if (nullable12.HasValue) {
+                                        result.card_no_5 = nullable12;
+                                    }
+                                }
+                                else {
+                                    if ((id == "card_no_4")) {
+                                        long? nullable13 = default(long?);
+                                        nullable13 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_4");
+                                        if (nullable13.HasValue) {
+                                            result.card_no_4 = nullable13;
+                                        }
+                                    }
+                                    else {
+                                        if ((id == "card_no_3")) {
+                                            long? nullable14 = default(long?);
+                                            nullable14 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_3");
+                                            if (nullable14.HasValue) {
+                                                result.card_no_3 = nullable14;
+                                            }
+                                        }
+                                        else {
+                                            if ((id == "card_no_2")) {
+                                                long? nullable15 = default(long?);
+                                                nullable15 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "System.Nullable`1[System.Int64] card_no_2");
+                                                if (nullable15.HasValue) {
+                                                    result.card_no_2 = nullable15;
+                                                }
+                                            }
+                                            else {
+                                                if ((id == "card_no_1")) {
+                                                    long? nullable16 = default(long?);
+                                                    nullable16 = global::MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UDeckFavorite.UDeckFavoriteObject), "Int64 card_no_1");
+                                                    if (nullable16.HasValue) {
+                                                        result.card_no_1 = nullable16.Value;
+                                                    }
+                                                }
+                                                else {
+                                                    unpacker.Skip();
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            return result;
+        }
+        
+        private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+            if ((condition == true)) {
+                return whenTrue;
+            }
+            else {
+                return whenFalse;
+            }
+        }
+    }
+}

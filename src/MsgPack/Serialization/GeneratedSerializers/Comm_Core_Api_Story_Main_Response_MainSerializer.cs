@@ -1,0 +1,284 @@
+namespace MsgPack.Serialization.GeneratedSerializers {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public class Comm_Core_Api_Story_Main_Response_MainSerializer : MessagePackSerializer<Comm.Core.Api.Story.Main.Response.Main> {
+        private MessagePackSerializer<string> _serializer0;
+        private MessagePackSerializer<Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject> _serializer1;
+        private MessagePackSerializer<Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject> _serializer2;
+        private MessagePackSerializer<Comm.Core.Api.GenericObjects.User.UIllustAlbum.UIllustAlbumObject[]> _serializer3;
+        private MessagePackSerializer<Comm.Core.Api.Story.Main.Response.User.UserObject> _serializer4;
+        public Comm_Core_Api_Story_Main_Response_MainSerializer(SerializationContext context) : 
+                base(context) {
+            PolymorphismSchema schema0 = default(PolymorphismSchema);
+            schema0 = null;
+            this._serializer0 = context.GetSerializer<string>(schema0);
+            PolymorphismSchema schema1 = default(PolymorphismSchema);
+            schema1 = null;
+            this._serializer1 = context.GetSerializer<Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject>(schema1);
+            PolymorphismSchema schema2 = default(PolymorphismSchema);
+            schema2 = null;
+            this._serializer2 = context.GetSerializer<Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject>(schema2);
+            PolymorphismSchema schema3 = default(PolymorphismSchema);
+            schema3 = null;
+            this._serializer3 = context.GetSerializer<Comm.Core.Api.GenericObjects.User.UIllustAlbum.UIllustAlbumObject[]>(schema3);
+            PolymorphismSchema schema4 = default(PolymorphismSchema);
+            schema4 = null;
+            this._serializer4 = context.GetSerializer<Comm.Core.Api.Story.Main.Response.User.UserObject>(schema4);
+        }
+
+        protected override void PackToCore(global::MsgPack.Packer packer, Comm.Core.Api.Story.Main.Response.Main objectTree) {
+            packer.PackMapHeader(4);
+            this._serializer0.PackTo(packer, "item_save_info");
+            this._serializer1.PackTo(packer, objectTree.item_save_info);
+            this._serializer0.PackTo(packer, "story_first_read");
+            this._serializer2.PackTo(packer, objectTree.story_first_read);
+            this._serializer0.PackTo(packer, "u_illust_album");
+            this._serializer3.PackTo(packer, objectTree.u_illust_album);
+            this._serializer0.PackTo(packer, "user");
+            this._serializer4.PackTo(packer, objectTree.user);
+        }
+
+        protected override Comm.Core.Api.Story.Main.Response.Main UnpackFromCore(global::MsgPack.Unpacker unpacker) {
+            Comm.Core.Api.Story.Main.Response.Main result = default(Comm.Core.Api.Story.Main.Response.Main);
+            result = new Comm.Core.Api.Story.Main.Response.Main();
+            if (unpacker.IsArrayHeader) {
+                int itemsCount = default(int);
+                itemsCount = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject nullable0 = default(Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject);
+                if ((0 < itemsCount)) {
+                    if ((unpacker.Read() == false)) {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(0);
+                    }
+                    if (((unpacker.IsArrayHeader == false) 
+                                && (unpacker.IsMapHeader == false))) {
+                        nullable0 = this._serializer1.UnpackFrom(unpacker);
+                    }
+                    else {
+                        global::MsgPack.Unpacker disposable0 = default(global::MsgPack.Unpacker);
+                        disposable0 = unpacker.ReadSubtree();
+                        try {
+                            nullable0 = this._serializer1.UnpackFrom(disposable0);
+                        }
+                        finally {
+                            if ((disposable0 != null)) {
+                                disposable0.Dispose();
+                            }
+                        }
+                    }
+                }
+                if ((nullable0 != null)) {
+                    result.item_save_info = nullable0;
+                }
+                Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject nullable1 = default(Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject);
+                if ((1 < itemsCount)) {
+                    if ((unpacker.Read() == false)) {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(1);
+                    }
+                    if (((unpacker.IsArrayHeader == false) 
+                                && (unpacker.IsMapHeader == false))) {
+                        nullable1 = this._serializer2.UnpackFrom(unpacker);
+                    }
+                    else {
+                        global::MsgPack.Unpacker disposable1 = default(global::MsgPack.Unpacker);
+                        disposable1 = unpacker.ReadSubtree();
+                        try {
+                            nullable1 = this._serializer2.UnpackFrom(disposable1);
+                        }
+                        finally {
+                            if ((disposable1 != null)) {
+                                disposable1.Dispose();
+                            }
+                        }
+                    }
+                }
+                if ((nullable1 != null)) {
+                    result.story_first_read = nullable1;
+                }
+                Comm.Core.Api.GenericObjects.User.UIllustAlbum.UIllustAlbumObject[] nullable2 = default(Comm.Core.Api.GenericObjects.User.UIllustAlbum.UIllustAlbumObject[]);
+                if ((2 < itemsCount)) {
+                    if ((unpacker.Read() == false)) {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(2);
+                    }
+                    if (((unpacker.IsArrayHeader == false) 
+                                && (unpacker.IsMapHeader == false))) {
+                        nullable2 = this._serializer3.UnpackFrom(unpacker);
+                    }
+                    else {
+                        global::MsgPack.Unpacker disposable2 = default(global::MsgPack.Unpacker);
+                        disposable2 = unpacker.ReadSubtree();
+                        try {
+                            nullable2 = this._serializer3.UnpackFrom(disposable2);
+                        }
+                        finally {
+                            if ((disposable2 != null)) {
+                                disposable2.Dispose();
+                            }
+                        }
+                    }
+                }
+                if ((nullable2 != null)) {
+                    result.u_illust_album = nullable2;
+                }
+                Comm.Core.Api.Story.Main.Response.User.UserObject nullable3 = default(Comm.Core.Api.Story.Main.Response.User.UserObject);
+                if ((3 < itemsCount)) {
+                    if ((unpacker.Read() == false)) {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(3);
+                    }
+                    if (((unpacker.IsArrayHeader == false) 
+                                && (unpacker.IsMapHeader == false))) {
+                        nullable3 = this._serializer4.UnpackFrom(unpacker);
+                    }
+                    else {
+                        global::MsgPack.Unpacker disposable3 = default(global::MsgPack.Unpacker);
+                        disposable3 = unpacker.ReadSubtree();
+                        try {
+                            nullable3 = this._serializer4.UnpackFrom(disposable3);
+                        }
+                        finally {
+                            if ((disposable3 != null)) {
+                                disposable3.Dispose();
+                            }
+                        }
+                    }
+                }
+                if ((nullable3 != null)) {
+                    result.user = nullable3;
+                }
+            }
+            else {
+                int count = default(int);
+                count = global::MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                for (int i = 0; (i < count); i = (i + 1)) {
+                    string id = default(string);
+                    string nullable4 = default(string);
+                    nullable4 = global::MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Story.Main.Response.Main), "MemberName");
+                    if ((nullable4 != null)) {
+                        id = nullable4;
+                    }
+                    else {
+                        throw global::MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+                    }
+                    if ((id == "user")) {
+                        Comm.Core.Api.Story.Main.Response.User.UserObject nullable5 = default(Comm.Core.Api.Story.Main.Response.User.UserObject);
+                        if ((unpacker.Read() == false)) {
+                            throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(i);
+                        }
+                        if (((unpacker.IsArrayHeader == false) 
+                                    && (unpacker.IsMapHeader == false))) {
+                            nullable5 = this._serializer4.UnpackFrom(unpacker);
+                        }
+                        else {
+                            global::MsgPack.Unpacker disposable4 = default(global::MsgPack.Unpacker);
+                            disposable4 = unpacker.ReadSubtree();
+                            try {
+                                nullable5 = this._serializer4.UnpackFrom(disposable4);
+                            }
+                            finally {
+                                if ((disposable4 != null)) {
+                                    disposable4.Dispose();
+                                }
+                            }
+                        }
+                        if ((nullable5 != null)) {
+                            result.user = nullable5;
+                        }
+                    }
+                    else {
+                        if ((id == "u_illust_album")) {
+                            Comm.Core.Api.GenericObjects.User.UIllustAlbum.UIllustAlbumObject[] nullable6 = default(Comm.Core.Api.GenericObjects.User.UIllustAlbum.UIllustAlbumObject[]);
+                            if ((unpacker.Read() == false)) {
+                                throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(i);
+                            }
+                            if (((unpacker.IsArrayHeader == false) 
+                                        && (unpacker.IsMapHeader == false))) {
+                                nullable6 = this._serializer3.UnpackFrom(unpacker);
+                            }
+                            else {
+                                global::MsgPack.Unpacker disposable5 = default(global::MsgPack.Unpacker);
+                                disposable5 = unpacker.ReadSubtree();
+                                try {
+                                    nullable6 = this._serializer3.UnpackFrom(disposable5);
+                                }
+                                finally {
+                                    if ((disposable5 != null)) {
+                                        disposable5.Dispose();
+                                    }
+                                }
+                            }
+                            if ((nullable6 != null)) {
+                                result.u_illust_album = nullable6;
+                            }
+                        }
+                        else {
+                            if ((id == "story_first_read")) {
+                                Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject nullable7 = default(Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject);
+                                if ((unpacker.Read() == false)) {
+                                    throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(i);
+                                }
+                                if (((unpacker.IsArrayHeader == false) 
+                                            && (unpacker.IsMapHeader == false))) {
+                                    nullable7 = this._serializer2.UnpackFrom(unpacker);
+                                }
+                                else {
+                                    global::MsgPack.Unpacker disposable6 = default(global::MsgPack.Unpacker);
+                                    disposable6 = unpacker.ReadSubtree();
+                                    try {
+                                        nullable7 = this._serializer2.UnpackFrom(disposable6);
+                                    }
+                                    finally {
+                                        if ((disposable6 != null)) {
+                                            disposable6.Dispose();
+                                        }
+                                    }
+                                }
+                                if ((nullable7 != null)) {
+                                    result.story_first_read = nullable7;
+                                }
+                            }
+                            else {
+                                if ((id == "item_save_info")) {
+                                    Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject nullable8 = default(Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject);
+                                    if ((unpacker.Read() == false)) {
+                                        throw global::MsgPack.Serialization.SerializationExceptions.NewMissingItem(i);
+                                    }
+                                    if (((unpacker.IsArrayHeader == false) 
+                                                && (unpacker.IsMapHeader == false))) {
+                                        nullable8 = this._serializer1.UnpackFrom(unpacker);
+                                    }
+                                    else {
+                                        global::MsgPack.Unpacker disposable7 = default(global::MsgPack.Unpacker);
+                                        disposable7 = unpacker.ReadSubtree();
+                                        try {
+                                            nullable8 = this._serializer1.UnpackFrom(disposable7);
+                                        }
+                                        finally {
+                                            if ((disposable7 != null)) {
+                                                disposable7.Dispose();
+                                            }
+                                        }
+                                    }
+                                    if ((nullable8 != null)) {
+                                        result.item_save_info = nullable8;
+                                    }
+                                }
+                                else {
+                                    unpacker.Skip();
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            return result;
+        }
+        
+        private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+            if ((condition == true)) {
+                return whenTrue;
+            }
+            else {
+                return whenFalse;
+            }
+        }
+    }
+}
