@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using GameObjectDelegate = UIDialog.GameObjectDelegate;
 using Comm.Core.Api.GenericObjects.User.UItem;
 
 public class ScoutManager :MonoBehaviour {

@@ -1,0 +1,12 @@
+/// <summary>
+/// 広場のダウンロードデータのスポット
+/// </summary>
+public enum OutingSpotType
+{
+	None,
+	Common,
+	SpotA,
+	SpotB,
+	SpotC,
+	SpotD,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// マイページのリソースタグ(ToStringで使う)
+/// </summary>
+public enum eXlsPageDefineMypage
+{
+	Mypage,
+}
