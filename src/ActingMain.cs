@@ -1,5 +1,6 @@
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master;
+using MProgram = Comm.Core.Api.GenericObjects.Master.MProgram;
 
 //--------------------------------------------------------------------------------
 // インスタンスオジェクト←ActingMain

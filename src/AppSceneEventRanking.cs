@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api.GenericObjects.User;
+using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
 
 public class AppSceneEventRanking : AppScene<AppSceneEventRanking>, IAppScene
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Comm;
 using Comm.Core.Api.Lesson;
 using Comm.Core.Api.Mypage;
+using Mypage = Comm.Core.Api.Mypage.Mypage;
 
 /// <summary>
 /// Login bonus scene. DownloadResource queues every asset that each bonus kind present in the

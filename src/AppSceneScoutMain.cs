@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Others;
 using CriWare;
 using Flux;
+using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 /// <summary>
 /// Application scene: Scout main.

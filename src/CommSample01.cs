@@ -1,6 +1,7 @@
 using UnityEngine;
 using Comm;
 using Comm.Core.Api.Work.End.Request;
+using Api = Comm.Api;
 
 public class CommSample01 : MonoBehaviour
 {

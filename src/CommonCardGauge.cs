@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
 using UnityEngine;
+using PrideRia;
 
 /// <summary>
 /// カードゲージ

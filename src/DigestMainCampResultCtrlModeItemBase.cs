@@ -69,7 +69,7 @@ public abstract class DigestMainCampResultCtrlModeItemBase : MonoBehaviour
 		/// </summary>
 		public void In(GameObjectDelegate finishDel = null, GameObjectDelegate updateDel = null)
 		{
-			AnimatorHelper.AnimatorWrapper _animator = AnimatorHelper.Get(m_animator);
+			AnimatorHelper _animator = AnimatorHelper.Get(m_animator);
 			_animator.Stop();
 			_animator.Play("In", finishDel, updateDel);
 		}

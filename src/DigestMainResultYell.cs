@@ -83,7 +83,7 @@ public class DigestMainResultYell : MonoBehaviour
 		// before then does nothing.
 		Action m_tapAreaAction = null;
 
-		AnimatorHelper.AnimatorWrapper Animator = AnimatorHelper.Get(m_resultAnimator);
+		AnimatorHelper Animator = AnimatorHelper.Get(m_resultAnimator);
 
 		//ぐるりが終わったらタップエリアを有効にする
 		Animator.Play("In", (go1) =>

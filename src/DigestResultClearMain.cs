@@ -13,7 +13,7 @@ public class DigestResultClearMain : MonoBehaviour
 	/// </summary>
 	public void In(System.Action action = null)
 	{
-		AnimatorHelper.AnimatorWrapper Animator = AnimatorHelper.Get(resultCearAnimator);
+		AnimatorHelper Animator = AnimatorHelper.Get(resultCearAnimator);
 		Animator.Stop();
 		Animator.Play("ResultClear_In", (go) =>
 		{

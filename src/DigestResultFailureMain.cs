@@ -13,7 +13,7 @@ public class DigestResultFailureMain : MonoBehaviour
 	/// </summary>
 	public void In(System.Action action = null)
 	{
-		AnimatorHelper.AnimatorWrapper Animator = AnimatorHelper.Get(resultFailureAnimator);
+		AnimatorHelper Animator = AnimatorHelper.Get(resultFailureAnimator);
 		Animator.Stop();
 		Animator.Play("ResultFailure_In", (go) =>
 		{

@@ -96,7 +96,7 @@ public class DigestResultMain : MonoBehaviour
 
 		m_finishDel = finishDel_;
 
-		AnimatorHelper.AnimatorWrapper Animator = AnimatorHelper.Get(m_resultAnimator);
+		AnimatorHelper Animator = AnimatorHelper.Get(m_resultAnimator);
 
 		Animator.Stop();
 		Animator.Play("Result_In", (go) =>

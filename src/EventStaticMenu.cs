@@ -1,6 +1,7 @@
 using System;
 using Comm.Core.Api.GenericObjects.Master;
 using UnityEngine;
+using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
 
 /// <summary>
 /// イベントスタティックメニュー

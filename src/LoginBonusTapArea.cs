@@ -1,5 +1,6 @@
 using UnityEngine;
 using Comm.Core.Api.Mypage;
+using Mypage = Comm.Core.Api.Mypage.Mypage;
 
 /// <summary>
 /// Runs the whole sequence. It shows rookie or normal first, can show the cumulative dialog over

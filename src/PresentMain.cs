@@ -325,21 +325,21 @@ public class PresentMain : MonoBehaviour {
         var list = BoxGet.body.failure_list;
         task_.Add((finish_)=> {
             // The dialog is chosen from the first failure entry only.
-            switch((PresentData.IteamType)list[0].type) {
-                case PresentData.IteamType.Diamond: //ダイヤ
+            switch((Sys.ItemType)list[0].type) {
+                case Sys.ItemType.FreeDiamond: //ダイヤ
                 m_dialog.LimitDiamond.MoveDel(moveScout).FinishDel(finish_).In();
                 break;
 
-                case PresentData.IteamType.Coin: //コイン
+                case Sys.ItemType.Coin: //コイン
                 m_dialog.LimitAll.FinishDel(finish_).In();
                 break;
 
-                case PresentData.IteamType.FriendPoint: //フレンドポイント
+                case Sys.ItemType.FriendPoint: //フレンドポイント
                 m_dialog.LimitFriendPoint.MoveDel(moveScoutFrend).FinishDel(finish_).In();
                 break;
 
-                case PresentData.IteamType.Card: //BS・S シナジーカード
-                case PresentData.IteamType.Arcana: //アルカナ
+                case Sys.ItemType.Card: //BS・S シナジーカード
+                //case PresentData.IteamType.Arcana: //アルカナ (Sys.ItemType has no counterpart)
 
                 // option_id must hold a value for these types, because Value on an empty nullable
                 // throws InvalidOperationException.

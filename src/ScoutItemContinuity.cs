@@ -4,6 +4,7 @@ using Comm;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
 using PrideRia;
+using MScout = Comm.Core.Api.GenericObjects.Master.MScout;
 
 /// <summary>
 /// Panel for a paid repeated draw, with an optional one-time bonus item in the confirmation.

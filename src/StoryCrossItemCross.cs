@@ -2,6 +2,7 @@ using UnityEngine;
 using static StoryData;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MChara;
+using PrideRia;
 
 public class StoryCrossItemCross : MonoBehaviour
 {

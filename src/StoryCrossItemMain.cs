@@ -3,6 +3,7 @@ using static StoryData;
 using System;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MChara;
+using PrideRia;
 
 public class StoryCrossItemMain : MonoBehaviour
 {

@@ -2,6 +2,7 @@ using Comm;
 using Comm.Core;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api.GenericObjects.User;
+using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 public static partial class Sys
 {

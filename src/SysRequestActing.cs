@@ -1,6 +1,7 @@
 using System;
 using Comm.Api;
 using Comm.Core.Api.Program.Select;
+using Request = Comm.Core.Api.Program.Select.Request;
 
 public class SysRequestActing {
 	public static void SelectProgram(Int32 program_id, Action <Comm.Api.enStatusCode> responseDel) {

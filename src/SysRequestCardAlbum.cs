@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Comm.Api;
 using Comm.Core.Api.Cardalbum.Read;
+using Request = Comm.Core.Api.Cardalbum.Read.Request;
 
 /// <summary>
 /// カードアルバムAPI

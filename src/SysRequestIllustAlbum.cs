@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Comm.Api;
 using Comm.Core.Api.Illustalbum.Read;
+using Request = Comm.Core.Api.Illustalbum.Read.Request;
 
 /// <summary>
 /// イラストアルバムAPI

@@ -8,6 +8,7 @@ using Comm.Core.Api.Deck.Performance;
 using Comm.Core.Api.Deck.Favorite;
 using Comm.Core.Api.Deck.Battle;
 using System;
+using Api = Comm.Api;
 
 /// <summary>
 /// チュートリアルのシステムから通可必須のやり取り

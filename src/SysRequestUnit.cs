@@ -8,6 +8,7 @@ using Comm.Core.Api.Deck.Favorite;
 using Comm.Core.Api.Deck.Battle;
 using System;
 using System.Collections.Generic;
+using Api = Comm.Api;
 
 /// <summary>
 /// ユニット系のリクエスト関連

@@ -1,6 +1,7 @@
 using Comm;
 using Comm.Core.Api.Voice.Read.Request;
 using System;
+using Api = Comm.Api;
 
 /// <summary>
 /// ボイスに必要なやり取り

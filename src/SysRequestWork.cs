@@ -2,6 +2,7 @@ using UnityEngine;
 using Comm;
 using Comm.Core;
 using System;
+using Api = Comm.Api;
 
 /// <summary>
 /// アルバイトに必要なやり取り

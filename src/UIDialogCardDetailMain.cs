@@ -1,5 +1,6 @@
 using UnityEngine;
 using Comm.Core.Api;
+using GenericObjects = Comm.Core.Api.GenericObjects;
 
 /// <summary>
 /// Card detail dialog: status and profile tabs, zoomable art, character preview and lock toggle.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Comm.Core.Api;
+using GenericObjects = Comm.Core.Api.GenericObjects;
 
 public class UIDialogCardDetailProfile : MonoBehaviour
 {
