@@ -235,7 +235,7 @@ public class AppSceneLessonUnitSel: AppScene< AppSceneLessonUnitSel >, IAppScene
 			{
 				switch( eventObj.event_type )
 				{
-				case (int)Setting.GameInfo.EventType.Outing:
+				case (int)Sys.EventType.Outing:
 					
 					var spot = SysMaster.GetProgramLessonSpotObject( AppScene< AppSceneLessonUnitSel>.Instance.programId, AppScene< AppSceneLessonUnitSel>.Instance.lessonId );
 					AppSceneOutingMap.AddBackWithSpot( eventObj.event_id, spot.spot_id );

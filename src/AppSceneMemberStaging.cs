@@ -76,7 +76,7 @@ public class AppSceneMemberStaging : AppScene<AppSceneMemberStaging>, IAppScene 
     };
 
     /// メンバー強化の演出が何に対するかのカテゴリ
-    enum StagingCategory {
+    public enum StagingCategory {
         Evolution = 0,              ///< 「進化」に関する演出
         LevelUp = 1,                ///< 「レベルアップ」に関する演出
         ParamUp = 2,                ///< 「パラメータアップ」に関する演出

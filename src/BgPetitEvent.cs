@@ -24,7 +24,7 @@ public class BgPetitEvent : MonoBehaviour {
 		for( int i = 0; i < l; i++ )
 		{
 			MEventObject eventObject = SysMaster.Instance.m_event[i];
-			if( eventObject.event_type != Sys.MEventType.Petit )
+			if( eventObject.event_type != (int)Sys.EventType.Petit )
 			{
 				continue;
 			}

@@ -92,7 +92,7 @@ public class CommonBgManager : MonoBehaviour {
 	/// シーン切り替え時処理.
 	/// </summary>
 	public void ChangeScene() {
-		bool isBgOn = MonoSingleton<StaticMenu>.Instance.FooterState() == StaticMenu.HeaderFooterState.Show;
+		bool isBgOn = MonoSingleton<StaticMenu>.Instance.FooterState() == CommonFooterManager.CurrentFooter.On;
 		if (isBgOn) {
 			var tempNext = AppSceneType.SceneType.EventPage;
 			var tempCurrent = AppSceneType.SceneType.Digest;
@@ -152,12 +152,12 @@ public class CommonBgManager : MonoBehaviour {
 		BgOff();
 		// イベントデータ取得
 		MEventObject eventObject = SysMaster.GetEventObjectPassEventId(m_event_id);
-		if(eventObject != null && eventObject.event_type == Sys.MEventType.Vote)
+		if(eventObject != null && eventObject.event_type == (int)Sys.EventType.Vote)
 		{
 			// 投票イベント用背景変更
 			m_bgEventVote.SetActive (true);
 		}
-		else if(eventObject != null && eventObject.event_type == Sys.MEventType.Petit)
+		else if(eventObject != null && eventObject.event_type == (int)Sys.EventType.Petit)
 		{
 			// プチイベント用背景変更
 			m_bgEventPetit.SetActive (true);

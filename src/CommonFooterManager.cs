@@ -438,8 +438,8 @@ public class CommonFooterManager : MonoBehaviour
 	/// </summary>
 	private void switchingButton()
 	{
-		AppScreen.SceneType scene = AppScreen.GetScene(AppSceneManager.NextScreen);
-		if (scene == AppScreen.SceneType.None)
+		AppSceneType.SceneType scene = AppScreen.GetScene(AppSceneManager.NextScreen);
+		if (scene == AppSceneType.SceneType.None)
 		{
 			return;
 		}

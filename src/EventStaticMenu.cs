@@ -1,7 +1,6 @@
 using System;
 using Comm.Core.Api.GenericObjects.Master;
 using UnityEngine;
-using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
 
 /// <summary>
 /// イベントスタティックメニュー
@@ -91,7 +90,7 @@ public class EventStaticMenu : MonoSingleton<EventStaticMenu>
 
 			// イベント情報がnullでない
 			// 投票イベントのとき
-			if (eventObj_ != null && eventObj_.event_type == (int)MEvent.MEventObject.EVENT_TYPE.VOTE)
+			if (eventObj_ != null && eventObj_.event_type == (int)Sys.EventType.Vote)
 			{
 				//生成
 				GameObject parent = MonoSingleton<AppUIManager>.Instance.gameObject;

@@ -148,7 +148,7 @@ public class ExchangeScrollViewItem : CommonCamScrollViewItem {
 			{
 				// ボイスの説明文
 				m_info.SetLabel(SysString.GetD_VoiceText((int)m_exchange.exchange_explanation_id));
-				if (m_exchange.exchange_category == (int)Sys.EventExchangeType.ScandalItem)
+				if (m_exchange.exchange_category == (int)AppSceneExchange.TabType_Ex.Voice)
 				{
 					// 年数表示のためキャラIDを取得
 					int charaID = m_info_to.option_id.Value;
@@ -175,7 +175,7 @@ public class ExchangeScrollViewItem : CommonCamScrollViewItem {
 	// 交換期限ラベルを表示
 	void setup_LimitDateLabel( ) {
 		// 交換期限の有無によりラベルを分岐
-		if( m_exchange.exchange_type == ( int )MExchange.ExchangeType.LIMITED ) {
+		if( m_exchange.exchange_type == ( int )AppSceneExchange.LimitType_Ex.Limited ) {
 			System.DateTime limit = SysRequest.StringToDate( m_exchange.ed_date );
 			m_labelLimit.SetLabel( getLimitedString( limit ) );
 		} else {

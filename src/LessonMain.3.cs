@@ -62,7 +62,7 @@ public partial class LessonMain : MonoBehaviour
 
 		var EndLessonPacket = new KeyValuePair<string, object>[]
 		{
-			new KeyValuePair<string, object>( "storyType", ( int )AppScene<AppSceneLesson>.LessonStoryMove.LessonStory ),
+			new KeyValuePair<string, object>( "storyType", ( int )AppSceneStory.StoryType.Mini ),
 			new KeyValuePair<string, object>( "storyProgramId", programId ),
 			new KeyValuePair<string, object>( "storyId", lessonId ),
 			new KeyValuePair<string, object>( "storyEpisodeId", episodeId ),

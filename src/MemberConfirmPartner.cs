@@ -43,7 +43,7 @@ public class MemberConfirmPartner : MonoBehaviour
             GameObject createIcon = AppUIManager.CreateInstance(
                 "Prefab/UI/CardIcon/CardIcon",
                 linkIcon,
-                System.Enum.GetName(typeof(AppUIManager.SceneName), AppUIManager.SceneName.Member)
+                AppSceneMember.TagNameMember
             );
 
             // Slot 0 is linkIcon itself holding the newly created icon; the other slots are copies
@@ -80,7 +80,7 @@ public class MemberConfirmPartner : MonoBehaviour
                 memberObj.SetActive(true);
 
                 UICardIcon comBaseIcon = icon.GetComponent<UICardIcon>();
-                comBaseIcon.SetTexture(selectCardIdList_[iconCnt], true, System.Enum.GetName(typeof(AppUIManager.SceneName), AppUIManager.SceneName.Member));
+                comBaseIcon.SetTexture(selectCardIdList_[iconCnt], true, AppSceneMember.TagNameMember);
 
             }
             else

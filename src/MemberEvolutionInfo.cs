@@ -132,13 +132,13 @@ public class MemberEvolutionInfo : MonoBehaviour
             (
                 "Prefab/UI/CardIcon/CardIcon",
                 m_linkIcon,
-                System.Enum.GetName(typeof(AppUIManager.SceneName), AppUIManager.SceneName.Member)
+                AppSceneMember.TagNameMember
             );
         }
 
         GameObject icon = m_linkIcon.transform.GetChild(0).gameObject;
         icon.GetComponent<UICardIcon>().SetTexture(AppResourceManager.Load<Texture>(strSprite,
-                                                System.Enum.GetName(typeof(AppUIManager.SceneName), AppUIManager.SceneName.Member)));
+                                                AppSceneMember.TagNameMember));
         //新規実装　プロフィール
         UICardIcon comIcon = icon.GetComponent<UICardIcon>();
         if (uCardObj_ != null)
@@ -150,7 +150,7 @@ public class MemberEvolutionInfo : MonoBehaviour
             MCharaObject m_mCharaObj = SysMaster.GetCharaObject(mCardObj.chara_id);
 
             //テクスチャを設定(余計なものを付与しない
-            comIcon.SetTexture(mCardObj.card_id, true, System.Enum.GetName(typeof(AppUIManager.SceneName), AppUIManager.SceneName.Member));
+            comIcon.SetTexture(mCardObj.card_id, true, AppSceneMember.TagNameMember);
             //進化の場合
             comIcon.SetEvolution(mCardObj.bloom, mCardObj.bloom_group_id);
             comIcon.EnableEvolution(true);

@@ -254,7 +254,7 @@ public class MemberParamUp : MemberSortBtn
 			// applies to.
 			KeyValuePair<string, object>[] args = 
 			{
-				new KeyValuePair<string, object>("stagingCategory", AppScreen.Game_StagingCategory.SpecialTraining),
+				new KeyValuePair<string, object>("stagingCategory", (int)AppSceneMemberStaging.StagingCategory.ParamUp),
 				new KeyValuePair<string, object>("baseCardNum",		m_baseUCardObj.card_no)
 			};
 

@@ -163,7 +163,7 @@ public class MemberStagingEvolutionMain : MonoBehaviour {
                 });
 			},
             App.UI.Front,
-            AppScene<AppSceneMemberStaging>.TagName
+            AppSceneMemberStaging.TagName
         );
         // Kept hidden until dialogOpen fills it with the evolved card.
         m_resultEvolutionDialog.gameObject.SetActive(false);

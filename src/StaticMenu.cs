@@ -341,6 +341,8 @@ public class StaticMenu
 	/// タイトルバーの戻るボタンで戻れるようにする
 	/// </summary>
 	/// <param name="screenType">遷移先画面タイプ ※未使用</param>
+	// named enum_id for AddBack; the scene gets it back in FromBack
+	public static class BackButtonKind { public const int Back = 0; }
 	public void AddBack( int enum_id, AppScreen.ScreenType? screenType = null )
 	{
 		this.m_titleBar.AddBack( enum_id, screenType );

@@ -306,6 +306,14 @@ public static partial class Sys
     }
 
     /// <summary>
+    /// カード取得状態 (u_event_training_card.get_flag)
+    /// </summary>
+    public enum CardHasStatus
+    {
+        Acquired = 1,
+    }
+
+    /// <summary>
     /// キャラID
     /// </summary>
     public enum CharaID
@@ -692,6 +700,14 @@ public static partial class Sys
         DiamondContinuous = 3,
         Item = 4,
         FreeContinuous = 5,
+    }
+
+    /// <summary>
+    /// スカウト制限種別 (u_scout_limited.limited_period_type)
+    /// </summary>
+    public enum ScoutLimited_PeriodType
+    {
+        Rare = 2,
     }
 
     /// <summary>

@@ -653,7 +653,7 @@ public static class SysMaster
             var obj = infoRoot.item_event_info[i];
             // Only item rewards are examined. The first ticket whose effect is card pieces counts
             // as the bonus letter, and later rows are ignored.
-            if (obj.type == (int)Sys.ConsumeType.Item)
+            if (obj.type == (int)Sys.ItemType.ConsumeItem)
             {
                 var itemObj = GetItemObject(obj.option_id.Value);
                 // ボーナスレターの場合.

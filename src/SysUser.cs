@@ -60,6 +60,7 @@ public static class SysUser
     private static UserObject  User     { get { return Instance; } }
     private static MasterObject Master  { get { return SysMaster.Instance; } }
 	public static DateTime LatestExecuteDate { get { return SysRequest.StringToDate(ApiCommManager.Instance.DataStoreReader.LatestExecuteDate); } }
+	public const long CARD_NO_NONE = -1;	// empty deck slot, as the other deck screens mark it
 
 	// チュートリアルが終わっているか?
 	public static bool TutorialClear

@@ -23,7 +23,7 @@ public class UIDialogRewardList : UIDialog
         {
             MEventObject eventObj = SysMaster.GetEventObjectPassEventId(eventID);
 
-            if (eventObj.event_type == (int)App.EventType.eventTypePETIT)
+            if (eventObj.event_type == (int)Sys.EventType.Petit)
             {
                 string statusTitle = SysString.GetEvent(FixedStringAppStringEvent.ID.Ev_Dialog_Title16);
                 title.SetText(statusTitle);

@@ -146,7 +146,7 @@ public class UIDialogRewardListItem01 : MonoAutoHierarchy {
 		m_link_Icon.gameObject.SetActive(false);
 		m_Img_Item.gameObject.SetActive(false);
 		m_label_Caution.gameObject.SetActive(false);
-		if (type == (int)Sys.RewardItemType.CardUP || type == (int)Sys.RewardItemType.CardADL ) {
+		if (type == (int)Sys.ItemType.TrainingCard || type == (int)Sys.ItemType.TrainingCardTicket ) {
 			m_link_Icon.gameObject.SetActive(true);
 			m_label_Caution.gameObject.SetActive (true);
 
@@ -187,14 +187,14 @@ public class UIDialogRewardListItem01 : MonoAutoHierarchy {
 			m_uiCardIcon.EnableRarity(true);
 
 			string itemNameString = SysString.GetRewardItem(
-				type: (int)Sys.RewardItemType.Card,
+				type: (int)Sys.ItemType.Card,
 				itemID: (int?)card.card_id,
 				cardNameType: SysString.CardNameType.CardName_CharaName_oneLine);
 
 			m_label_Item.SetLabel(itemNameString);
 
 			//報酬名と数を設定
-			string unit = SysString.GetRewardUnit(type: (int)Sys.RewardItemType.Card, itemID: (int?)card.card_id);
+			string unit = SysString.GetRewardUnit(type: (int)Sys.ItemType.Card, itemID: (int?)card.card_id);
 			m_label_Num.SetLabel(itemNumString + unit);
 		} else {
 			m_Img_Item.gameObject.SetActive(true);
