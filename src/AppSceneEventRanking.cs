@@ -4,6 +4,7 @@ using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api.GenericObjects.User;
 using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
+using EventType = Sys.EventType;
 
 public class AppSceneEventRanking : AppScene<AppSceneEventRanking>, IAppScene
 {
@@ -160,7 +161,7 @@ public class AppSceneEventRanking : AppScene<AppSceneEventRanking>, IAppScene
 		{
 			if( m_data == null)
 				return false;
-			return m_data.event_type == (int)EventType.VoteEvent;
+			return m_data.event_type == (int)EventType.Vote;
 		}
 		private bool isEventOuting()
 		{

@@ -421,7 +421,7 @@ public class ScoutMain : MonoBehaviour {
 					_appDialog.Out(delegate (GameObject obj_2) {
 						// Skip moves the main tutorial to its last id. The screen changes only on
 						// OK; any other status shows a network error and stays here.
-						Comm.SysRequestTutorial.SetMainTutorialID((int)TutorialMainDef.TutorialId.last, statusCode => {
+						SysRequestTutorial.SetMainTutorialID((int)TutorialMainDef.TutorialId.last, statusCode => {
 							if (statusCode == Comm.Api.enStatusCode.OK) {
 								MonoSingleton<TutorialMainManager>.Instance.OffFilter();
 								setBeginDelegate(() => {
@@ -442,7 +442,7 @@ public class ScoutMain : MonoBehaviour {
 					_appDialog.Out(delegate (GameObject obj_2) {
 						// Read moves the tutorial on to TutorialId2 and continues into the story
 						// scene.
-						Comm.SysRequestTutorial.SetMainTutorialID((int)TutorialMainDef.TutorialId.TutorialId2, statusCode => {
+						SysRequestTutorial.SetMainTutorialID((int)TutorialMainDef.TutorialId.TutorialId2, statusCode => {
 							if (statusCode == Comm.Api.enStatusCode.OK) {
 								MonoSingleton<TutorialMainManager>.Instance.OffFilter();
 								setBeginDelegate(() => {

@@ -234,7 +234,7 @@ public class UIDialogBuy : UIDialog
 	{
 		// Sent as year-month-day with no zero padding, e.g. 2001-4-7.
 		string date = m_birthDay.year.ToString() + "-" + m_birthDay.month.ToString() + "-" + m_birthDay.day.ToString();
-		Comm.Core.Api.SysRequestMenuProfile.UpdateBirthday( date, ( statusCode ) =>
+		SysRequestMenuProfile.UpdateBirthday( date, ( statusCode ) =>
 			{
 				if( statusCode != Comm.Api.enStatusCode.OK )
 				{
