@@ -9,6 +9,10 @@ using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 
 using static AppScreen;
+using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
+using MProgram = Comm.Core.Api.GenericObjects.Master.MProgram;
+using MProgramLesson = Comm.Core.Api.GenericObjects.Master.MProgramLesson;
+using MProgramLessonSpot = Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot;
 
 /// <summary>
 /// シーンクラス
@@ -231,7 +235,7 @@ public class AppSceneLessonUnitSel: AppScene< AppSceneLessonUnitSel >, IAppScene
 			{
 				switch( eventObj.event_type )
 				{
-				case (int)Setting.GameInfo.EventType.Outing:
+				case (int)Sys.EventType.Outing:
 					
 					var spot = SysMaster.GetProgramLessonSpotObject( AppScene< AppSceneLessonUnitSel>.Instance.programId, AppScene< AppSceneLessonUnitSel>.Instance.lessonId );
 					AppSceneOutingMap.AddBackWithSpot( eventObj.event_id, spot.spot_id );
