@@ -3,13 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.User.UCard;
-using Comm.Core.Api.GenericObjects.User.ULive;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MItem;
-using Comm.Core.Api.GenericObjects.Master.MLive;
-using Comm.Core.Net;
-using Sys;
+using static Sys;
 using PrideRia;
 
 /// <summary>
@@ -79,7 +76,7 @@ public class AppSceneMemberStaging : AppScene<AppSceneMemberStaging>, IAppScene 
     };
 
     /// メンバー強化の演出が何に対するかのカテゴリ
-    enum StagingCategory {
+    public enum StagingCategory {
         Evolution = 0,              ///< 「進化」に関する演出
         LevelUp = 1,                ///< 「レベルアップ」に関する演出
         ParamUp = 2,                ///< 「パラメータアップ」に関する演出

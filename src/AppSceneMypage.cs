@@ -4,11 +4,12 @@ using System.Collections;
 using System.Collections.Generic;
 using Comm.Api;
 using Comm.Core.Api.GenericObjects.Master;
-using Comm.Core.Api.GenericObjects.User.UGachaDeck;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.User.UMypageAnnounce;
 using System.IO;
 using PrideRia;
+using MBlog = Comm.Core.Api.GenericObjects.Master.MBlog;
+using MChara = Comm.Core.Api.GenericObjects.Master.MChara;
 
 /// <summary>
 /// マイページ

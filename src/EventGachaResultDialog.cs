@@ -1,14 +1,9 @@
 using UnityEngine;
-using Comm.Core.Api.GenericObjects.Comm;
-using Comm.Core.Api.GenericObjects.Genus;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Others;
-using Comm.Core.Api.RequestResponseObjects.Request;
-using Comm.Core.Api.RequestResponseObjects.Response;
-using Core.Deleguat;
-using Comm.Core.Api.Factories;
 using Comm.Core.Api;
+using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 /// <summary>
 /// Shows the items won from a draw in up to ten fixed slots, filled one by one from the last draw

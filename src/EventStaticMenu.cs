@@ -90,7 +90,7 @@ public class EventStaticMenu : MonoSingleton<EventStaticMenu>
 
 			// イベント情報がnullでない
 			// 投票イベントのとき
-			if (eventObj_ != null && eventObj_.event_type == (int)MEvent.MEventObject.EVENT_TYPE.VOTE)
+			if (eventObj_ != null && eventObj_.event_type == (int)Sys.EventType.Vote)
 			{
 				//生成
 				GameObject parent = MonoSingleton<AppUIManager>.Instance.gameObject;

@@ -8,12 +8,11 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 //---original---
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
-using Comm.Core.Const;
 using PrideRia;
+using UProgramLesson = Comm.Core.Api.GenericObjects.User.UProgramLesson;
 
 /**
  * @class LessonDialogMissionInfo

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.User;
-using Comm.Core.Api.Enums;
-using WebSocketSharp;
-using UnityEngine.UI;
-using Comm.Extension;
-using Comm.Core.ApiResult;
-using Brilevel.LevelGame;
+using UDeckFavorite = Comm.Core.Api.GenericObjects.User.UDeckFavorite;
+using UDeckLesson = Comm.Core.Api.GenericObjects.User.UDeckLesson;
+using UDeckPerformance = Comm.Core.Api.GenericObjects.User.UDeckPerformance;
 
 
 public class MemberUnitItem : MonoBehaviour

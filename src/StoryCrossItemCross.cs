@@ -1,7 +1,8 @@
 using UnityEngine;
-using StoryData;
+using static StoryData;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MChara;
+using PrideRia;
 
 public class StoryCrossItemCross : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Comm;
 using Comm.Core;
-using Comm.Core.Api.Library.CardDetail;
 using Comm.Core.Api.Deck.Lesson;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.Deck.Performance;
@@ -9,6 +8,7 @@ using Comm.Core.Api.Deck.Favorite;
 using Comm.Core.Api.Deck.Battle;
 using System;
 using System.Collections.Generic;
+using Api = Comm.Api;
 
 /// <summary>
 /// ユニット系のリクエスト関連
