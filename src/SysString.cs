@@ -30,7 +30,7 @@ public static class SysString
 	}
 
 	// 画面ごとに読み込むカテゴリ
-	public static readonly Cat[] Category_AppSceneMenu		= { Cat.Menu, Cat.Option };
+	public static readonly Cat[] Category_AppSceneMenu		= { Cat.Menu };
 	public static readonly Cat[] Category_AppSceneFriend	= { Cat.Friend, Cat.D_LeadSkill };
 	public static readonly Cat[] Category_AppSceneActing	= { Cat.Acting, Cat.D_Program, Cat.D_Lesson, Cat.D_EventPointName };
 
