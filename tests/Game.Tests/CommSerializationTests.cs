@@ -3,7 +3,7 @@ using System.Buffers;
 using System.IO;
 using MessagePack;
 using Xunit;
-using OptionUpdateRoot = Comm.Core.Api.Option.Update.Response.Root;
+using OutingOpenRoot = Comm.Core.Api.Outing.Open.Response.Root;
 
 public class CommSerializationTests
 {
@@ -19,10 +19,10 @@ public class CommSerializationTests
 		return new MemoryStream(buffer.WrittenSpan.ToArray());
 	}
 
-	// Unpacked as ApiCommManager.ParseRespBodyAsMsgPack does for OptionUpdate.
-	static OptionUpdateRoot Unpack(MemoryStream stream)
+	// Unpacked as ApiCommManager.ParseRespBodyAsMsgPack does for OutingOpen.
+	static OutingOpenRoot Unpack(MemoryStream stream)
 	{
-		return Comm.MsgPackCustomSerializer.Option.Update.Response.MsgPackSerializer.GetSerializer().Unpack(stream);
+		return Comm.MsgPackCustomSerializer.Outing.Open.Response.MsgPackSerializer.GetSerializer().Unpack(stream);
 	}
 
 	[Fact]
@@ -34,7 +34,11 @@ public class CommSerializationTests
 			w.Write("status_code"); w.Write(200);
 			w.Write("execute_date"); w.Write("2024-05-01 12:00:00");
 			w.Write("dialog_message"); w.WriteNil();
-			w.Write("body"); w.WriteMapHeader(1);
+			w.Write("body"); w.WriteMapHeader(2);
+			w.Write("outing_spot_open"); w.WriteMapHeader(2);
+			w.Write("over_flag"); w.Write(1);
+			w.Write("item_event_info"); w.WriteArrayHeader(1); w.WriteMapHeader(3);
+			w.Write("type"); w.Write(2); w.Write("num"); w.Write(30); w.Write("option_id"); w.WriteNil();
 			w.Write("item_save_info"); w.WriteMapHeader(2);
 			w.Write("u_status"); w.WriteMapHeader(2);
 			w.Write("player_rank"); w.Write(12);
@@ -47,6 +51,9 @@ public class CommSerializationTests
 		Assert.Equal(Comm.Api.enStatusCode.OK, (Comm.Api.enStatusCode)root.status_code);
 		Assert.Equal("2024-05-01 12:00:00", root.execute_date);
 		Assert.Null(root.dialog_message);
+		var open = root.body.outing_spot_open;
+		Assert.Equal(1, open.over_flag);
+		Assert.Equal((2, 30, (int?)null), (open.item_event_info[0].type, open.item_event_info[0].num, open.item_event_info[0].option_id));
 		var save = root.body.item_save_info;
 		Assert.Equal(12, save.u_status.player_rank);
 		Assert.Equal(5000000000L, save.u_status.player_exp);
