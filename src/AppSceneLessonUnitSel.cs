@@ -134,7 +134,7 @@ public class AppSceneLessonUnitSel: AppScene< AppSceneLessonUnitSel >, IAppScene
 		// without a check, so their master data must have those fields set.
 		switch (GetProgramType())
 		{
-		case Sys.ProgramType.Fixed:
+		case Sys.ProgramType.Normal:
 			break;
 		case Sys.ProgramType.EventCamp:
 			MEvent.MEventObject mEventObject = SysMaster.GetEventObject(programId);
