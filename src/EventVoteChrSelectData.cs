@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master.MEventCheerPlace;
 using Comm.Core.Api.GenericObjects.User.UEventCheerPlace;
 using Comm.Core.Api.Mypage.Eventcheer.Response;
-using Comm.Core.Api.Cheer.Vote.Response.RankingInfo;
+using Comm.Core.Api.Mypage.Eventcheer.Response.RankingInfo;
 using static Sys;
 using UnityEngine;
 using Comm.Api;
