@@ -139,12 +139,13 @@ namespace Server
 					body["base_url_image"] = m_baseUrl;
 					break;
 				case "info/event":
+					// No event or low master tables here: master stays nil, which the client skips.
 					body["event_revision"] = 1;
-					body["master"] = new Dictionary<string, object>();
+					body["master"] = null;
 					break;
 				case "info/low":
 					body["low_revision"] = 1;
-					body["master"] = new Dictionary<string, object>();
+					body["master"] = null;
 					break;
 				case "tutorial/progress":
 					if (player != null)
