@@ -1,20 +1,18 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using App;
-using Core.Api.Request;
-using Core.Api.Net;
+using static App;
 using PrideRia;
-using Comm.Core.Api.GenericObjects.Db;
 
-using Sys = Setting.GameInfo;
 
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
-using DbShop = Comm.Core.Api.GenericObjects.Db;
 
-using Lib.Consts;
-using AppScreen;
+using static AppScreen;
+using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
+using MProgram = Comm.Core.Api.GenericObjects.Master.MProgram;
+using MProgramLesson = Comm.Core.Api.GenericObjects.Master.MProgramLesson;
+using MProgramLessonSpot = Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot;
 
 /// <summary>
 /// シーンクラス
@@ -237,7 +235,7 @@ public class AppSceneLessonUnitSel: AppScene< AppSceneLessonUnitSel >, IAppScene
 			{
 				switch( eventObj.event_type )
 				{
-				case (int)Setting.GameInfo.EventType.Outing:
+				case (int)Sys.EventType.Outing:
 					
 					var spot = SysMaster.GetProgramLessonSpotObject( AppScene< AppSceneLessonUnitSel>.Instance.programId, AppScene< AppSceneLessonUnitSel>.Instance.lessonId );
 					AppSceneOutingMap.AddBackWithSpot( eventObj.event_id, spot.spot_id );

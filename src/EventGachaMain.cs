@@ -1,15 +1,11 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Comm.Core.Api.GenericObjects.Comm;
-using Comm.Core.Api.GenericObjects.Genus;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Others;
-using Comm.Core.Api.RequestResponseObjects.Request;
-using Comm.Core.Api.RequestResponseObjects.Response;
-using Core.Deleguat;
-using Comm.Core.Api.Factories;
 using Comm.Core.Api;
+using MEventKamepon = Comm.Core.Api.GenericObjects.Master.MEventKamepon;
+using UEventKamepon = Comm.Core.Api.GenericObjects.User.UEventKamepon;
 
 /// <summary>
 /// Controls the event draw screen: box tabs, prize lists, draw costs, remaining draw count and the

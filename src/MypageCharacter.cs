@@ -1,9 +1,9 @@
 using UnityEngine;
 using System;
 using PrideRia;
-using AllafenFramework.Engine;
 using Comm.Core.Api.GenericObjects.Master;
-using App;
+using static App;
+using MChara = Comm.Core.Api.GenericObjects.Master.MChara;
 
 /// <summary>
 /// Character picture on the home screen. Tapping it triggers the balloon action.

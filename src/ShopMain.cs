@@ -1,8 +1,8 @@
 using System;
 using Comm.Core.Api.GenericObjects.Master;
-using Comm.Core.Extension;
 using PrideRia;
 using UnityEngine;
+using MCampaign = Comm.Core.Api.GenericObjects.Master.MCampaign;
 
 /// <summary>
 /// ショップメイン単体を管理

@@ -1,8 +1,9 @@
 using UnityEngine;
-using StoryData;
+using static StoryData;
 using System;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MChara;
+using PrideRia;
 
 public class StoryCrossItemCamp : MonoBehaviour
 {

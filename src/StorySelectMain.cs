@@ -2,29 +2,13 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DaU;
-using MessagePack;
-using MessagePack.Resolvers;
-using MessagePack.Unity;
-using MessagePack.Formatters;
-using Global;
-using Global.MasterData;
 using Comm;
 using Comm.Core;
 using Comm.Core.Api;
 using Comm.Core.Api.GenericObjects;
-using Comm.Core.Api.GenericObjects.ContinueApi;
-using Comm.Core.Api.GenericObjects.Global;
-using Comm.Core.Api.GenericObjects.GlobalSetApiContent;
-using Comm.Core.Api.GenericObjects.UserData;
-using Comm.Core.Api.GenericObjects.UserData.UserItemGrounpInfoRoot;
-using Comm.Core.Api.GenericObjects.UserData.UserItemInfoRoot;
-using Comm.Core.Api.GenericObjects.UserData.UserRecoveryRoot;
-using Comm.Core.Api.GenericObjects.UserData.UserStatusRoot;
 using Comm.Core.Api.GenericObjects.Others;
-using Comm.Core.Api.GenericObjects.Others.File;
-using Comm.Core.Api.GenericObjects.Others.LoginBonus;
 using PrideRia;
+using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 /// <summary>
 /// Each m_*Flag marks that the matching panel has been generated once; generatePanel sets it and
