@@ -1,6 +1,8 @@
 using System;
 using Comm;
 using Comm.Core.Api.Shop.Support.Response;
+using ConsumeList = Comm.Core.Api.Shop.Support.Response.ConsumeList;
+using GetList = Comm.Core.Api.Shop.Support.Response.GetList;
 using UnityEngine;
 
 /// <summary>

@@ -1,0 +1,18 @@
+namespace Comm.Core.Api.Shop.Exp.Response
+{
+	/// <summary>
+	/// Envelope for the EXP exchange API.
+	/// </summary>
+	public class Root
+	{
+		public int status_code { set; get; }
+		public string reason_phrase { set; get; }
+		public string execute_date { set; get; }
+		public string dialog_message { set; get; }
+		public string exception_file { set; get; }
+		public int exception_line { set; get; }
+		public string error_message { set; get; }
+
+		public Main body { set; get; }
+	}
+}
