@@ -1,0 +1,19 @@
+using MsgPack.Serialization;
+using MsgPack.Serialization.GeneratedSerializers;
+
+namespace Comm.MsgPackCustomSerializer.Scout.Changelist.Response
+{
+	/// <summary>
+	/// Registers the generated serializer of every type the reply can carry, inner types first, and returns the one for Root.
+	/// </summary>
+	public class MsgPackSerializer
+	{
+		public static MessagePackSerializer<Comm.Core.Api.Scout.Changelist.Response.Root> GetSerializer()
+		{
+			SerializationContext serializationContext = new SerializationContext();
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Scout.Changelist.Response.Main>(new Comm_Core_Api_Scout_Changelist_Response_MainSerializer(serializationContext));
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Scout.Changelist.Response.Root>(new Comm_Core_Api_Scout_Changelist_Response_RootSerializer(serializationContext));
+			return MessagePackSerializer.Get<Comm.Core.Api.Scout.Changelist.Response.Root>(serializationContext);
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using MsgPack.Serialization;
+using MsgPack.Serialization.GeneratedSerializers;
+
+namespace Comm.MsgPackCustomSerializer.Shop.Iosverify.Request
+{
+	/// <summary>
+	/// Registers the generated serializer of every type the request carries, inner types first, and returns the one for Main.
+	/// </summary>
+	public class MsgPackSerializer
+	{
+		public static MessagePackSerializer<Comm.Core.Api.Shop.Iosverify.Request.Main> GetSerializer()
+		{
+			SerializationContext serializationContext = new SerializationContext();
+			serializationContext.Serializers.RegisterOverride<Comm.Core.Api.Shop.Iosverify.Request.Main>(new Comm_Core_Api_Shop_Iosverify_Request_MainSerializer(serializationContext));
+			return MessagePackSerializer.Get<Comm.Core.Api.Shop.Iosverify.Request.Main>(serializationContext);
+		}
+	}
+}

@@ -1,0 +1,122 @@
+namespace MsgPack.Serialization.GeneratedSerializers {
+    
+    
+    /// <summary>
+    /// Internal implementation class of <see cref="T:MsgPack.Serialization.MessagePackSerializer`1"/>.
+    /// </summary>
+    /// <remarks>
+    /// Do not use this type directly.
+    /// This type and members are intended to be used by auto generated code.
+    /// </remarks>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public class Comm_Core_Api_Friend_Cancel_Request_MainSerializer : MsgPack.Serialization.MessagePackSerializer<Comm.Core.Api.Friend.Cancel.Request.Main> {
+        
+        private MsgPack.Serialization.MessagePackSerializer<string> _serializer0;
+        
+        private MsgPack.Serialization.MessagePackSerializer<uint[]> _serializer1;
+        
+        public Comm_Core_Api_Friend_Cancel_Request_MainSerializer(MsgPack.Serialization.SerializationContext context) : 
+                base(context) {
+            MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+            schema0 = null;
+            this._serializer0 = context.GetSerializer<string>(schema0);
+            MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+            schema1 = null;
+            this._serializer1 = context.GetSerializer<uint[]>(schema1);
+        }
+        
+        protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.Friend.Cancel.Request.Main objectTree) {
+            packer.PackMapHeader(1);
+            this._serializer0.PackTo(packer, "target_player_id_list");
+            this._serializer1.PackTo(packer, objectTree.target_player_id_list);
+        }
+        
+        protected override Comm.Core.Api.Friend.Cancel.Request.Main UnpackFromCore(MsgPack.Unpacker unpacker) {
+            Comm.Core.Api.Friend.Cancel.Request.Main result = default(Comm.Core.Api.Friend.Cancel.Request.Main);
+            result = new Comm.Core.Api.Friend.Cancel.Request.Main();
+            if (unpacker.IsArrayHeader) {
+                int nullCheckBitFlag = 0;
+                int itemsCount = 0;
+                itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                uint[] nullable = default(uint[]);
+                if ((nullCheckBitFlag < itemsCount)) {
+                    if ((unpacker.Read() == false)) {
+                        throw MsgPack.Serialization.SerializationExceptions.NewMissingItem(0);
+                    }
+                    if (((unpacker.IsArrayHeader == false) && (unpacker.IsMapHeader == false))) {
+                        nullable = this._serializer1.UnpackFrom(unpacker);
+                    }
+                    else {
+                        MsgPack.Unpacker subtreeUnpacker = default(MsgPack.Unpacker);
+                        subtreeUnpacker = unpacker.ReadSubtree();
+                        try {
+                            nullable = this._serializer1.UnpackFrom(subtreeUnpacker);
+                        }
+                        finally {
+                            if ((subtreeUnpacker != null)) {
+                                subtreeUnpacker.Dispose();
+                            }
+                        }
+                    }
+                }
+                if ((nullable != null)) {
+                    result.target_player_id_list = nullable;
+                }
+                nullCheckBitFlag = (nullCheckBitFlag + 1);
+            }
+            else {
+                int itemsCount = 0;
+                itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+                for (int i = 0; (i < itemsCount); i = (i + 1)) {
+                    string memberName = default(string);
+                    string name = default(string);
+                    name = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Friend.Cancel.Request.Main), "MemberName");
+                    if ((name != null)) {
+                        memberName = name;
+                    }
+                    else {
+                        throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+                    }
+                    if ((memberName == "target_player_id_list")) {
+                        uint[] nullable = default(uint[]);
+                        if ((unpacker.Read() == false)) {
+                            throw MsgPack.Serialization.SerializationExceptions.NewMissingItem(i);
+                        }
+                        if (((unpacker.IsArrayHeader == false) && (unpacker.IsMapHeader == false))) {
+                            nullable = this._serializer1.UnpackFrom(unpacker);
+                        }
+                        else {
+                            MsgPack.Unpacker subtreeUnpacker0 = default(MsgPack.Unpacker);
+                            subtreeUnpacker0 = unpacker.ReadSubtree();
+                            try {
+                                nullable = this._serializer1.UnpackFrom(subtreeUnpacker0);
+                            }
+                            finally {
+                                if ((subtreeUnpacker0 != null)) {
+                                    subtreeUnpacker0.Dispose();
+                                }
+                            }
+                        }
+                        if ((nullable != null)) {
+                            result.target_player_id_list = nullable;
+                        }
+                    }
+                    else {
+                        unpacker.Skip();
+                    }
+                }
+            }
+            return result;
+        }
+        
+        private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+            if (condition) {
+                return whenTrue;
+            }
+            else {
+                return whenFalse;
+            }
+        }
+    }
+}
