@@ -105,4 +105,22 @@ public class CommSerializationTests
 		Assert.Equal("2024-05-01 12:00:00", root.execute_date);
 		Assert.Equal("OK", root.reason_phrase);
 	}
+
+	[Fact]
+	public void ATypeTheCustomSerializerLeavesUnregisteredIsBuiltFromItsMembers()
+	{
+		// Option.Update's reply registers no serializer for ChangeItemObject.
+		var root = Comm.MsgPackCustomSerializer.Option.Update.Response.MsgPackSerializer.GetSerializer().Unpack(Msgpack((ref MessagePackWriter w) =>
+		{
+			w.WriteMapHeader(1);
+			w.Write("body"); w.WriteMapHeader(1);
+			w.Write("item_save_info"); w.WriteMapHeader(1);
+			w.Write("u_mypage_announce"); w.WriteMapHeader(1);
+			w.Write("change_item"); w.WriteArrayHeader(1); w.WriteMapHeader(3);
+			w.Write("item_id"); w.Write(5); w.Write("unknown"); w.WriteArrayHeader(0); w.Write("num"); w.Write(3);
+		}));
+
+		var item = root.body.item_save_info.u_mypage_announce.change_item[0];
+		Assert.Equal((5, 3u), (item.item_id, item.num));
+	}
 }

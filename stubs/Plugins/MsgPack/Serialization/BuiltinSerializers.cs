@@ -1,7 +1,8 @@
-// Stands in for MsgPack-Cli's built-in serializers: scalars, nullables, arrays, dictionaries, and a late lookup of overrides.
+// Stands in for MsgPack-Cli's built-in serializers: scalars, nullables, arrays, dictionaries, and the ones it builds at run time for other types.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Reflection;
 
 namespace MsgPack.Serialization
 {
@@ -85,18 +86,21 @@ namespace MsgPack.Serialization
 		}
 	}
 
-	// For a type with no override yet: takes the one registered by the time it is used.
-	internal sealed class LateSerializer<T> : MessagePackSerializer<T>
+	// For a type with no override: the one registered by the time it is used, else one built from the
+	// type's public members, as MsgPack-Cli builds one at run time: a map keyed by member name in
+	// alphabetical order; unpacked from a map or array, unknown keys skipped, nil leaving the default.
+	internal sealed class ObjectSerializer<T> : MessagePackSerializer<T>
 	{
 		private readonly SerializationContext m_context;
 		private MessagePackSerializer<T> m_target;
+		private IMember[] m_members;
 
-		public LateSerializer(SerializationContext context) : base(context)
+		public ObjectSerializer(SerializationContext context) : base(context)
 		{
 			m_context = context;
 		}
 
-		private MessagePackSerializer<T> Target
+		private bool HasTarget
 		{
 			get
 			{
@@ -105,22 +109,112 @@ namespace MsgPack.Serialization
 				{
 					m_target = (MessagePackSerializer<T>)found;
 				}
-				if (m_target == null)
+				if (m_target == null && m_members == null)
 				{
-					throw new System.Runtime.Serialization.SerializationException("No serializer is registered for " + typeof(T).FullName + ".");
+					var members = new List<IMember>();
+					foreach (MemberInfo m in typeof(T).GetMembers(BindingFlags.Public | BindingFlags.Instance))
+					{
+						var p = m as PropertyInfo;
+						Type type = p != null ? (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 ? p.PropertyType : null) : (m as FieldInfo)?.FieldType;
+						if (type != null)
+						{
+							members.Add((IMember)Activator.CreateInstance(typeof(Member<>).MakeGenericType(type), m, m_context));
+						}
+					}
+					members.Sort((a, b) => string.Compare(a.Name.Replace('_', ' '), b.Name.Replace('_', ' '), StringComparison.Ordinal));
+					m_members = members.ToArray();
 				}
-				return m_target;
+				return m_target != null;
 			}
 		}
 
 		protected override void PackToCore(Packer packer, T objectTree)
 		{
-			Target.PackTo(packer, objectTree);
+			if (HasTarget)
+			{
+				m_target.PackTo(packer, objectTree);
+				return;
+			}
+			packer.PackMapHeader(m_members.Length);
+			foreach (IMember m in m_members)
+			{
+				packer.PackValue(m.Name);
+				m.Pack(packer, objectTree);
+			}
 		}
 
 		protected override T UnpackFromCore(Unpacker unpacker)
 		{
-			return Target.UnpackFrom(unpacker);
+			if (HasTarget)
+			{
+				return m_target.UnpackFrom(unpacker);
+			}
+			object result = Activator.CreateInstance<T>();
+			bool isArray = unpacker.IsArrayHeader;
+			int count = UnpackHelpers.GetItemsCount(unpacker);
+			for (int i = 0; i < count && (!isArray || i < m_members.Length); i++)
+			{
+				string name = isArray ? m_members[i].Name : UnpackHelpers.UnpackStringValue(unpacker, typeof(T), "MemberName");
+				if (name == null)
+				{
+					throw SerializationExceptions.NewNullIsProhibited("MemberName");
+				}
+				IMember member = Array.Find(m_members, m => m.Name == name);
+				if (member != null)
+				{
+					member.Unpack(unpacker, result);
+				}
+				else
+				{
+					unpacker.Skip();
+				}
+			}
+			return (T)result;
+		}
+	}
+
+	internal interface IMember
+	{
+		string Name { get; }
+		void Pack(Packer packer, object owner);
+		void Unpack(Unpacker unpacker, object owner);
+	}
+
+	internal sealed class Member<M> : IMember
+	{
+		private readonly MemberInfo m_member;
+		private readonly MessagePackSerializer<M> m_serializer;
+
+		public Member(MemberInfo member, SerializationContext context)
+		{
+			m_member = member;
+			m_serializer = context.GetSerializer<M>(null);
+		}
+
+		public string Name { get { return m_member.Name; } }
+
+		public void Pack(Packer packer, object owner)
+		{
+			var p = m_member as PropertyInfo;
+			m_serializer.PackTo(packer, (M)(p != null ? p.GetValue(owner) : ((FieldInfo)m_member).GetValue(owner)));
+		}
+
+		public void Unpack(Unpacker unpacker, object owner)
+		{
+			M value = unpacker.ReadItem(m_serializer);
+			if (unpacker.IsNil)
+			{
+				return;
+			}
+			var p = m_member as PropertyInfo;
+			if (p != null)
+			{
+				p.SetValue(owner, value);
+			}
+			else
+			{
+				((FieldInfo)m_member).SetValue(owner, value);
+			}
 		}
 	}
 }

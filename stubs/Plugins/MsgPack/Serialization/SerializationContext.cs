@@ -9,7 +9,7 @@ namespace MsgPack.Serialization
 		public SerializerRepository Serializers { get; } = new SerializerRepository();
 
 		// The registered override; else a built-in one for scalars, nullables, arrays and dictionaries;
-		// else one that takes the override registered later.
+		// else one that takes the override registered later or, failing that, is built from the type.
 		public MessagePackSerializer<T> GetSerializer<T>(PolymorphismSchema schema)
 		{
 			Type t = typeof(T);
@@ -30,7 +30,7 @@ namespace MsgPack.Serialization
 			{
 				return new ScalarSerializer<T>(this);
 			}
-			return new LateSerializer<T>(this);
+			return new ObjectSerializer<T>(this);
 		}
 	}
 
