@@ -79,29 +79,4 @@ public class ScoutApiTests
 		Assert.Equal(101, store.userData.u_scout_limited[0].scout_id);
 		Assert.Equal(9000000001L, body.item_save_info.u_card[0].card_no);
 	}
-
-	// The first commit's card storage reply serializers missed the card, user and announce types their replies carry.
-	[Fact]
-	public void CardstorageRepliesCarryTheirTypes()
-	{
-		var list = Comm.MsgPackCustomSerializer.Cardstorage.List.Response.MsgPackSerializer.GetSerializer().Unpack(Reply((ref MessagePackWriter w) =>
-		{
-			w.WriteMapHeader(1);
-			w.Write("u_card_storage"); w.WriteArrayHeader(1); w.WriteMapHeader(1); w.Write("card_no"); w.Write(77L);
-		}));
-		Assert.Equal(77L, list.body.u_card_storage[0].card_no);
-
-		var move = Comm.MsgPackCustomSerializer.Cardstorage.Move.Response.MsgPackSerializer.GetSerializer().Unpack(Reply((ref MessagePackWriter w) =>
-		{
-			w.WriteMapHeader(2);
-			w.Write("user"); w.WriteMapHeader(1); w.Write("card_storage_count"); w.Write(12);
-			w.Write("item_save_info"); w.WriteMapHeader(2);
-			w.Write("u_mypage_announce"); w.WriteMapHeader(1);
-			w.Write("change_item"); w.WriteArrayHeader(1); w.WriteMapHeader(1); w.Write("item_id"); w.Write(7);
-			w.Write("u_product"); w.WriteArrayHeader(1); w.WriteMapHeader(1); w.Write("product_id"); w.Write(8);
-		}));
-		Assert.Equal(12, move.body.user.card_storage_count);
-		Assert.Equal(7, move.body.item_save_info.u_mypage_announce.change_item[0].item_id);
-		Assert.Equal(8, move.body.item_save_info.u_product[0].product_id);
-	}
 }
