@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PrideRia;
 using Comm.Api;
-using CriWare;
 
 /// <summary>
 /// Event episode list for one event. Items are recycled by the scroll view, so m_scrollViewItemList

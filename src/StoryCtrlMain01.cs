@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PrideRia;
 using Comm.Api;
-using CriWare;
 
 /// <summary>
 /// Act list for the main story. Act rows are created once per act and reused on later SetList

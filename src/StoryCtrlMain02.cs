@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PrideRia;
 using Comm.Api;
-using CriWare;
 
 /// <summary>
 /// Episode list for one main-story act. It also plays the act's title voice and shows the

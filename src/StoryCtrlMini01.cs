@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PrideRia;
 using Comm.Api;
-using CriWare;
 
 /// <summary>
 /// Side-story group list. Rows are built one per frame from 1 to ensembleId - 1 so the UI does not

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PrideRia;
 using Comm.Api;
-using CriWare;
 
 /// <summary>
 /// Side-story episode list for one character, or for a whole team when groupId is at or above

@@ -1,0 +1,12 @@
+namespace Flux
+{
+	/// <summary>
+	/// サウンドイベントの動作
+	/// </summary>
+	public enum FCRISoundAction
+	{
+		Play,
+		Stop,
+		ChangeVolume,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Flux
+{
+	/// <summary>
+	/// エモーションアイコンの動作
+	/// </summary>
+	public enum FEmotionIconAction
+	{
+		Play,
+	}
+}

@@ -1,0 +1,9 @@
+namespace Flux
+{
+	/// <summary>
+	/// エモーションアイコンの種類（名前がアイコン情報のiconTypeと対応する）
+	/// </summary>
+	public enum FEmotionIconType
+	{
+	}
+}
