@@ -4,14 +4,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Text;
 using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public enum FilterMode { Point, Bilinear, Trilinear }
-	public enum TextureWrapMode { Repeat, Clamp, Mirror, MirrorOnce }
-	public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7 }
+	public enum FilterMode { Bilinear = 1 }
+	public enum TextureWrapMode { Clamp = 1 }
+	public enum TextureFormat { ARGB32 = 5 }
 
 	public class Texture : Object
 	{
@@ -20,14 +19,12 @@ namespace UnityEngine
 		public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
 		public TextureWrapMode wrapMode { get; set; }
 		public float mipMapBias { get; set; }
-		public int anisoLevel { get; set; } = 1;
 	}
 
 	public class Texture2D : Texture
 	{
 		public Texture2D(int width, int height) { this.width = width; this.height = height; }
-		public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain, bool linear = false) : this(width, height) => format = textureFormat;
-		public TextureFormat format { get; }
+		public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain, bool linear) : this(width, height) { }
 		/// <summary>Takes the size from a PNG header; PNG and JPEG data load, anything else does not.</summary>
 		public bool LoadImage(byte[] data, bool markNonReadable = false)
 		{
@@ -41,29 +38,21 @@ namespace UnityEngine
 			}
 			return data[0] == 0xFF && data[1] == 0xD8;
 		}
-		public void Apply(bool updateMipmaps = true, bool makeNoLongerReadable = false) { }
 	}
 
-	public class RenderTexture : Texture
-	{
-		public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
-		public void Release() { }
-	}
+	public class RenderTexture : Texture { }
 
 	public class Sprite : Object
 	{
 		public Texture2D texture { get; private set; }
 		public Rect rect { get; private set; }
-		public Vector2 pivot { get; private set; }
-		public float pixelsPerUnit { get; private set; } = 100f;
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit = 100f) =>
-			new Sprite { texture = texture, rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height), pixelsPerUnit = pixelsPerUnit, name = texture ? texture.name : "" };
+			new Sprite { texture = texture, rect = rect, name = texture ? texture.name : "" };
 	}
 
 	public class Shader : Object
 	{
 		public static Shader Find(string name) => new Shader { name = name };
-		public static int PropertyToID(string name) => name.GetHashCode();
 	}
 
 	/// <summary>Keeps the values set on it.</summary>
@@ -71,29 +60,14 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, object> m_values = new Dictionary<string, object>();
 		public Material(Shader shader) { this.shader = shader; name = shader ? shader.name : ""; }
-		public Material(Material source)
-		{
-			shader = source.shader;
-			name = source.name;
-			m_values = new Dictionary<string, object>(source.m_values);
-			renderQueue = source.renderQueue;
-		}
 		public Shader shader { get; set; }
-		public int renderQueue { get; set; } = 2000;
-		public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
-		public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
-		public bool HasProperty(string name) => m_values.ContainsKey(name);
+		public Texture mainTexture { get => Get<Texture>("_MainTex", null); set => SetTexture("_MainTex", value); }
+		public Color color { get => Get("_Color", Color.white); set => SetColor("_Color", value); }
 		T Get<T>(string name, T fallback) => m_values.TryGetValue(name, out var v) && v is T t ? t : fallback;
 		public void SetTexture(string name, Texture value) => m_values[name] = value;
-		public Texture GetTexture(string name) => Get<Texture>(name, null);
 		public void SetColor(string name, Color value) => m_values[name] = value;
-		public Color GetColor(string name) => Get(name, Color.white);
 		public void SetFloat(string name, float value) => m_values[name] = value;
-		public float GetFloat(string name) => Get(name, 0f);
-		public void SetInt(string name, int value) => m_values[name] = (float)value;
-		public int GetInt(string name) => (int)GetFloat(name);
 		public void SetVector(string name, Vector4 value) => m_values[name] = value;
-		public Vector4 GetVector(string name) => Get(name, Vector4.zero);
 	}
 
 	public sealed class MaterialPropertyBlock
@@ -101,37 +75,22 @@ namespace UnityEngine
 		readonly Dictionary<string, object> m_values = new Dictionary<string, object>();
 		public void SetTexture(string name, Texture value) => m_values[name] = value;
 		public Texture GetTexture(string name) => m_values.TryGetValue(name, out var v) ? v as Texture : null;
-		public void SetColor(string name, Color value) => m_values[name] = value;
-		public void SetFloat(string name, float value) => m_values[name] = value;
-		public void Clear() => m_values.Clear();
-	}
-
-	public sealed class AudioClip : Object
-	{
-		public float length { get; set; }
 	}
 
 	public class Font : Object { }
 
+	/// <summary>Data, not art: found only when registered.</summary>
 	public class TextAsset : Object
 	{
-		readonly byte[] m_bytes;
-		public TextAsset() : this("") { }
-		public TextAsset(string text) => m_bytes = Encoding.UTF8.GetBytes(text);
-		public string text => Encoding.UTF8.GetString(m_bytes);
-		public byte[] bytes => m_bytes;
+		public byte[] bytes { get; } = new byte[0];
 	}
 
 	public sealed class AnimationClip : Object
 	{
 		public float length { get; set; }
-		public float frameRate { get; set; } = 60f;
 	}
 
-	public class RuntimeAnimatorController : Object
-	{
-		public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
-	}
+	public class RuntimeAnimatorController : Object { }
 
 	public sealed class ResourceRequest : AsyncOperation
 	{
@@ -140,13 +99,12 @@ namespace UnityEngine
 
 	public sealed class AssetBundleRequest : AsyncOperation
 	{
-		public Object asset => allAssets.FirstOrDefault();
 		public Object[] allAssets { get; internal set; }
 	}
 
 	public static class Resources
 	{
-		static readonly Type[] s_art = { typeof(Texture), typeof(Sprite), typeof(Material), typeof(Shader), typeof(AudioClip), typeof(Font), typeof(AnimationClip), typeof(RuntimeAnimatorController) };
+		static readonly Type[] s_art = { typeof(Texture), typeof(Sprite), typeof(Material), typeof(Shader), typeof(Font), typeof(AnimationClip), typeof(RuntimeAnimatorController) };
 
 		/// <summary>A registered asset of the type; else, for art, a blank placeholder named after the file; else null.</summary>
 		internal static Object Find(string path, Type type)
@@ -163,18 +121,14 @@ namespace UnityEngine
 			return placeholder;
 		}
 
-		public static Object Load(string path) => Load(path, typeof(Object));
-		public static Object Load(string path, Type systemTypeInstance) => Find(path, systemTypeInstance);
 		public static T Load<T>(string path) where T : Object => (T)Find(path, typeof(T));
-		public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
-		public static ResourceRequest LoadAsync(string path, Type type) => new ResourceRequest { asset = Find(path, type) };
+		public static ResourceRequest LoadAsync<T>(string path) where T : Object => new ResourceRequest { asset = Find(path, typeof(T)) };
 		public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
-		public static void UnloadAsset(Object assetToUnload) { }
 	}
 
 	/// <summary>
 	/// A bundle file stands for the assets registered under its file name (without extension), or under that name
-	/// followed by '/'; LoadAsset finds registered assets by their path. Unity's bundle format is not read.
+	/// followed by '/'. Unity's bundle format is not read; a bundle from memory has no name and holds nothing.
 	/// </summary>
 	public class AssetBundle : Object
 	{
@@ -182,12 +136,6 @@ namespace UnityEngine
 			File.Exists(path) ? new AssetBundle { name = Path.GetFileNameWithoutExtension(path) } : null;
 		public static AssetBundle LoadFromMemory(byte[] binary) => binary == null ? null : new AssetBundle();
 
-		public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
-		public T LoadAsset<T>(string name) where T : Object => (T)LoadAsset(name, typeof(T));
-		public Object LoadAsset(string name, Type type) => Resources.Find(name, type);
-		public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object => LoadAssetAsync(name, typeof(T));
-		public AssetBundleRequest LoadAssetAsync(string name, Type type) =>
-			new AssetBundleRequest { allAssets = LoadAsset(name, type) is Object o ? new[] { o } : new Object[0] };
 		public Object[] LoadAllAssets() =>
 			string.IsNullOrEmpty(name) ? new Object[0] : EngineLoop.FindAssets(name).ToArray();
 		public AssetBundleRequest LoadAllAssetsAsync() => new AssetBundleRequest { allAssets = LoadAllAssets() };
@@ -195,14 +143,13 @@ namespace UnityEngine
 	}
 
 	/// <summary>Reads a local path or a file:// URL at once, an http(s) URL in the background.</summary>
-	public class WWW : CustomYieldInstruction, IDisposable
+	public class WWW : CustomYieldInstruction
 	{
 		static readonly HttpClient s_http = new HttpClient();
 		readonly Task<(byte[] bytes, string error)> m_task;
 
 		public WWW(string url)
 		{
-			this.url = url;
 			bool http = url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
 			m_task = http ? Task.Run(() => Get(url)) : Task.FromResult(ReadFile(url));
 		}
@@ -233,13 +180,9 @@ namespace UnityEngine
 			}
 		}
 
-		public string url { get; }
 		public bool isDone => m_task.IsCompleted;
-		public float progress => isDone ? 1f : 0f;
 		public byte[] bytes => isDone ? m_task.Result.bytes : new byte[0];
-		public string text => Encoding.UTF8.GetString(bytes);
 		public string error => isDone ? m_task.Result.error : null;
 		public override bool keepWaiting => !isDone;
-		public void Dispose() { }
 	}
 }

@@ -207,7 +207,7 @@ namespace UnityEngine
 
 		// --- coroutines ---
 
-		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string method)
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (routine == null)
 				return null;
@@ -216,7 +216,7 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			var co = new Coroutine { m_owner = owner, m_routine = routine, m_method = method };
+			var co = new Coroutine { m_owner = owner, m_routine = routine };
 			co.m_stack.Push(routine);
 			s_coroutines.Add(co);
 			Step(co);
@@ -248,9 +248,7 @@ namespace UnityEngine
 			switch (co.m_wait)
 			{
 				case WaitForSeconds w: return Time.time >= co.m_until;
-				case WaitForSecondsRealtime w: return Time.realtimeSinceStartup >= co.m_until;
 				case Coroutine c: return c.m_done;
-				case AsyncOperation a: return a.isDone;
 				default: return true;
 			}
 		}
@@ -287,8 +285,7 @@ namespace UnityEngine
 				}
 				co.m_wait = y;
 				co.m_frame = Time.frameCount;
-				co.m_until = y is WaitForSeconds w ? Time.time + w.m_seconds
-					: y is WaitForSecondsRealtime r ? Time.realtimeSinceStartup + r.m_seconds : 0f;
+				co.m_until = y is WaitForSeconds w ? Time.time + w.m_seconds : 0f;
 				return;
 			}
 			co.m_done = true;
@@ -297,13 +294,10 @@ namespace UnityEngine
 		}
 	}
 
-	public class YieldInstruction { }
-
-	public sealed class Coroutine : YieldInstruction
+	public sealed class Coroutine
 	{
 		internal MonoBehaviour m_owner;
 		internal IEnumerator m_routine;
-		internal string m_method;
 		internal readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
 		internal object m_wait;
 		internal int m_frame;
@@ -311,19 +305,13 @@ namespace UnityEngine
 		internal bool m_done;
 	}
 
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float m_seconds;
 		public WaitForSeconds(float seconds) => m_seconds = seconds;
 	}
 
-	public sealed class WaitForSecondsRealtime : YieldInstruction
-	{
-		internal readonly float m_seconds;
-		public WaitForSecondsRealtime(float time) => m_seconds = time;
-	}
-
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
+	public sealed class WaitForEndOfFrame { }
 
 	public abstract class CustomYieldInstruction : IEnumerator
 	{
@@ -333,15 +321,14 @@ namespace UnityEngine
 		public virtual void Reset() { }
 	}
 
-	public class AsyncOperation : YieldInstruction
+	/// <summary>Loads complete at once.</summary>
+	public class AsyncOperation
 	{
-		public bool isDone { get; internal set; } = true;
-		public float progress => isDone ? 1f : 0f;
-		public int priority { get; set; }
-		public bool allowSceneActivation { get; set; } = true;
+		public bool isDone => true;
+		public float progress => 1f;
 	}
 
-	public class Time
+	public static class Time
 	{
 		static readonly Stopwatch s_clock = Stopwatch.StartNew();
 		static float s_timeScale = 1f;
@@ -382,10 +369,10 @@ namespace UnityEngine
 		}
 	}
 
-	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16 }
+	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
-	public class Application
+	public static class Application
 	{
 		static string Root => Environment.GetEnvironmentVariable("GAME_DATA_ROOT") is string r && r.Length > 0 ? r : Path.Combine(AppContext.BaseDirectory, "Data");
 		static string Folder(string name) => Directory.CreateDirectory(Path.Combine(Root, name)).FullName;
@@ -396,46 +383,34 @@ namespace UnityEngine
 		public static string temporaryCachePath => Folder("Cache");
 		public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
 		public static bool isPlaying => true;
-		public static bool isMobilePlatform => false;
-		public static string version => "1.0";
 		public static int targetFrameRate { get; set; } = -1;
 		public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static void Quit() => EngineLoop.IsQuitting = true;
 		public static void OpenURL(string url) { }
 	}
 
-	public enum LogType { Error, Assert, Warning, Log, Exception }
-
 	public interface ILogger
 	{
 		void Log(string tag, object message);
 		void LogWarning(string tag, object message);
-		void LogError(string tag, object message);
 		void LogException(Exception exception);
 	}
 
-	public class Logger : ILogger
-	{
-		public void Log(string tag, object message) => Debug.Write(LogType.Log, tag + ": " + message);
-		public void LogWarning(string tag, object message) => Debug.Write(LogType.Warning, tag + ": " + message);
-		public void LogError(string tag, object message) => Debug.Write(LogType.Error, tag + ": " + message);
-		public void LogException(Exception exception) => Debug.LogException(exception);
-	}
-
 	/// <summary>Writes to EngineLoop.Log.</summary>
-	public class Debug
+	public static class Debug
 	{
 		public static ILogger unityLogger { get; } = new Logger();
-		public static bool isDebugBuild => false;
 
-		internal static void Write(LogType type, object message) =>
-			EngineLoop.Log?.WriteLine(type == LogType.Log ? message?.ToString() : type + ": " + message);
-		public static void Log(object message, Object context = null) => Write(LogType.Log, message);
-		public static void LogWarning(object message, Object context = null) => Write(LogType.Warning, message);
-		public static void LogError(object message, Object context = null) => Write(LogType.Error, message);
-		public static void LogException(Exception exception, Object context = null) => Write(LogType.Exception, exception);
-		public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
-		public static void LogWarningFormat(string format, params object[] args) => LogWarning(string.Format(format, args));
-		public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
+		static void Write(string kind, object message) => EngineLoop.Log?.WriteLine(kind + message);
+		public static void Log(object message) => Write("", message);
+		public static void LogError(object message) => Write("Error: ", message);
+		public static void LogException(Exception exception) => Write("Exception: ", exception);
+
+		sealed class Logger : ILogger
+		{
+			public void Log(string tag, object message) => Write("", tag + ": " + message);
+			public void LogWarning(string tag, object message) => Write("Warning: ", tag + ": " + message);
+			public void LogException(Exception exception) => Debug.LogException(exception);
+		}
 	}
 }

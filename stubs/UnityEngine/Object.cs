@@ -36,11 +36,6 @@ namespace UnityEngine
 		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets = false) { if (obj) obj.DestroyNow(); }
 		internal virtual void DestroyNow() => m_destroyed = true;
 
-		internal static IEnumerable<T> AllComponents<T>() => Transform.s_roots.ToArray().SelectMany(r => r.m_gameObject.GetComponentsInChildren<T>(true));
-		public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
-		public static Object FindObjectOfType(Type type) =>
-			Transform.s_roots.SelectMany(r => r.gameObject.GetComponentsInChildren(type, false)).FirstOrDefault();
-
 		public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
 		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate(original, parent, false);
 		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Instantiate((Object)original, parent, worldPositionStays);
@@ -122,20 +117,16 @@ namespace UnityEngine
 		internal bool m_asset;   // a registered prefab: out of the scene, never active in the hierarchy
 
 		public GameObject() : this("New Game Object") { }
-		public GameObject(string name, params Type[] components)
+		public GameObject(string name)
 		{
 			this.name = name;
 			m_transform = (Transform)Attach(new Transform());
 			Transform.s_roots.Add(m_transform);
-			foreach (var type in components)
-				AddComponent(type);
 		}
 
 		public GameObject gameObject => this;
 		public Transform transform => m_transform;
 		public int layer { get => m_layer; set => m_layer = value; }
-		public string tag { get => m_tag; set => m_tag = value; }
-		public bool CompareTag(string tag) => m_tag == tag;
 		public bool activeSelf => m_activeSelf;
 		public bool activeInHierarchy => m_activeSelf && (m_transform.m_parent == null ? !m_asset : m_transform.m_parent.m_gameObject.activeInHierarchy);
 
@@ -155,59 +146,29 @@ namespace UnityEngine
 			return c;
 		}
 
-		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-		public Component AddComponent(Type componentType)
+		public T AddComponent<T>() where T : Component
 		{
-			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (var type in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-					if (type != null && GetComponent(type) == null)
-						AddComponent(type);
-			var c = Attach((Component)Activator.CreateInstance(componentType, true));
+			var c = (T)Attach((T)Activator.CreateInstance(typeof(T), true));
 			if (c is MonoBehaviour b)
 				EngineLoop.Added(b);
 			return c;
 		}
 
-		public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
-		public Component GetComponent(Type type) => m_components.FirstOrDefault(c => !c.m_destroyed && type.IsInstanceOfType(c));
-		public Component GetComponent(string type) => m_components.FirstOrDefault(c => !c.m_destroyed && c.GetType().Name == type);
-		public T[] GetComponents<T>() => m_components.Where(c => !c.m_destroyed).OfType<T>().ToArray();
-		public Component[] GetComponents(Type type) => m_components.Where(c => !c.m_destroyed && type.IsInstanceOfType(c)).ToArray();
+		public T GetComponent<T>() => m_components.Where(c => !c.m_destroyed).OfType<T>().FirstOrDefault();
 		public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray();
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{
-			var list = new List<Component>();
-			Collect(this, type, includeInactive, list);
+			var list = new List<T>();
+			Collect(this, includeInactive, list);
 			return list.ToArray();
 		}
-		static void Collect(GameObject go, Type type, bool includeInactive, List<Component> list)
+		static void Collect<T>(GameObject go, bool includeInactive, List<T> list)
 		{
 			if (!includeInactive && !go.activeInHierarchy)
 				return;
-			list.AddRange(go.GetComponents(type));
+			list.AddRange(go.m_components.Where(c => !c.m_destroyed).OfType<T>());
 			foreach (var child in go.m_transform.m_children)
-				Collect(child.m_gameObject, type, includeInactive, list);
-		}
-		public T[] GetComponentsInParent<T>(bool includeInactive = false)
-		{
-			var list = new List<T>();
-			for (var t = m_transform; t != null; t = t.m_parent)
-				if (includeInactive || t.m_gameObject.activeInHierarchy)
-					list.AddRange(t.m_gameObject.GetComponents<T>());
-			return list.ToArray();
-		}
-
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			foreach (var c in m_components.ToArray())
-				if (c is MonoBehaviour b)
-					EngineLoop.Send(b, methodName, value);
-		}
-		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			foreach (var c in GetComponentsInChildren<MonoBehaviour>())
-				EngineLoop.Send(c, methodName, parameter);
+				Collect(child.m_gameObject, includeInactive, list);
 		}
 
 		/// <summary>An active object by name, or by path with '/'.</summary>
@@ -225,10 +186,6 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-		public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
-		public static GameObject[] FindGameObjectsWithTag(string tag) =>
-			Transform.s_roots.SelectMany(r => r.m_gameObject.GetComponentsInChildren<Transform>()).Select(t => t.m_gameObject).Where(g => g.m_tag == tag).ToArray();
 
 		internal override void DestroyNow()
 		{
@@ -258,21 +215,12 @@ namespace UnityEngine
 
 		public GameObject gameObject => m_gameObject;
 		public Transform transform => m_gameObject.m_transform;
-		public string tag { get => m_gameObject.tag; set => m_gameObject.tag = value; }
+		public string tag { get => m_gameObject.m_tag; set => m_gameObject.m_tag = value; }
 		internal override string GetName() => m_gameObject.name;
 		internal override void SetName(string value) => m_gameObject.name = value;
-		public bool CompareTag(string tag) => m_gameObject.CompareTag(tag);
 
 		public T GetComponent<T>() => m_gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => m_gameObject.GetComponent(type);
-		public Component GetComponent(string type) => m_gameObject.GetComponent(type);
-		public T[] GetComponents<T>() => m_gameObject.GetComponents<T>();
-		public T GetComponentInChildren<T>(bool includeInactive = false) => m_gameObject.GetComponentInChildren<T>(includeInactive);
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => m_gameObject.GetComponentsInChildren<T>(includeInactive);
-		public T GetComponentInParent<T>() => m_gameObject.GetComponentsInParent<T>().FirstOrDefault();
-		public T[] GetComponentsInParent<T>(bool includeInactive = false) => m_gameObject.GetComponentsInParent<T>(includeInactive);
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => m_gameObject.SendMessage(methodName, value, options);
-		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => m_gameObject.BroadcastMessage(methodName, parameter, options);
 
 		internal override void DestroyNow()
 		{
@@ -306,36 +254,21 @@ namespace UnityEngine
 					EngineLoop.EnabledChanged(b);
 			}
 		}
-		public bool isActiveAndEnabled => m_enabled && m_gameObject.activeInHierarchy;
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool m_awoken, m_started, m_onEnabled;
 
-		public Coroutine StartCoroutine(IEnumerator routine) => EngineLoop.StartCoroutine(this, routine, null);
+		public Coroutine StartCoroutine(IEnumerator routine) => EngineLoop.StartCoroutine(this, routine);
 		public Coroutine StartCoroutine(string methodName, object value = null) =>
-			EngineLoop.StartCoroutine(this, EngineLoop.Send(this, methodName, value) as IEnumerator, methodName);
+			EngineLoop.StartCoroutine(this, EngineLoop.Send(this, methodName, value) as IEnumerator);
 		public void StopCoroutine(IEnumerator routine) => EngineLoop.StopCoroutines(c => c.m_owner == this && c.m_routine == routine);
 		public void StopCoroutine(Coroutine routine) => EngineLoop.StopCoroutines(c => c == routine);
-		public void StopCoroutine(string methodName) => EngineLoop.StopCoroutines(c => c.m_owner == this && c.m_method == methodName);
-		public void StopAllCoroutines() => EngineLoop.StopCoroutines(c => c.m_owner == this);
 		public static void print(object message) => Debug.Log(message);
 	}
 
-	public class ScriptableObject : Object
-	{
-		public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
-		public static ScriptableObject CreateInstance(Type type)
-		{
-			var o = (ScriptableObject)Activator.CreateInstance(type, true);
-			EngineLoop.Send(o, "Awake");
-			EngineLoop.Send(o, "OnEnable");
-			return o;
-		}
-	}
-
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public class ScriptableObject : Object { }
 
 	// Unity's serialization rules, as Instantiate uses them.
 	static class Serializer

@@ -1,12 +1,9 @@
 // Stands in for the Unity engine: the Transform tree, with positions, rotations and scales through the parent chain.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum Space { World, Self }
-
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal static readonly List<Transform> s_roots = new List<Transform>();
 		internal Transform m_parent;
@@ -20,12 +17,9 @@ namespace UnityEngine
 		public Transform parent { get => m_parent; set => SetParent(value, true); }
 		public Transform root => m_parent == null ? this : m_parent.root;
 		public int childCount => m_children.Count;
-		public bool hasChanged { get; set; }
 		public Transform GetChild(int index) => m_children[index];
-		public IEnumerator GetEnumerator() => m_children.ToArray().GetEnumerator();
 
-		public void SetParent(Transform p) => SetParent(p, true);
-		public void SetParent(Transform p, bool worldPositionStays)
+		internal void SetParent(Transform p, bool worldPositionStays)
 		{
 			if (ReferenceEquals(p, m_parent))
 				return;
@@ -46,21 +40,11 @@ namespace UnityEngine
 		}
 		internal void Detach() => (m_parent == null ? s_roots : m_parent.m_children).Remove(this);
 
-		public int GetSiblingIndex() => Siblings.IndexOf(this);
 		public void SetSiblingIndex(int index)
 		{
-			var list = Siblings;
+			var list = m_parent == null ? s_roots : m_parent.m_children;
 			list.Remove(this);
 			list.Insert(Mathf.Clamp(index, 0, list.Count), this);
-		}
-		public void SetAsFirstSibling() => SetSiblingIndex(0);
-		public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-		List<Transform> Siblings => m_parent == null ? s_roots : m_parent.m_children;
-		public bool IsChildOf(Transform p) => this == p || (m_parent != null && m_parent.IsChildOf(p));
-		public void DetachChildren()
-		{
-			foreach (var child in m_children.ToArray())
-				child.SetParent(null);
 		}
 
 		/// <summary>A descendant by name or by a path of names separated by '/'; inactive ones too.</summary>
@@ -90,11 +74,8 @@ namespace UnityEngine
 			get => m_parent == null ? m_localRotation : m_parent.rotation * m_localRotation;
 			set => m_localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value;
 		}
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
 		public Vector3 lossyScale => m_parent == null ? m_localScale : Vector3.Scale(m_parent.lossyScale, m_localScale);
 		public Vector3 forward => rotation * Vector3.forward;
-		public Vector3 up => rotation * Vector3.up;
-		public Vector3 right => rotation * Vector3.right;
 
 		public Vector3 TransformPoint(Vector3 p)
 		{
@@ -106,23 +87,6 @@ namespace UnityEngine
 			Vector3 v = Quaternion.Inverse(m_localRotation) * ((m_parent == null ? p : m_parent.InverseTransformPoint(p)) - m_localPosition);
 			return new Vector3(Div(v.x, m_localScale.x), Div(v.y, m_localScale.y), Div(v.z, m_localScale.z));
 		}
-		public Vector3 TransformDirection(Vector3 d) => rotation * d;
-		public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-
-		public void Translate(Vector3 translation, Space relativeTo = Space.Self) =>
-			position += relativeTo == Space.Self ? TransformDirection(translation) : translation;
-		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
-		public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
-		{
-			Quaternion q = Quaternion.Euler(eulers);
-			if (relativeTo == Space.Self)
-				m_localRotation = m_localRotation * q;
-			else
-				rotation = q * rotation;
-		}
-		public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
-		public void LookAt(Transform target) => LookAt(target.position);
-		public void LookAt(Vector3 worldPosition) => rotation = Quaternion.LookRotation(worldPosition - position);
 
 		static float Div(float a, float b) => b == 0f ? 0f : a / b;
 	}
