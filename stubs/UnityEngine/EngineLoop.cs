@@ -16,7 +16,7 @@ namespace UnityEngine
 		static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
 		static readonly List<(Object obj, float at)> s_toDestroy = new List<(Object, float)>();
 		static readonly Dictionary<string, Object> s_assets = new Dictionary<string, Object>();
-		static readonly Dictionary<(Type, string), (MethodInfo, bool)> s_methods = new Dictionary<(Type, string), (MethodInfo, bool)>();
+		static readonly Dictionary<(Type, string), MethodInfo> s_methods = new Dictionary<(Type, string), MethodInfo>();
 		static bool s_quitSent;
 
 		public static TextWriter Log { get; set; } = Console.Out;
@@ -53,7 +53,8 @@ namespace UnityEngine
 			{
 				s_quitSent = true;
 				foreach (var b in s_behaviours.ToArray())
-					Send(b, "OnApplicationQuit");
+					if (b.m_gameObject.activeInHierarchy)
+						Send(b, "OnApplicationQuit");
 			}
 		}
 
@@ -176,33 +177,28 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Calls a message method found by name, private or in a base class too; an exception is logged as Unity does.</summary>
-		internal static object Send(Object target, string name, object arg = null)
+		/// <summary>
+		/// Calls a message method (no parameters) found by name, private or in a base class too, as Unity does;
+		/// an exception in it is logged and the frame goes on.
+		/// </summary>
+		static object Send(MonoBehaviour target, string name)
 		{
-			var (m, hasParameter) = FindMethod(target.GetType(), name);
-			if (m == null)
-				return null;
+			Type type = target.GetType();
+			if (!s_methods.TryGetValue((type, name), out var m))
+			{
+				for (Type t = type; m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+					m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+				s_methods[(type, name)] = m;
+			}
 			try
 			{
-				return m.Invoke(target, hasParameter ? new[] { arg } : null);
+				return m?.Invoke(target, null);
 			}
 			catch (TargetInvocationException e)
 			{
 				Debug.LogException(e.InnerException);
 				return null;
 			}
-		}
-
-		static (MethodInfo, bool) FindMethod(Type type, string name)
-		{
-			if (s_methods.TryGetValue((type, name), out var cached))
-				return cached;
-			MethodInfo found = null;
-			for (Type t = type; found == null && t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
-				found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-					.Where(m => m.Name == name && m.GetParameters().Length <= 1 && !m.IsGenericMethod)
-					.OrderBy(m => m.GetParameters().Length).FirstOrDefault();
-			return s_methods[(type, name)] = (found, found?.GetParameters().Length == 1);
 		}
 
 		// --- coroutines ---
@@ -247,7 +243,7 @@ namespace UnityEngine
 				return false;
 			switch (co.m_wait)
 			{
-				case WaitForSeconds w: return Time.time >= co.m_until;
+				case WaitForSeconds _: return Time.time >= co.m_until;
 				case Coroutine c: return c.m_done;
 				default: return true;
 			}
@@ -331,7 +327,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		static readonly Stopwatch s_clock = Stopwatch.StartNew();
-		static float s_timeScale = 1f;
 
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
@@ -349,14 +344,14 @@ namespace UnityEngine
 		public static int frameCount { get; private set; }
 		public static int renderedFrameCount => frameCount;
 		public static int captureFramerate { get; set; }
-		public static float timeScale { get => s_timeScale; set => s_timeScale = value; }
+		public static float timeScale { get; set; } = 1f;
 		public static float realtimeSinceStartup => (float)s_clock.Elapsed.TotalSeconds;
 
 		internal static void Advance(float step)
 		{
 			frameCount++;
 			unscaledDeltaTime = step;
-			deltaTime = step * s_timeScale;
+			deltaTime = step * timeScale;
 			time += deltaTime;
 			unscaledTime += step;
 		}
@@ -365,12 +360,12 @@ namespace UnityEngine
 		{
 			time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
 			frameCount = 0;
-			s_timeScale = 1f;
+			timeScale = 1f;
 		}
 	}
 
 	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
-	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork = 2 }
 
 	public static class Application
 	{

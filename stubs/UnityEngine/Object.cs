@@ -36,26 +36,15 @@ namespace UnityEngine
 		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets = false) { if (obj) obj.DestroyNow(); }
 		internal virtual void DestroyNow() => m_destroyed = true;
 
-		public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
-		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate(original, parent, false);
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Instantiate((Object)original, parent, worldPositionStays);
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Instantiate((Object)original, position, rotation, null);
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Instantiate((Object)original, position, rotation, parent);
-		public static Object Instantiate(Object original) => Clone(original, null, false, null);
-		public static Object Instantiate(Object original, Transform parent) => Clone(original, parent, false, null);
-		public static Object Instantiate(Object original, Transform parent, bool worldPositionStays) => Clone(original, parent, worldPositionStays, null);
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Clone(original, null, true, (position, rotation));
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Clone(original, parent, true, (position, rotation));
-
-		// Copies the object tree with its components: serialized fields are copied, references into the tree point at the copy.
-		static Object Clone(Object original, Transform parent, bool worldPositionStays, (Vector3 pos, Quaternion rot)? place)
+		/// <summary>Copies the object tree with its components: serialized fields are copied, references into the tree point at the copy.</summary>
+		public static T Instantiate<T>(T original) where T : Object
 		{
 			if (!original)
 				throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject ?? (original as Component)?.gameObject;
 			if (source == null)
 			{
-				var clone = (Object)original.MemberwiseClone();
+				var clone = (T)original.MemberwiseClone();
 				clone.m_id = ++s_lastId;
 				clone.m_name = original.m_name + "(Clone)";
 				Serializer.CopyFields(original, clone, new Dictionary<Object, Object>());
@@ -67,16 +56,9 @@ namespace UnityEngine
 				if (pair.Key is Component c && !(c is Transform))
 					Serializer.CopyFields(c, pair.Value, map);
 			copy.name = source.name + "(Clone)";
-			Transform t = copy.transform;
-			if (place != null)
-			{
-				t.localPosition = place.Value.pos;
-				t.localRotation = place.Value.rot;
-			}
-			t.SetParent(parent, worldPositionStays);
 			if (copy.activeInHierarchy)
 				EngineLoop.Activate(copy, true);
-			return map[original];
+			return (T)map[original];
 		}
 
 		static GameObject CopyTree(GameObject source, Dictionary<Object, Object> map)
@@ -261,8 +243,6 @@ namespace UnityEngine
 		internal bool m_awoken, m_started, m_onEnabled;
 
 		public Coroutine StartCoroutine(IEnumerator routine) => EngineLoop.StartCoroutine(this, routine);
-		public Coroutine StartCoroutine(string methodName, object value = null) =>
-			EngineLoop.StartCoroutine(this, EngineLoop.Send(this, methodName, value) as IEnumerator);
 		public void StopCoroutine(IEnumerator routine) => EngineLoop.StopCoroutines(c => c.m_owner == this && c.m_routine == routine);
 		public void StopCoroutine(Coroutine routine) => EngineLoop.StopCoroutines(c => c == routine);
 		public static void print(object message) => Debug.Log(message);
