@@ -14,8 +14,8 @@ namespace UnityEngine
 
 	public class Texture : Object
 	{
-		public virtual int width { get; set; } = 2;
-		public virtual int height { get; set; } = 2;
+		public int width { get; internal set; } = 2;
+		public int height { get; internal set; } = 2;
 		public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
 		public TextureWrapMode wrapMode { get; set; }
 		public float mipMapBias { get; set; }
@@ -23,7 +23,7 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		public Texture2D(int width, int height) { this.width = width; this.height = height; }
+		internal Texture2D(int width, int height) { this.width = width; this.height = height; }
 		public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain, bool linear) : this(width, height) { }
 		/// <summary>Takes the size from a PNG header; PNG and JPEG data load, anything else does not.</summary>
 		public bool LoadImage(byte[] data, bool markNonReadable = false)

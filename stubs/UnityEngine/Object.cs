@@ -153,19 +153,15 @@ namespace UnityEngine
 				Collect(child.m_gameObject, includeInactive, list);
 		}
 
-		/// <summary>An active object by name, or by path with '/'.</summary>
+		/// <summary>An active object by name, or by a path of names separated by '/' that starts at any object.</summary>
 		public static GameObject Find(string name)
 		{
+			int slash = name.IndexOf('/');
+			string head = slash < 0 ? name : name.Substring(0, slash);
 			foreach (var root in Transform.s_roots.ToArray())
-			{
-				if (!root.m_gameObject.activeInHierarchy)
-					continue;
-				Transform found = name.Contains('/')
-					? (name.StartsWith(root.name + "/") ? root.Find(name.Substring(root.name.Length + 1)) : null)
-					: root.m_gameObject.GetComponentsInChildren<Transform>().FirstOrDefault(t => t.name == name);
-				if (found != null && found.m_gameObject.activeInHierarchy)
-					return found.m_gameObject;
-			}
+				foreach (var t in root.m_gameObject.GetComponentsInChildren<Transform>())
+					if (t.name == head && (slash < 0 ? t : t.Find(name.Substring(slash + 1))) is Transform found && found.m_gameObject.activeInHierarchy)
+						return found.m_gameObject;
 			return null;
 		}
 
