@@ -114,7 +114,8 @@ namespace UnityEngine
 				return asset;
 			if (!s_art.Any(a => a.IsAssignableFrom(type)) || type.IsAbstract)
 				return null;
-			var placeholder = type == typeof(Texture) ? new Texture2D(2, 2)
+			var placeholder = type.IsAssignableFrom(typeof(Texture2D)) ? new Texture2D(2, 2)
+				: type == typeof(Sprite) ? Sprite.Create(new Texture2D(2, 2), new Rect(0f, 0f, 2f, 2f), Vector2.zero)
 				: type == typeof(Material) ? new Material((Shader)null)
 				: (Object)Activator.CreateInstance(type, true);
 			placeholder.name = Path.GetFileNameWithoutExtension(path);
