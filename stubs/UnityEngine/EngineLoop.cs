@@ -190,9 +190,24 @@ namespace UnityEngine
 					m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
 				s_methods[(type, name)] = m;
 			}
+			return Invoke(m, target, null);
+		}
+
+		/// <summary>GameObject.SendMessage: the method of that name taking the value, or no parameter, on one behaviour.</summary>
+		internal static void SendMessage(MonoBehaviour target, string name, object value)
+		{
+			MethodInfo m = null;
+			for (Type t = target.GetType(); m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+				m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+					.FirstOrDefault(x => x.Name == name && x.GetParameters().Length <= 1);
+			Invoke(m, target, m?.GetParameters().Length == 1 ? new[] { value } : null);
+		}
+
+		static object Invoke(MethodInfo m, MonoBehaviour target, object[] args)
+		{
 			try
 			{
-				return m?.Invoke(target, null);
+				return m?.Invoke(target, args);
 			}
 			catch (TargetInvocationException e)
 			{

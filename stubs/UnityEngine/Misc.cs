@@ -26,6 +26,7 @@ namespace UnityEngine
 
 	public enum TouchPhase { Began, Moved, Ended = 3 }
 	public enum KeyCode { Escape = 27 }
+	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
 	public struct Touch
 	{

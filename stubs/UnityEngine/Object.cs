@@ -137,6 +137,12 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() => m_components.Where(c => !c.m_destroyed).OfType<T>().FirstOrDefault();
+		public void SendMessage(string methodName, object value, SendMessageOptions options)
+		{
+			foreach (var b in GetComponents<MonoBehaviour>())
+				EngineLoop.SendMessage(b, methodName, value);
+		}
+		public T[] GetComponents<T>() => m_components.Where(c => !c.m_destroyed).OfType<T>().ToArray();
 		public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{

@@ -74,6 +74,7 @@ namespace UnityEngine
 			get => m_parent == null ? m_localRotation : m_parent.rotation * m_localRotation;
 			set => m_localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value;
 		}
+		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
 		public Vector3 lossyScale => m_parent == null ? m_localScale : Vector3.Scale(m_parent.lossyScale, m_localScale);
 		public Vector3 forward => rotation * Vector3.forward;
 
