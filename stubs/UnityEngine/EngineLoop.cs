@@ -53,7 +53,8 @@ namespace UnityEngine
 			{
 				s_quitSent = true;
 				foreach (var b in s_behaviours.ToArray())
-					Send(b, "OnApplicationQuit");
+					if (b.m_gameObject.activeInHierarchy)
+						Send(b, "OnApplicationQuit");
 			}
 		}
 
@@ -81,8 +82,23 @@ namespace UnityEngine
 			IsQuitting = s_quitSent = false;
 		}
 
-		/// <summary>Resources.Load/LoadAsync and AssetBundle.LoadAsset(Async) find the asset by this path, with or without extension.</summary>
-		public static void RegisterAsset(string path, Object asset) => s_assets[AssetKey(path)] = asset;
+		/// <summary>
+		/// Resources.Load/LoadAsync and AssetBundle.LoadAsset(Async) find the asset by this path, with or without extension.
+		/// A GameObject becomes a prefab: it leaves the scene, and nothing on it wakes or updates (register it before
+		/// adding components, or build it inactive, so that no Awake runs on it); Instantiate gives live copies.
+		/// </summary>
+		public static void RegisterAsset(string path, Object asset)
+		{
+			s_assets[AssetKey(path)] = asset;
+			if (asset is GameObject go && !go.m_asset)
+			{
+				bool before = go.activeInHierarchy;
+				go.transform.Detach();
+				go.transform.m_parent = null;
+				go.m_asset = true;
+				ActiveChanged(go, before);
+			}
+		}
 		internal static Object FindAsset(string path) => s_assets.TryGetValue(AssetKey(path), out var asset) && asset ? asset : null;
 		internal static IEnumerable<Object> FindAssets(string bundle) =>
 			s_assets.Where(a => (a.Key == bundle || a.Key.StartsWith(bundle + "/")) && a.Value).Select(a => a.Value);
@@ -92,9 +108,10 @@ namespace UnityEngine
 
 		// --- the component life cycle ---
 
+		internal static void Register(MonoBehaviour b) => s_behaviours.Add(b);
 		internal static void Added(MonoBehaviour b)
 		{
-			s_behaviours.Add(b);
+			Register(b);
 			if (b.m_gameObject.activeInHierarchy)
 				Wake(b);
 		}
@@ -160,15 +177,22 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Calls a message method found by name, private or in a base class too; an exception is logged as Unity does.</summary>
-		internal static object Send(Object target, string name, object arg = null)
+		/// <summary>
+		/// Calls a message method (no parameters) found by name, private or in a base class too, as Unity does;
+		/// an exception in it is logged and the frame goes on.
+		/// </summary>
+		static object Send(MonoBehaviour target, string name)
 		{
-			MethodInfo m = FindMethod(target.GetType(), name);
-			if (m == null)
-				return null;
+			Type type = target.GetType();
+			if (!s_methods.TryGetValue((type, name), out var m))
+			{
+				for (Type t = type; m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+					m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+				s_methods[(type, name)] = m;
+			}
 			try
 			{
-				return m.Invoke(target, m.GetParameters().Length == 0 ? null : new[] { arg });
+				return m?.Invoke(target, null);
 			}
 			catch (TargetInvocationException e)
 			{
@@ -177,20 +201,9 @@ namespace UnityEngine
 			}
 		}
 
-		static MethodInfo FindMethod(Type type, string name)
-		{
-			if (s_methods.TryGetValue((type, name), out var found))
-				return found;
-			for (Type t = type; found == null && t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
-				found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-					.Where(m => m.Name == name && m.GetParameters().Length <= 1 && !m.IsGenericMethod)
-					.OrderBy(m => m.GetParameters().Length).FirstOrDefault();
-			return s_methods[(type, name)] = found;
-		}
-
 		// --- coroutines ---
 
-		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string method)
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (routine == null)
 				return null;
@@ -199,7 +212,7 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			var co = new Coroutine { m_owner = owner, m_routine = routine, m_method = method };
+			var co = new Coroutine { m_owner = owner, m_routine = routine };
 			co.m_stack.Push(routine);
 			s_coroutines.Add(co);
 			Step(co);
@@ -230,10 +243,8 @@ namespace UnityEngine
 				return false;
 			switch (co.m_wait)
 			{
-				case WaitForSeconds w: return Time.time >= co.m_until;
-				case WaitForSecondsRealtime w: return Time.realtimeSinceStartup >= co.m_until;
+				case WaitForSeconds _: return Time.time >= co.m_until;
 				case Coroutine c: return c.m_done;
-				case AsyncOperation a: return a.isDone;
 				default: return true;
 			}
 		}
@@ -270,21 +281,19 @@ namespace UnityEngine
 				}
 				co.m_wait = y;
 				co.m_frame = Time.frameCount;
-				co.m_until = y is WaitForSeconds w ? Time.time + w.m_seconds
-					: y is WaitForSecondsRealtime r ? Time.realtimeSinceStartup + r.m_seconds : 0f;
+				co.m_until = y is WaitForSeconds w ? Time.time + w.m_seconds : 0f;
 				return;
 			}
 			co.m_done = true;
+			foreach (var waiting in s_coroutines.Where(c => c.m_wait == co && !c.m_done).ToArray())
+				Step(waiting);
 		}
 	}
 
-	public class YieldInstruction { }
-
-	public sealed class Coroutine : YieldInstruction
+	public sealed class Coroutine
 	{
 		internal MonoBehaviour m_owner;
 		internal IEnumerator m_routine;
-		internal string m_method;
 		internal readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
 		internal object m_wait;
 		internal int m_frame;
@@ -292,19 +301,13 @@ namespace UnityEngine
 		internal bool m_done;
 	}
 
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float m_seconds;
 		public WaitForSeconds(float seconds) => m_seconds = seconds;
 	}
 
-	public sealed class WaitForSecondsRealtime : YieldInstruction
-	{
-		internal readonly float m_seconds;
-		public WaitForSecondsRealtime(float time) => m_seconds = time;
-	}
-
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
+	public sealed class WaitForEndOfFrame { }
 
 	public abstract class CustomYieldInstruction : IEnumerator
 	{
@@ -314,18 +317,16 @@ namespace UnityEngine
 		public virtual void Reset() { }
 	}
 
-	public class AsyncOperation : YieldInstruction
+	/// <summary>Loads complete at once.</summary>
+	public class AsyncOperation
 	{
-		public bool isDone { get; internal set; } = true;
-		public float progress => isDone ? 1f : 0f;
-		public int priority { get; set; }
-		public bool allowSceneActivation { get; set; } = true;
+		public bool isDone => true;
+		public float progress => 1f;
 	}
 
-	public class Time
+	public static class Time
 	{
 		static readonly Stopwatch s_clock = Stopwatch.StartNew();
-		static float s_timeScale = 1f;
 
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
@@ -343,14 +344,14 @@ namespace UnityEngine
 		public static int frameCount { get; private set; }
 		public static int renderedFrameCount => frameCount;
 		public static int captureFramerate { get; set; }
-		public static float timeScale { get => s_timeScale; set => s_timeScale = value; }
+		public static float timeScale { get; set; } = 1f;
 		public static float realtimeSinceStartup => (float)s_clock.Elapsed.TotalSeconds;
 
 		internal static void Advance(float step)
 		{
 			frameCount++;
 			unscaledDeltaTime = step;
-			deltaTime = step * s_timeScale;
+			deltaTime = step * timeScale;
 			time += deltaTime;
 			unscaledTime += step;
 		}
@@ -359,14 +360,14 @@ namespace UnityEngine
 		{
 			time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
 			frameCount = 0;
-			s_timeScale = 1f;
+			timeScale = 1f;
 		}
 	}
 
-	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16 }
-	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork = 2 }
 
-	public class Application
+	public static class Application
 	{
 		static string Root => Environment.GetEnvironmentVariable("GAME_DATA_ROOT") is string r && r.Length > 0 ? r : Path.Combine(AppContext.BaseDirectory, "Data");
 		static string Folder(string name) => Directory.CreateDirectory(Path.Combine(Root, name)).FullName;
@@ -377,46 +378,34 @@ namespace UnityEngine
 		public static string temporaryCachePath => Folder("Cache");
 		public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
 		public static bool isPlaying => true;
-		public static bool isMobilePlatform => false;
-		public static string version => "1.0";
 		public static int targetFrameRate { get; set; } = -1;
 		public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static void Quit() => EngineLoop.IsQuitting = true;
 		public static void OpenURL(string url) { }
 	}
 
-	public enum LogType { Error, Assert, Warning, Log, Exception }
-
 	public interface ILogger
 	{
 		void Log(string tag, object message);
 		void LogWarning(string tag, object message);
-		void LogError(string tag, object message);
 		void LogException(Exception exception);
 	}
 
-	public class Logger : ILogger
-	{
-		public void Log(string tag, object message) => Debug.Write(LogType.Log, tag + ": " + message);
-		public void LogWarning(string tag, object message) => Debug.Write(LogType.Warning, tag + ": " + message);
-		public void LogError(string tag, object message) => Debug.Write(LogType.Error, tag + ": " + message);
-		public void LogException(Exception exception) => Debug.LogException(exception);
-	}
-
 	/// <summary>Writes to EngineLoop.Log.</summary>
-	public class Debug
+	public static class Debug
 	{
 		public static ILogger unityLogger { get; } = new Logger();
-		public static bool isDebugBuild => false;
 
-		internal static void Write(LogType type, object message) =>
-			EngineLoop.Log?.WriteLine(type == LogType.Log ? message?.ToString() : type + ": " + message);
-		public static void Log(object message, Object context = null) => Write(LogType.Log, message);
-		public static void LogWarning(object message, Object context = null) => Write(LogType.Warning, message);
-		public static void LogError(object message, Object context = null) => Write(LogType.Error, message);
-		public static void LogException(Exception exception, Object context = null) => Write(LogType.Exception, exception);
-		public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
-		public static void LogWarningFormat(string format, params object[] args) => LogWarning(string.Format(format, args));
-		public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
+		static void Write(string kind, object message) => EngineLoop.Log?.WriteLine(kind + message);
+		public static void Log(object message) => Write("", message);
+		public static void LogError(object message) => Write("Error: ", message);
+		public static void LogException(Exception exception) => Write("Exception: ", exception);
+
+		sealed class Logger : ILogger
+		{
+			public void Log(string tag, object message) => Write("", tag + ": " + message);
+			public void LogWarning(string tag, object message) => Write("Warning: ", tag + ": " + message);
+			public void LogException(Exception exception) => Debug.LogException(exception);
+		}
 	}
 }
