@@ -266,13 +266,13 @@ public class App : MonoSingleton<App>
   /**
    * @brief アサート
    *
-   * @param ret Falseでアサート
+   * @param condition Falseでアサート
    * @param log ログ
    */
-  public static void Assert( bool ret, string log )
+  public static void Assert( bool condition, string log )
   {
     // Only logs. Use AssertFatal when execution must not continue.
-    if( ret == false ) {
+    if( condition == false ) {
       LogError( log );
     }
   }

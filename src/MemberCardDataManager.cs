@@ -433,8 +433,8 @@ public class MemberCardDataManager : MonoSingleton<MemberCardDataManager> {
         memberCardData_.grayedOutData = new GrayedOutData();
 
         //レッスンブーストとかの対象のキャラの場合は全てのメニューがグレーアウト
-        if (memberCardData_.CharaType == (int)Sys.CharaType.Melody ||
-            memberCardData_.CharaType == (int)Sys.CharaType.MelodySub ||
+        if (memberCardData_.CharaType == (int)Sys.CharaType.ExpOthers ||
+            memberCardData_.CharaType == (int)Sys.CharaType.SkillOthers ||
             memberCardData_.CharaType == (int)Sys.CharaType.ReadTraining)
         {
             memberCardData_.grayedOutData.levelUpBase = true;
@@ -1006,7 +1006,7 @@ public class MemberCardDataManager : MonoSingleton<MemberCardDataManager> {
             switch (materialCardType_)
             {
                 case MaterialCardType.Exp:
-                    if (mCharaObj.chara_type == (int)Sys.CharaType.Melody)
+                    if (mCharaObj.chara_type == (int)Sys.CharaType.ExpOthers)
                     {
                         switch (selectRarity_)
                         {
@@ -1087,7 +1087,7 @@ public class MemberCardDataManager : MonoSingleton<MemberCardDataManager> {
                     }
                     break;
                 case MaterialCardType.Skill:
-                    if (mCharaObj.chara_type == (int)Sys.CharaType.MelodySub)
+                    if (mCharaObj.chara_type == (int)Sys.CharaType.SkillOthers)
                     {
                         switch (selectRarity_)
                         {
@@ -1168,7 +1168,7 @@ public class MemberCardDataManager : MonoSingleton<MemberCardDataManager> {
                     }
                     break;
                 case MaterialCardType.All:
-                    if ((mCharaObj.chara_type == (int)Sys.CharaType.Melody) || (mCharaObj.chara_type == (int)Sys.CharaType.MelodySub))
+                    if ((mCharaObj.chara_type == (int)Sys.CharaType.ExpOthers) || (mCharaObj.chara_type == (int)Sys.CharaType.SkillOthers))
                     {
                         switch (selectRarity_)
                         {

@@ -380,6 +380,7 @@ public static partial class Sys
 		ExpOthers	= 4,		// 成長補助に出ない大人枠
 		SkillOthers	= 5,		// 特技補助に出ない大人枠
 		SellOthers	= 6,		// 売却に出ないキャラ
+		ReadTraining	= 7,		// value is a guess: the code gives no clue (MemberCardDataManager greys it out everywhere)
 	}
 
     /// <summary>

@@ -651,13 +651,13 @@ public static class SysMaster
         for (int i = 0; i < end; i++)
         {
             var obj = infoRoot.item_event_info[i];
-            // Only item rewards are examined. The first ticket whose effect is card pieces counts
+            // Only item rewards are examined. The first other item whose effect is the scout letter counts
             // as the bonus letter, and later rows are ignored.
             if (obj.type == (int)Sys.ItemType.ConsumeItem)
             {
                 var itemObj = GetItemObject(obj.option_id.Value);
                 // ボーナスレターの場合.
-                if (itemObj.item_category == (int)Sys.ItemCategory.Ticket && itemObj.effect_type == (int)Sys.ItemEffectType.CardPiece)
+                if (itemObj.item_category == (int)Sys.ItemCategory.Others && itemObj.effect_type == (int)Sys.ItemOthersEffectType.ScoutLetter)
                 {
                     infoObj = obj;
                     break;
@@ -1259,7 +1259,7 @@ public static class SysMaster
         {
             return Sys.VoteSection.None;
         }
-        else if (eventObj.event_type != (int)Sys.EventType.POINT_NORMAL)
+        else if (eventObj.event_type != (int)Sys.EventType.Vote)
         {
             return Sys.VoteSection.None;
         }

@@ -826,9 +826,9 @@ public static class SysUser
             MCharaObject masterCharaObject = SysMaster.GetCharaObject(masterCardObject.chara_id);
             switch ((Sys.CharaType)masterCharaObject.chara_type)
             {
-                case Sys.CharaType.Support:
-                case Sys.CharaType.SupportPremium:
-                case Sys.CharaType.SupportLimited:
+                case Sys.CharaType.ExpOthers:
+                case Sys.CharaType.SkillOthers:
+                case Sys.CharaType.SellOthers:
                     {
                         // サポートカード
                         userCardList.Add(userCardObject);
@@ -863,7 +863,7 @@ public static class SysUser
             MCharaObject masterCharaObject = SysMaster.GetCharaObject(masterCardObject.chara_id);
 
             // カード種別がメインカードのみにする
-            if ((Sys.CharaType)masterCharaObject.chara_type == Sys.CharaType.CellDivision)
+            if ((Sys.CharaType)masterCharaObject.chara_type == Sys.CharaType.Main)
             {
                 userCardList.Add(userCardObject);
             }
