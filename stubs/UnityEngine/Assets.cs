@@ -14,8 +14,8 @@ namespace UnityEngine
 
 	public class Texture : Object
 	{
-		public virtual int width { get; set; } = 2;
-		public virtual int height { get; set; } = 2;
+		public int width { get; internal set; } = 2;
+		public int height { get; internal set; } = 2;
 		public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
 		public TextureWrapMode wrapMode { get; set; }
 		public float mipMapBias { get; set; }
@@ -23,7 +23,7 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		public Texture2D(int width, int height) { this.width = width; this.height = height; }
+		internal Texture2D(int width, int height) { this.width = width; this.height = height; }
 		public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain, bool linear) : this(width, height) { }
 		/// <summary>Takes the size from a PNG header; PNG and JPEG data load, anything else does not.</summary>
 		public bool LoadImage(byte[] data, bool markNonReadable = false)
@@ -114,7 +114,8 @@ namespace UnityEngine
 				return asset;
 			if (!s_art.Any(a => a.IsAssignableFrom(type)) || type.IsAbstract)
 				return null;
-			var placeholder = type == typeof(Texture) ? new Texture2D(2, 2)
+			var placeholder = type.IsAssignableFrom(typeof(Texture2D)) ? new Texture2D(2, 2)
+				: type == typeof(Sprite) ? Sprite.Create(new Texture2D(2, 2), new Rect(0f, 0f, 2f, 2f), Vector2.zero)
 				: type == typeof(Material) ? new Material((Shader)null)
 				: (Object)Activator.CreateInstance(type, true);
 			placeholder.name = Path.GetFileNameWithoutExtension(path);
