@@ -36,31 +36,15 @@ namespace UnityEngine
 		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets = false) { if (obj) obj.DestroyNow(); }
 		internal virtual void DestroyNow() => m_destroyed = true;
 
-		internal static IEnumerable<T> AllComponents<T>() => Transform.s_roots.ToArray().SelectMany(r => r.m_gameObject.GetComponentsInChildren<T>(true));
-		public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
-		public static Object FindObjectOfType(Type type) =>
-			Transform.s_roots.SelectMany(r => r.gameObject.GetComponentsInChildren(type, false)).FirstOrDefault();
-
-		public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
-		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate(original, parent, false);
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Instantiate((Object)original, parent, worldPositionStays);
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Instantiate((Object)original, position, rotation, null);
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Instantiate((Object)original, position, rotation, parent);
-		public static Object Instantiate(Object original) => Clone(original, null, false, null);
-		public static Object Instantiate(Object original, Transform parent) => Clone(original, parent, false, null);
-		public static Object Instantiate(Object original, Transform parent, bool worldPositionStays) => Clone(original, parent, worldPositionStays, null);
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Clone(original, null, true, (position, rotation));
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Clone(original, parent, true, (position, rotation));
-
-		// Copies the object tree with its components: serialized fields are copied, references into the tree point at the copy.
-		static Object Clone(Object original, Transform parent, bool worldPositionStays, (Vector3 pos, Quaternion rot)? place)
+		/// <summary>Copies the object tree with its components: serialized fields are copied, references into the tree point at the copy.</summary>
+		public static T Instantiate<T>(T original) where T : Object
 		{
 			if (!original)
 				throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject ?? (original as Component)?.gameObject;
 			if (source == null)
 			{
-				var clone = (Object)original.MemberwiseClone();
+				var clone = (T)original.MemberwiseClone();
 				clone.m_id = ++s_lastId;
 				clone.m_name = original.m_name + "(Clone)";
 				Serializer.CopyFields(original, clone, new Dictionary<Object, Object>());
@@ -72,16 +56,9 @@ namespace UnityEngine
 				if (pair.Key is Component c && !(c is Transform))
 					Serializer.CopyFields(c, pair.Value, map);
 			copy.name = source.name + "(Clone)";
-			Transform t = copy.transform;
-			if (place != null)
-			{
-				t.localPosition = place.Value.pos;
-				t.localRotation = place.Value.rot;
-			}
-			t.SetParent(parent, worldPositionStays);
 			if (copy.activeInHierarchy)
 				EngineLoop.Activate(copy, true);
-			return map[original];
+			return (T)map[original];
 		}
 
 		static GameObject CopyTree(GameObject source, Dictionary<Object, Object> map)
@@ -122,20 +99,16 @@ namespace UnityEngine
 		internal bool m_asset;   // a registered prefab: out of the scene, never active in the hierarchy
 
 		public GameObject() : this("New Game Object") { }
-		public GameObject(string name, params Type[] components)
+		public GameObject(string name)
 		{
 			this.name = name;
 			m_transform = (Transform)Attach(new Transform());
 			Transform.s_roots.Add(m_transform);
-			foreach (var type in components)
-				AddComponent(type);
 		}
 
 		public GameObject gameObject => this;
 		public Transform transform => m_transform;
 		public int layer { get => m_layer; set => m_layer = value; }
-		public string tag { get => m_tag; set => m_tag = value; }
-		public bool CompareTag(string tag) => m_tag == tag;
 		public bool activeSelf => m_activeSelf;
 		public bool activeInHierarchy => m_activeSelf && (m_transform.m_parent == null ? !m_asset : m_transform.m_parent.m_gameObject.activeInHierarchy);
 
@@ -155,80 +128,48 @@ namespace UnityEngine
 			return c;
 		}
 
-		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-		public Component AddComponent(Type componentType)
+		public T AddComponent<T>() where T : Component
 		{
-			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (var type in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-					if (type != null && GetComponent(type) == null)
-						AddComponent(type);
-			var c = Attach((Component)Activator.CreateInstance(componentType, true));
+			var c = (T)Attach((T)Activator.CreateInstance(typeof(T), true));
 			if (c is MonoBehaviour b)
 				EngineLoop.Added(b);
 			return c;
 		}
 
-		public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
-		public Component GetComponent(Type type) => m_components.FirstOrDefault(c => !c.m_destroyed && type.IsInstanceOfType(c));
-		public Component GetComponent(string type) => m_components.FirstOrDefault(c => !c.m_destroyed && c.GetType().Name == type);
-		public T[] GetComponents<T>() => m_components.Where(c => !c.m_destroyed).OfType<T>().ToArray();
-		public Component[] GetComponents(Type type) => m_components.Where(c => !c.m_destroyed && type.IsInstanceOfType(c)).ToArray();
-		public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray();
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
+		public T GetComponent<T>() => m_components.Where(c => !c.m_destroyed).OfType<T>().FirstOrDefault();
+		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
-			var list = new List<Component>();
-			Collect(this, type, includeInactive, list);
+			foreach (var b in GetComponents<MonoBehaviour>())
+				EngineLoop.SendMessage(b, methodName, value);
+		}
+		public T[] GetComponents<T>() => m_components.Where(c => !c.m_destroyed).OfType<T>().ToArray();
+		public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+		{
+			var list = new List<T>();
+			Collect(this, includeInactive, list);
 			return list.ToArray();
 		}
-		static void Collect(GameObject go, Type type, bool includeInactive, List<Component> list)
+		static void Collect<T>(GameObject go, bool includeInactive, List<T> list)
 		{
 			if (!includeInactive && !go.activeInHierarchy)
 				return;
-			list.AddRange(go.GetComponents(type));
+			list.AddRange(go.m_components.Where(c => !c.m_destroyed).OfType<T>());
 			foreach (var child in go.m_transform.m_children)
-				Collect(child.m_gameObject, type, includeInactive, list);
-		}
-		public T[] GetComponentsInParent<T>(bool includeInactive = false)
-		{
-			var list = new List<T>();
-			for (var t = m_transform; t != null; t = t.m_parent)
-				if (includeInactive || t.m_gameObject.activeInHierarchy)
-					list.AddRange(t.m_gameObject.GetComponents<T>());
-			return list.ToArray();
+				Collect(child.m_gameObject, includeInactive, list);
 		}
 
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			foreach (var c in m_components.ToArray())
-				if (c is MonoBehaviour b)
-					EngineLoop.Send(b, methodName, value);
-		}
-		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			foreach (var c in GetComponentsInChildren<MonoBehaviour>())
-				EngineLoop.Send(c, methodName, parameter);
-		}
-
-		/// <summary>An active object by name, or by path with '/'.</summary>
+		/// <summary>An active object by name, or by a path of names separated by '/' that starts at any object.</summary>
 		public static GameObject Find(string name)
 		{
+			int slash = name.IndexOf('/');
+			string head = slash < 0 ? name : name.Substring(0, slash);
 			foreach (var root in Transform.s_roots.ToArray())
-			{
-				if (!root.m_gameObject.activeInHierarchy)
-					continue;
-				Transform found = name.Contains('/')
-					? (name.StartsWith(root.name + "/") ? root.Find(name.Substring(root.name.Length + 1)) : null)
-					: root.m_gameObject.GetComponentsInChildren<Transform>().FirstOrDefault(t => t.name == name);
-				if (found != null && found.m_gameObject.activeInHierarchy)
-					return found.m_gameObject;
-			}
+				foreach (var t in root.m_gameObject.GetComponentsInChildren<Transform>())
+					if (t.name == head && (slash < 0 ? t : t.Find(name.Substring(slash + 1))) is Transform found && found.m_gameObject.activeInHierarchy)
+						return found.m_gameObject;
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-		public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
-		public static GameObject[] FindGameObjectsWithTag(string tag) =>
-			Transform.s_roots.SelectMany(r => r.m_gameObject.GetComponentsInChildren<Transform>()).Select(t => t.m_gameObject).Where(g => g.m_tag == tag).ToArray();
 
 		internal override void DestroyNow()
 		{
@@ -258,21 +199,12 @@ namespace UnityEngine
 
 		public GameObject gameObject => m_gameObject;
 		public Transform transform => m_gameObject.m_transform;
-		public string tag { get => m_gameObject.tag; set => m_gameObject.tag = value; }
+		public string tag { get => m_gameObject.m_tag; set => m_gameObject.m_tag = value; }
 		internal override string GetName() => m_gameObject.name;
 		internal override void SetName(string value) => m_gameObject.name = value;
-		public bool CompareTag(string tag) => m_gameObject.CompareTag(tag);
 
 		public T GetComponent<T>() => m_gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => m_gameObject.GetComponent(type);
-		public Component GetComponent(string type) => m_gameObject.GetComponent(type);
-		public T[] GetComponents<T>() => m_gameObject.GetComponents<T>();
-		public T GetComponentInChildren<T>(bool includeInactive = false) => m_gameObject.GetComponentInChildren<T>(includeInactive);
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => m_gameObject.GetComponentsInChildren<T>(includeInactive);
-		public T GetComponentInParent<T>() => m_gameObject.GetComponentsInParent<T>().FirstOrDefault();
-		public T[] GetComponentsInParent<T>(bool includeInactive = false) => m_gameObject.GetComponentsInParent<T>(includeInactive);
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => m_gameObject.SendMessage(methodName, value, options);
-		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => m_gameObject.BroadcastMessage(methodName, parameter, options);
 
 		internal override void DestroyNow()
 		{
@@ -306,36 +238,19 @@ namespace UnityEngine
 					EngineLoop.EnabledChanged(b);
 			}
 		}
-		public bool isActiveAndEnabled => m_enabled && m_gameObject.activeInHierarchy;
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool m_awoken, m_started, m_onEnabled;
 
-		public Coroutine StartCoroutine(IEnumerator routine) => EngineLoop.StartCoroutine(this, routine, null);
-		public Coroutine StartCoroutine(string methodName, object value = null) =>
-			EngineLoop.StartCoroutine(this, EngineLoop.Send(this, methodName, value) as IEnumerator, methodName);
+		public Coroutine StartCoroutine(IEnumerator routine) => EngineLoop.StartCoroutine(this, routine);
 		public void StopCoroutine(IEnumerator routine) => EngineLoop.StopCoroutines(c => c.m_owner == this && c.m_routine == routine);
 		public void StopCoroutine(Coroutine routine) => EngineLoop.StopCoroutines(c => c == routine);
-		public void StopCoroutine(string methodName) => EngineLoop.StopCoroutines(c => c.m_owner == this && c.m_method == methodName);
-		public void StopAllCoroutines() => EngineLoop.StopCoroutines(c => c.m_owner == this);
 		public static void print(object message) => Debug.Log(message);
 	}
 
-	public class ScriptableObject : Object
-	{
-		public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
-		public static ScriptableObject CreateInstance(Type type)
-		{
-			var o = (ScriptableObject)Activator.CreateInstance(type, true);
-			EngineLoop.Send(o, "Awake");
-			EngineLoop.Send(o, "OnEnable");
-			return o;
-		}
-	}
-
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public class ScriptableObject : Object { }
 
 	// Unity's serialization rules, as Instantiate uses them.
 	static class Serializer
