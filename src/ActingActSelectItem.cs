@@ -289,7 +289,7 @@ public class ActingActSelectItem : MonoBehaviour
 		{
 			id = 37;
 		}
-		this.itemL.SetLabelPlayType(SysString.GetCommon((FixedStringAppStringCommon.ID)id));
+		this.itemL.SetLabelPlayType(SysString.GetCommon((FixedStringAppStringCmn.ID)id));
 		int id2;
 		bool enable;
 		ActingUtil.PopType popType = ActingUtil.GetPopType(program_id);

@@ -233,7 +233,7 @@ public class ActingMain : MonoAutoHierarchy
         if (ev != null)
         {
             // Every outing event shares one flyer, whatever its program id.
-            if (ev.event_type == (int)BaseAPI.EventType.Outing)
+            if (ev.event_type == (int)Sys.EventType.Outing)
             {
                 // お出かけはお出かけのフライヤーを表示
                 url = "Img/Flyer01/Flyer01_Outing.png";

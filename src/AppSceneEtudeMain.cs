@@ -632,13 +632,13 @@ public class AppSceneEtudeMain : AppScene<AppSceneEtudeMain>, IAppScene
         string attr = string.Empty;
         switch (m_digestDataInfo.BasicInfo.attrType)
         {
-            case (int)SysCmn.AttributeType.Princess:
+            case (int)Sys.AttrType.Comedy:
                 attr = "Co";
                 break;
-            case (int)SysCmn.AttributeType.Angel:
+            case (int)Sys.AttrType.Action:
                 attr = "Ac";
                 break;
-            case (int)SysCmn.AttributeType.Cool:
+            case (int)Sys.AttrType.Serious:
                 attr = "Sr";
                 break;
             default:

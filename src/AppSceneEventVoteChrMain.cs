@@ -45,7 +45,7 @@ public class AppSceneEventVoteChrMain : AppScene<AppSceneEventVoteChrMain>, IApp
             var eventObject = SysMaster.GetEventObjectPassEventId(eventId);
             App.Assert(eventObject != null, "SysMaster.GetEventObjectPassEventId is null : eventId is " + eventId);
             EventObject = eventObject;
-            App.Assert((int?)Comm.Core.Api.GenericObjects.Master.MEvent.MEventObject.Event_TypeEnum.Vote == eventObject.event_type, "event_type is not Vote : event_type is " + eventObject.event_type);
+            App.Assert((int?)Sys.EventType.Vote == eventObject.event_type, "event_type is not Vote : event_type is " + eventObject.event_type);
         }
     }
 
@@ -111,7 +111,7 @@ public class AppSceneEventVoteChrMain : AppScene<AppSceneEventVoteChrMain>, IApp
             // The poster index is zero-padded to three digits, so a CharaId of 7 gives
             // "VotePoster_007.png".
             PathPosterTexture = string.Format(Path_PosterBase, sceneData.CharaId);
-            PathTitleIcon = SysPath.GetIcon((int)IconTypes.VoteEvent);
+            PathTitleIcon = SysPath.GetIcon((int)Sys.ItemType.VotePoint, null);
 
             // card_id_thanks is nullable. When it is null, PathMsgChrTexture stays null, and
             // DownloadResource checks for that before downloading it.

@@ -95,7 +95,7 @@ public class AppSceneMenu : AppScene<AppSceneMenu> , IAppScene {
             // section has reached option_id1; a null option_id1 makes the comparison false.
             for( int i = SysMaster.Instance.m_option_background.Length , j = 0 ; j  < i ; j ++ )
             {
-                int type = SysMaster.Instance.m_option_background[ j ].type;
+                int type = SysMaster.Instance.m_option_background[ j ].get_type;
                 int? consitionID = SysMaster.Instance.m_option_background[ j ].option_id1;
                 int backgroundID = SysMaster.Instance.m_option_background[ j ].prefab_id;
 

@@ -240,7 +240,7 @@ public class AppScenePerformanceUnitSel : AppScene< AppScenePerformanceUnitSel >
 	// 背景
 	private IEnumerator initBg()
 	{
-		GameObject background = AppUIManager.CreateInstancePanel(AppResources.UI.Path_Prefab_3D_Mypage_Prep_Bg_prefab, TagName);
+		GameObject background = AppUIManager.CreateInstancePanel(SysPath.Bg.Prefab.PrepBgPath, TagName);
 		background.GetComponent<PrepBg>().SetBg(SceneData.programId, TagName);
 
 		MonoSingleton<StaticMenu>.Instance.BgOff();

@@ -551,12 +551,21 @@ public class FixedStringAppStringCmn
 		VeryHard = 10904,
 		ClassBdRevivalMedal2 = 10979,
 		EndApp = 11386,
-		Reacquire = 11387
+		Reacquire = 11387,
+		/// <summary>The next eight: value is a guess: no caller or data gives its row (ids from 11800 are past every known one).</summary>
+		SpringMedal = 11820,
+		SummerMedal = 11821,
+		AutumnMedal = 11822,
+		WinterMedal = 11823,
+		TeamBoost = 11824,
+		TeamBonus = 11825,
+		CoinCampaign = 11826,
+		ActiveSkillEvPt = 11827
 	}
 
 	/// <summary>
-	/// Equals the 361 members above. As with the other tables, it does not bound the largest ID,
+	/// Equals the 369 members above. As with the other tables, it does not bound the largest ID,
 	/// which is 11386.
 	/// </summary>
-	public const int STRING_COUNT = 361;
+	public const int STRING_COUNT = 369;
 }

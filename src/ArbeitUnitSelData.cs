@@ -46,7 +46,7 @@ public class ArbeitUnitSelData
             for(int i = 0; i < max; i++)
             {
                 MChara.MCharaObject charaObj = charaObjs[i];
-                if (charaObj.chara_type != (int)MasterCharacterTypeDefinition.ID.Main)
+                if (charaObj.chara_type != (int)Sys.CharaType.Main)
                 {
                     continue;
                 }
@@ -71,7 +71,7 @@ public class ArbeitUnitSelData
                 // Assumes every owned character has a master entry; a missing one would fail on
                 // the next line.
                 MChara.MCharaObject mCharaObj = SysMaster.GetCharaObject(charaObj.chara_id);
-                if (mCharaObj.chara_type != (int)MasterCharacterTypeDefinition.ID.Main)
+                if (mCharaObj.chara_type != (int)Sys.CharaType.Main)
                 {
                     continue;
                 }

@@ -398,10 +398,10 @@ public class ChallengeRookieMain : MonoBehaviour {
 
 	private void setTitle()
 	{
-		string title = SysString.GetRookie(FixedStringAppStringRookie.ID.LbTtTitle);
-		string subTitle = SysString.GetRookie(FixedStringAppStringRookie.ID.LbTtVitle);
-		string titleRuby = SysString.GetRookie(FixedStringAppStringRookie.ID.LbTtRuby);
-		string subTitleRuby = SysString.GetRookie(FixedStringAppStringRookie.ID.LbTtVruby);
+		string title = SysString.GetRookie(FixedStringAppStringRookie.ID.Rk_Title01);
+		string subTitle = SysString.GetRookie(FixedStringAppStringRookie.ID.Rk_Title01_FlowText01);
+		string titleRuby = SysString.GetRookie(FixedStringAppStringRookie.ID.Rk_Title01_FlowText02);
+		string subTitleRuby = SysString.GetRookie(FixedStringAppStringRookie.ID.Rk_Title01_FlowText03);
 
 		MonoSingleton<StaticMenu>.Instance.SetTitleBarText(title, subTitle, titleRuby, subTitleRuby);
 	}

@@ -70,19 +70,19 @@ public class DigestMainResultItem : MonoBehaviour
 			{
 				switch ( AppScene<AppSceneDigestMain>.Instance.getItemList[loop].itemType )
 				{
-				case (int)DigestUnit.ItemType.ItemCard:
+				case (int)Sys.ItemType.Card:
 					m_dropItemList[loop].SetLabel( string.Format("×{0:0}", AppScene<AppSceneDigestMain>.Instance.getItemList[loop].num ) );
 					m_dropItemList[loop].SetTexture( AppResourceManager.Load<Texture>( SysPath.GetCardIcon(AppScene<AppSceneDigestMain>.Instance.getItemList[loop].id) , "DigestMain" ) );
 					break;
-				// Target objects show a bare count, while the other types show the count with a
+				// Friend points show a bare count, while the other types show the count with a
 				// "×" prefix.
-				case (int)ItemType.ITEM_TARGET_OBJECT:
+				case (int)Sys.ItemType.FriendPoint:
 					m_dropItemList[loop].SetTexture( AppResourceManager.Load<Texture>( SysPath.GetItem(AppScene<AppSceneDigestMain>.Instance.getItemList[loop].id) , "DigestMain" ) );
 					m_dropItemList[loop].SetLabel( string.Format("{0:0}", AppScene<AppSceneDigestMain>.Instance.getItemList[loop].num ) );
 					break;
-				case (int)DigestUnit.ItemType.ItemEventResource:
-				case (int)DigestUnit.ItemType.ItemSeasonItem:
-				case (int)DigestUnit.ItemType.ItemSeasonItemRep:
+				case (int)Sys.ItemType.ConsumeItem:
+				case (int)Sys.ItemType.TrainingItem:
+				case (int)Sys.ItemType.OthersItem:
 					m_dropItemList[loop].SetTexture( AppResourceManager.Load<Texture>( SysPath.GetItem(AppScene<AppSceneDigestMain>.Instance.getItemList[loop].id) , "DigestMain" ) );
 					m_dropItemList[loop].SetLabel( string.Format("×{0:0}", AppScene<AppSceneDigestMain>.Instance.getItemList[loop].num ) );
 					break;

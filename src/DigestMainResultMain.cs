@@ -519,23 +519,23 @@ public class DigestMainResultMain : MonoBehaviour
 
 	void setTresure()
 	{
-		for ( int loop=0;loop<DigestUnit.TRESURE_NUM;++loop )
+		for ( int loop=0;loop<m_resultDropList.Length;++loop )
 		{
 			if ( loop < AppScene<AppSceneDigestMain>.Instance.tresureCount )
 			{
 				switch ( AppScene<AppSceneDigestMain>.Instance.getItemList[loop].itemType )
 				{
-				case (int)DigestUnit.ItemType.ItemCard:
+				case (int)Sys.ItemType.Card:
 					m_resultDropList[loop].SetLabel( string.Format("×{0:0}", AppScene<AppSceneDigestMain>.Instance.getItemList[loop].num ) );
 					m_resultDropList[loop].SetTexture( AppResourceManager.Load<Texture>( SysPath.GetCardIcon(AppScene<AppSceneDigestMain>.Instance.getItemList[loop].id) , "DigestMain" ) );
 					break;
-				case (int)ItemType.ITEM_TARGET_OBJECT:
+				case (int)Sys.ItemType.FriendPoint:
 					m_resultDropList[loop].SetTexture( AppResourceManager.Load<Texture>( SysPath.GetItem(AppScene<AppSceneDigestMain>.Instance.getItemList[loop].id) , "DigestMain" ) );
 					m_resultDropList[loop].SetLabel( string.Format("{0:0}", AppScene<AppSceneDigestMain>.Instance.getItemList[loop].num ) );
 					break;
-				case (int)DigestUnit.ItemType.ItemEventResource:
-				case (int)DigestUnit.ItemType.ItemSeasonItem:
-				case (int)DigestUnit.ItemType.ItemSeasonItemRep:
+				case (int)Sys.ItemType.ConsumeItem:
+				case (int)Sys.ItemType.TrainingItem:
+				case (int)Sys.ItemType.OthersItem:
 					m_resultDropList[loop].SetTexture( AppResourceManager.Load<Texture>( SysPath.GetItem(AppScene<AppSceneDigestMain>.Instance.getItemList[loop].id) , "DigestMain" ) );
 					m_resultDropList[loop].SetLabel( string.Format("×{0:0}", AppScene<AppSceneDigestMain>.Instance.getItemList[loop].num ) );
 					break;

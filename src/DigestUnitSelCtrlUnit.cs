@@ -184,13 +184,13 @@ public class DigestUnitSelCtrlUnit : MonoBehaviour
             // for any other value, then by rarity and get date, all descending.
             switch (AppSceneDigest.Instance.data.BasicInfo.attrType)
             {
-                case (int)EventDigest.AttrType.COMEDY:
+                case (int)Sys.AttrType.Comedy:
                     filterAllType_.Add(SortFilterCommon.SortType.Comedy);
                     break;
-                case (int)EventDigest.AttrType.ACTION:
+                case (int)Sys.AttrType.Action:
                     filterAllType_.Add(SortFilterCommon.SortType.Action);
                     break;
-                case (int)EventDigest.AttrType.SERIOUS:
+                case (int)Sys.AttrType.Serious:
                     filterAllType_.Add(SortFilterCommon.SortType.Serious);
                     break;
                 default:
@@ -332,16 +332,16 @@ public class DigestUnitSelCtrlUnit : MonoBehaviour
         double x_, y_;
         switch (AppSceneDigest.Instance.data.BasicInfo.attrType)
         {
-            case (int)EventDigest.AttrType.COMEDY:
+            case (int)Sys.AttrType.Comedy:
             default:
                 x_ = x.comedy;
                 y_ = y.comedy;
                 break;
-            case (int)EventDigest.AttrType.ACTION:
+            case (int)Sys.AttrType.Action:
                 x_ = x.action;
                 y_ = y.action;
                 break;
-            case (int)EventDigest.AttrType.SERIOUS:
+            case (int)Sys.AttrType.Serious:
                 x_ = x.serious;
                 y_ = y.serious;
                 break;
@@ -493,13 +493,13 @@ public class DigestUnitSelCtrlUnit : MonoBehaviour
             ProtectionSorceryDouble total = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(1));
             switch (AppSceneDigest.Instance.data.BasicInfo.attrType)
             {
-                case (int)EventDigest.AttrType.COMEDY:
+                case (int)Sys.AttrType.Comedy:
                     total = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(AppSceneDigest.Instance.data.DeckInfo[unitNo_].skillLinlList[i].comedy));
                     break;
-                case (int)EventDigest.AttrType.ACTION:
+                case (int)Sys.AttrType.Action:
                     total = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(AppSceneDigest.Instance.data.DeckInfo[unitNo_].skillLinlList[i].action));
                     break;
-                case (int)EventDigest.AttrType.SERIOUS:
+                case (int)Sys.AttrType.Serious:
                     total = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(AppSceneDigest.Instance.data.DeckInfo[unitNo_].skillLinlList[i].serious));
                     break;
                 default:
@@ -522,13 +522,13 @@ public class DigestUnitSelCtrlUnit : MonoBehaviour
             ProtectionSorceryDouble total = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(0));
             switch (AppSceneDigest.Instance.data.BasicInfo.attrType)
             {
-                case (int)EventDigest.AttrType.COMEDY:
+                case (int)Sys.AttrType.Comedy:
                     total = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(cardParamator.comedy));
                     break;
-                case (int)EventDigest.AttrType.ACTION:
+                case (int)Sys.AttrType.Action:
                     total = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(cardParamator.action));
                     break;
-                case (int)EventDigest.AttrType.SERIOUS:
+                case (int)Sys.AttrType.Serious:
                     total = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(cardParamator.serious));
                     break;
                 default:
@@ -695,13 +695,13 @@ public class DigestUnitSelCtrlUnit : MonoBehaviour
         SysMaster.CardParamator cardParamator = SysMaster.GetCardParamator(cardId_, cardLevel_, specialtraining_, cardBoostNum);
         switch (AppSceneDigest.Instance.data.BasicInfo.attrType)
         {
-                case (int)EventDigest.AttrType.COMEDY:
+                case (int)Sys.AttrType.Comedy:
                     value = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(cardParamator.comedy));
                     break;
-                case (int)EventDigest.AttrType.ACTION:
+                case (int)Sys.AttrType.Action:
                     value = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(cardParamator.action));
                     break;
-                case (int)EventDigest.AttrType.SERIOUS:
+                case (int)Sys.AttrType.Serious:
                     value = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(cardParamator.serious));
                     break;
                 default:

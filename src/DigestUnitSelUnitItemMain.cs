@@ -881,15 +881,15 @@ public class DigestUnitSelUnitItemMain : MonoBehaviour
 					bool addLinkData = false;
 					switch( AppScene<AppSceneDigest>.Instance.data.BasicInfo.attrType )
 					{
-						case SysDefine.kAttrPop:
+						case (int)Sys.AttrType.Comedy:
 							if( linkList[ i ].comedy > 0.0f ) addLinkData = true;
 							break;
 
-						case SysDefine.kAttrCool:
+						case (int)Sys.AttrType.Action:
 							if( linkList[ i ].action > 0.0f ) addLinkData = true;
 							break;
 
-						case SysDefine.kAttrTough:
+						case (int)Sys.AttrType.Serious:
 							if( linkList[ i ].serious > 0.0f ) addLinkData = true;
 							break;
 					}
@@ -990,17 +990,17 @@ public class DigestUnitSelUnitItemMain : MonoBehaviour
 		switch( AppScene<AppSceneDigest>.Instance.data.BasicInfo.attrType )
 		{
 			default:
-			case SysDefine.kAttrPop:
+			case (int)Sys.AttrType.Comedy:
 				xVal = x.comedy;
 				yVal = y.comedy;
 				break;
 			
-			case SysDefine.kAttrCool:
+			case (int)Sys.AttrType.Action:
 				xVal = x.action;
 				yVal = y.action;
 				break;
 
-			case SysDefine.kAttrTough:
+			case (int)Sys.AttrType.Serious:
 				xVal = x.serious;
 				yVal = y.serious;
 				break;

@@ -1,7 +1,6 @@
 using System;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
 using Comm.Core.Api.GenericObjects.User.UProgramPerformance;
-using Comm.Core.Api.Core.Log;
 using Comm.Core.Api.GenericObjects.Master.MEvent;
 using Comm.Core.Api.GenericObjects.Master.MProgram;
 
@@ -191,7 +190,7 @@ public class EventPageVoteData
         }
         else
         {
-            Log.Error("アピールタイムを取得出来ないのはおかしい.");
+            App.LogError("アピールタイムを取得出来ないのはおかしい.");
         }
         return limit;
     }

@@ -111,11 +111,15 @@ public class FixedStringAppStringDigestUnitSel
 		Dg_Title06 = 11083,
 		Dg_Title07 = 11084,
 		Dg_Emergency02 = 11207,
+		/// <summary>The next three: value is a guess: no caller or data gives its row (ids from 11800 are past every known one).</summary>
+		Dg_Dialog_isFinalLevelText06 = 11850,
+		Dg_Dialog_isFinalLevelText08 = 11851,
+		Dg_Dialog_isFinalLevelText11 = 11852,
 	}
 
 	/// <summary>
-	/// This equals the number of ID members: 97, counting 64 through 11207. Adding or removing a
+	/// This equals the number of ID members: 100, counting 64 through 11852. Adding or removing a
 	/// member without updating this count makes the two disagree.
 	/// </summary>
-	public const int STRING_COUNT = 97;
+	public const int STRING_COUNT = 100;
 }

@@ -79,10 +79,12 @@ public class FixedStringAppStringLessonMain
 		Lsm_OutingCutin01 = 10750,
 		Lsm_Message027 = 10856,
 		Lsm_Text01 = 11079,
+		/// <summary>value is a guess: no caller or data gives its row (ids from 11800 are past every known one).</summary>
+		StagePopTitle = 11840,
 	}
 
 	/// <summary>
-	/// This equals the number of ID members: 67.
+	/// This equals the number of ID members: 68.
 	/// </summary>
-	public const int STRING_COUNT = 67;
+	public const int STRING_COUNT = 68;
 }

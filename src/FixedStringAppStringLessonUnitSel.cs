@@ -30,10 +30,15 @@ public class FixedStringAppStringLessonUnitSel
 		Ls_Title02_FlowText01 = 10680,
 		LessonStage = 10681,
 		Ls_Dialog_Type05 = 10857,
+		/// <summary>The next four: value is a guess: no caller or data gives its row (ids from 11800 are past every known one).</summary>
+		OutingSpotName = 11830,
+		MainDeckTitle = 11831,
+		LessonMainDeckTx = 11832,
+		EditTechS = 11833,
 	}
 
 	/// <summary>
-	/// This equals the number of ID members: 25.
+	/// This equals the number of ID members: 29.
 	/// </summary>
-	public const int STRING_COUNT = 25;
+	public const int STRING_COUNT = 29;
 }

@@ -8,7 +8,7 @@ public class FixedStringAppStringMember
     /// Keep this in step with the number of members in ID below; add or remove an ID only together
     /// with this count.
     /// </summary>
-    public const int STRING_COUNT = 153;
+    public const int STRING_COUNT = 154;
 
     /// <summary>
     /// Values are listed roughly in ascending order with wide gaps, but not strictly (Mb_Title10 =
@@ -626,5 +626,7 @@ public class FixedStringAppStringMember
         /// The highest ID in this enum.
         /// </summary>
         Mb_Dialog_Text22                = 10922,
+        /// <summary>限定アイテム説明文: value is a guess: no caller or data gives its row (ids from 11800 are past every known one).</summary>
+        Mb_ItemText                     = 11810,
     }
 }

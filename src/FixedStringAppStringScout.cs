@@ -7,7 +7,7 @@ public class FixedStringAppStringScout
     /// <summary>
     /// Keep this equal to the number of ID members below.
     /// </summary>
-    public const int STRING_COUNT = 58;
+    public const int STRING_COUNT = 66;
 
     public enum ID
     {
@@ -254,5 +254,14 @@ public class FixedStringAppStringScout
         /// <summary>メダルで交換ボタン</summary>
 
         Sc_MedalCoBtn01 = 11209,
+        /// <summary>The next eight: value is a guess: no caller or data gives its row (ids from 11800 are past every known one).</summary>
+        ScoutText11 = 11800,
+        ScoutText12 = 11801,
+        SelectMedalSD = 11802,
+        SelectMedalScoutInfo = 11803,
+        RevaivalActive = 11804,
+        RevaivalActiveMedal = 11805,
+        Common_YellEffect = 11806,
+        Common_YellPositionGetCount = 11807,
     }
 }

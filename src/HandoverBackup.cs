@@ -98,13 +98,13 @@ public class HandoverBackup : MonoBehaviour
 		// Any other state matches no case and leaves both panels as set in the prefab.
 		switch(SysUser.Instance.open_id_state)
 		{
-			case UserOpenIDState.NotBackup:
-			case UserOpenIDState.BackupRetry:
+			case (int)Sys.BackupStatus.None:
+			case (int)Sys.BackupStatus.AfterCancell:
 				changeBeforeBackup();
 				break;
 	
-			case UserOpenIDState.BackupToTwitter:
-			case UserOpenIDState.BackupToFB:
+			case (int)Sys.BackupStatus.Twitter:
+			case (int)Sys.BackupStatus.Google:
 				changeAfterBackup();
 				break;
 		}
@@ -127,15 +127,15 @@ public class HandoverBackup : MonoBehaviour
 	private void setCurrentLabel()
 	{
 		// These are Handover string IDs read through SysString.GetHandover; any state other than
-		// BackupToTwitter takes the second label.
+		// Twitter takes the second label.
 		int id = 0;
 		switch(SysUser.Instance.open_id_state)
 		{
-			case UserOpenIDState.BackupToTwitter:
+			case (int)Sys.BackupStatus.Twitter:
 				id = 1844;
 				break;
 	
-			case UserOpenIDState.BackupToFB:
+			case (int)Sys.BackupStatus.Google:
 			default:
 				id = 1845;
 				break;
@@ -171,7 +171,7 @@ public class HandoverBackup : MonoBehaviour
 	{
 		// The local state is set before the dialog, so the label shown by changeAfterBackup reads
 		// from this value.
-		SysUser.Instance.open_id_state = UserOpenIDState.BackupToFB;
+		SysUser.Instance.open_id_state = (int)Sys.BackupStatus.Google;
 
 		MonoSingleton<HandoverDialogManager>.Instance.InFinishBackUp(delegate()
 		{		

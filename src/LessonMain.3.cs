@@ -1,7 +1,4 @@
 using Comm.Api;
-using Comm.Api.Response;
-using Comm.Packets.v2;
-using Dialog;
 using PrideRia;
 using System;
 using System.Collections;
@@ -26,7 +23,7 @@ public partial class LessonMain : MonoBehaviour
 		int episodeId = 0;
 
 		// 通常のADVイベント遷移情報取得
-		if( eventSceneType_ == (int)enEventSceneLessonAdvFlag.NormalEvent )
+		if( eventSceneType_ == (int)EventSceneNextType.kLessonAdv )
 		{
 			// 地続きか判断し、必要な値を代入
 			if( AppScene<AppSceneLesson>.Instance.lessonReturnFlag )
@@ -43,7 +40,7 @@ public partial class LessonMain : MonoBehaviour
 			}
 		}
 		// 特別なADVイベント遷移情報取得
-		else if( eventSceneType_ == (int)enEventSceneLessonAdvFlag.SpecialEvent )
+		else if( eventSceneType_ == (int)EventSceneNextType.kSpecialLessonAdv )
 		{
 			// 地続きか判断し、必要な値を代入
 			if( AppScene<AppSceneLesson>.Instance.lessonReturnFlag )
@@ -183,7 +180,7 @@ public partial class LessonMain : MonoBehaviour
 			_multiLogList [ _lessonLogCount ].Add ( string.Format ( FixedStringManager.Instance.GetString ( FixedStringAppCategory.ID.LessonMain, 1482 ), charaName ) );
 			break;
 		}
-		_logPerformanceList.Add( (int)enPerformanceFlag.Chara );
+		_logPerformanceList.Add( (int)PerformanceType.kChrLesson );
 
 		// 'ﾊﾟｰﾄﾅｰ'与字 or '部隊キャラ' 与字 終わり追加
 		if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.add_point != 0 )
@@ -201,12 +198,12 @@ public partial class LessonMain : MonoBehaviour
 			if ( partnerFlag )
 			{   // パートナーキャラのパフォーマンスログメッセージ
 				_multiLogList[ _lessonLogCount ].Add( string.Format( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1484 ), AppScene<AppSceneLesson>.Instance.LessonStep.body.add_point ) );
-				_logPerformanceList.Add( (int)enPerformanceFlag.PartnerCroseness );
+				_logPerformanceList.Add( (int)PerformanceType.kFriendship );
 
 				if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.add_point_actorshigh != 0 )
 				{   // パートナーキャラの絆上昇ログメッセージ
 					_multiLogList [ _lessonLogCount ].Add ( string.Format ( FixedStringManager.Instance.GetString ( FixedStringAppCategory.ID.LessonMain, 1498 ), AppScene<AppSceneLesson>.Instance.LessonStep.body.add_point_actorshigh ) );
-					_logPerformanceList.Add ( ( int ) enPerformanceFlag.PartnerCrosenessHigh );
+					_logPerformanceList.Add ( ( int ) PerformanceType.kActorsHighFriendship );
 				}
 
 				// ライブ衣装で振り返る
@@ -218,12 +215,12 @@ public partial class LessonMain : MonoBehaviour
 			else
 			{   // 部隊キャラのパフォーマンスログメッセージ
 				_multiLogList[ _lessonLogCount ].Add( string.Format( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1483 ), AppScene<AppSceneLesson>.Instance.LessonStep.body.add_point ) );
-				_logPerformanceList.Add( (int)enPerformanceFlag.UnitCroseness );
+				_logPerformanceList.Add( (int)PerformanceType.kUnitFriendship );
 
 				if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.add_point_actorshigh != 0 )
 				{   // 部隊キャラの絆上昇ログメッセージ
 					_multiLogList [ _lessonLogCount ].Add ( string.Format ( FixedStringManager.Instance.GetString ( FixedStringAppCategory.ID.LessonMain, 1497 ), AppScene<AppSceneLesson>.Instance.LessonStep.body.add_point_actorshigh ) );
-					_logPerformanceList.Add ( ( int ) enPerformanceFlag.UnitCrosenessHigh );
+					_logPerformanceList.Add ( ( int ) PerformanceType.kActorsHighUnitFriendship );
 				}
 			}
 		}
@@ -232,12 +229,12 @@ public partial class LessonMain : MonoBehaviour
 		if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.add_player_exp != 0 )
 		{
 			_multiLogList[ _lessonLogCount ].Add( string.Format( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1485 ), AppScene<AppSceneLesson>.Instance.LessonStep.body.add_player_exp ) );
-			_logPerformanceList.Add( (int)enPerformanceFlag.Exp );
+			_logPerformanceList.Add( (int)PerformanceType.kExp );
 
 			if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.add_player_exp_actorshigh != 0 )
 			{	// 絆上昇時プラスログメッセージ
 				_multiLogList [ _lessonLogCount ].Add ( string.Format ( FixedStringManager.Instance.GetString ( FixedStringAppCategory.ID.LessonMain, 1499 ), AppScene<AppSceneLesson>.Instance.LessonStep.body.add_player_exp_actorshigh ) );
-				_logPerformanceList.Add ( ( int ) enPerformanceFlag.ExpHigh );
+				_logPerformanceList.Add ( ( int ) PerformanceType.kActorsHighExp );
 			}
 
 			// The boost value is nullable; both null and 0 skip the boost line.
@@ -246,38 +243,38 @@ public partial class LessonMain : MonoBehaviour
 				if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.add_player_exp_boost_card != 0 )
 				{   // ブーストカードログメッセージ
 					_multiLogList [ _lessonLogCount ].Add ( string.Format ( FixedStringManager.Instance.GetString ( FixedStringAppCategory.ID.LessonMain, 9349 ), AppScene<AppSceneLesson>.Instance.LessonStep.body.add_player_exp_boost_card ) );
-					_logPerformanceList.Add ( ( int ) enPerformanceFlag.ExpBoost );
+					_logPerformanceList.Add ( ( int ) PerformanceType.kPlayerExpBoost );
 				}
 			}
 
 			// 'ランク'上昇 メッセージ
-			if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.rank_up_flag == ( int ) enUpFlag.On )
+			if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.rank_up_flag == ( int ) SysDef.TrueFalse.True )
 			{
 				_multiLogList[ _lessonLogCount ].Add( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1487 ) );
-				_logPerformanceList.Add( (int)enPerformanceFlag.RankUp );
+				_logPerformanceList.Add( (int)PerformanceType.kRankUp );
 			}
-			else if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.loop_rank_up_flag == ( int ) enUpFlag.On )
+			else if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.loop_rank_up_flag == ( int ) SysDef.TrueFalse.True )
 			{
 				_multiLogList [ _lessonLogCount ].Add ( FixedStringManager.Instance.GetString ( FixedStringAppCategory.ID.LessonMain, 7084 ) );
-				_logPerformanceList.Add ( ( int ) enPerformanceFlag.RankUpLimit );
+				_logPerformanceList.Add ( ( int ) PerformanceType.kRankLimit );
 			}
 		}
 
 		// 'アイテム' ドロップログ
-		if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.drop_item_flag == ( int ) enDropFlag.On )
+		if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.drop_item_flag == ( int ) SysDef.TrueFalse.True )
 		{
 			_multiLogList[ _lessonLogCount ].Add( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1489 ) );
-			_logPerformanceList.Add( (int)enPerformanceFlag.ItemDrop );
+			_logPerformanceList.Add( (int)PerformanceType.kItemDrop );
 
 			setString = endStringRemove( ctrlDropIcon.GetComponent< UISprite >().spriteName, 1 );
 			ctrlDropIcon.GetComponent<UISprite>().spriteName = setString;
 		}
 
 		// 'カード' ドロップログ
-		if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.drop_card_flag == ( int ) enDropFlag.On )
+		if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.drop_card_flag == ( int ) SysDef.TrueFalse.True )
 		{
 			_multiLogList[ _lessonLogCount ].Add( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1488 ) );
-			_logPerformanceList.Add( (int)enPerformanceFlag.CardDrop );
+			_logPerformanceList.Add( (int)PerformanceType.kNewMember );
 
 			setString = endStringRemove( ctrlDropIcon.GetComponent< UISprite >().spriteName, 2 );
 			ctrlDropIcon.GetComponent<UISprite>().spriteName = setString;
@@ -290,13 +287,13 @@ public partial class LessonMain : MonoBehaviour
 		{
 			// 'テンション' 加算ログ
 			_multiLogList[ _lessonLogCount ].Add( string.Format( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1490 ), AppScene<AppSceneLesson>.Instance.LessonStep.body.add_tension ) );
-			_logPerformanceList.Add( (int)enPerformanceFlag.Tension );
+			_logPerformanceList.Add( (int)PerformanceType.kTension );
 
 			// 絆ハイ時メッセージ
-			if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.actorshigh_flag == ( int ) enActorsHighFlag.On )
+			if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.actorshigh_flag == ( int ) SysDef.TrueFalse.True )
 			{
 				_multiLogList[ _lessonLogCount ].Add( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1491 ) );
-				_logPerformanceList.Add( (int)enPerformanceFlag.ActorsHigh );
+				_logPerformanceList.Add( (int)PerformanceType.kFeverStart );
 			}
 		}
 		else
@@ -305,46 +302,46 @@ public partial class LessonMain : MonoBehaviour
 			if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.remaining_actorshigh != 0 )
 			{
 				_multiLogList[ _lessonLogCount ].Add( string.Format( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1492 ), AppScene<AppSceneLesson>.Instance.LessonStep.body.remaining_actorshigh ) );
-				_logPerformanceList.Add( (int)enPerformanceFlag.ActorsHighValueView );
+				_logPerformanceList.Add( (int)PerformanceType.kFeverCount );
 			}
 			// 絆ハイ継続中時メッセージ
 			else if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.add_player_exp_actorshigh >= 1 )
 			{
 				_multiLogList[ _lessonLogCount ].Add( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1493 ) );
-				_logPerformanceList.Add( (int)enPerformanceFlag.ActorsHighContinuation );
+				_logPerformanceList.Add( (int)PerformanceType.kFeverEnd );
 			}
 		}
 		
 		// 'パフォーマンスタイム'メッセージ
-		if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.performance_flag == (int)enEventSceneLessonFlag.EventScene )
+		if ( AppScene<AppSceneLesson>.Instance.LessonStep.body.performance_flag == (int)SysDef.TrueFalse.True )
 		{
 			_multiLogList[ _lessonLogCount ].Add( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 3890 ) );
-			_logPerformanceList.Add( (int)enPerformanceFlag.Perf );
+			_logPerformanceList.Add( (int)PerformanceType.kEventPerformance );
 		}
 
 		//'エチュード'メッセージ
-		if( AppScene<AppSceneLesson>.Instance.LessonStep.body.etude_flag == (int)enEventSceneLessonFlag.EventScene )
+		if( AppScene<AppSceneLesson>.Instance.LessonStep.body.etude_flag == (int)SysDef.TrueFalse.True )
 		{
 			_multiLogList[ _lessonLogCount ].Add( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 3890 ) );
-			_logPerformanceList.Add( (int)enPerformanceFlag.Etude );
+			_logPerformanceList.Add( (int)PerformanceType.kEventEtude );
 		}
 
 		//'たまにはこっちも'メッセージ
-		if( AppScene<AppSceneLesson>.Instance.LessonStep.body.outing_flag == (int)enEventSceneLessonFlag.EventScene )
+		if( AppScene<AppSceneLesson>.Instance.LessonStep.body.outing_flag == (int)SysDef.TrueFalse.True )
 		{
 			_multiLogList[ _lessonLogCount ].Add( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 3890 ) );
-			_logPerformanceList.Add( (int)enPerformanceFlag.Outing );
+			_logPerformanceList.Add( (int)PerformanceType.kEventOuting );
 		}
 
 		//'現在のレッスン数 メッセージ'
 		_multiLogList[ _lessonLogCount ].Add( string.Format( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1494 ), _myRestLessonValue + 1 ) );
-		_logPerformanceList.Add( (int)enPerformanceFlag.RestLesson );
+		_logPerformanceList.Add( (int)PerformanceType.kLessonCount );
 
 		//'レッスン終了メッセージ'
 		if ( _myRestLessonValue + 1 >= _lessonEndValue )
 		{
 			_multiLogList[ _lessonLogCount ].Add( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1495 ) );
-			_logPerformanceList.Add( (int)enPerformanceFlag.RestLessonEnd );
+			_logPerformanceList.Add( (int)PerformanceType.kLessonEnd );
 		}
 	}
 	/// <summary>
@@ -385,7 +382,7 @@ public partial class LessonMain : MonoBehaviour
 		{
 			//'ライブ衣装で振り返る'メッセージ
 			_multiLogList[ _lessonLogCount ].Add( string.Format( FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 1486 ), crosenessValue ) );
-			_logPerformanceList.Add( (int)enPerformanceFlag.LiveCostume );
+			_logPerformanceList.Add( (int)PerformanceType.kFriendshipComplete );
 		}
 
 	}
@@ -603,7 +600,7 @@ public partial class LessonMain : MonoBehaviour
 	/// <param name="count_">カウント数</param>
 	private void logContentAnimation( int count_ )
 	{
-		// The codes here are the enPerformanceFlag values added by responseLogAdd at the same
+		// The codes here are the PerformanceType values added by responseLogAdd at the same
 		// index; code 1 is that method's Chara line, which also advances the lesson counter.
 		switch (_logPerformanceList[count_])
 		{
@@ -611,14 +608,14 @@ public partial class LessonMain : MonoBehaviour
 			lessonGaugeUp();
 
 			// 特別なADVイベント時,吹き出し出現
-			if (AppScene<AppSceneLesson>.Instance.LessonStep.body.special_lesson_adv_flag == (int)enSpecialLessonAdvFlag.On)
+			if (AppScene<AppSceneLesson>.Instance.LessonStep.body.special_lesson_adv_flag == (int)SysDef.TrueFalse.True)
 			{
 				// 吹き出し表情初期化
 				ctrlPopBase.spriteName = "Pop02";
 				AnimatorHelper.Get(ctrlPop).Play("In");
 
 				// 遷移イベント
-				_eventSceneType = (int)enEventSceneLessonAdvFlag.SpecialEvent;
+				_eventSceneType = (int)EventSceneNextType.kSpecialLessonAdv;
 			}
 
 			break;
@@ -660,7 +657,7 @@ public partial class LessonMain : MonoBehaviour
 			AnimatorHelper.Get( ctrlPop ).Play("In");
 
 			// 遷移イベント
-			_eventSceneType		= ( int )enEventSceneLessonAdvFlag.NormalEvent;
+			_eventSceneType		= ( int )EventSceneNextType.kLessonAdv;
 
 			// 記録ログスクロールストップ
 			_logScrollStopFlag	= true;
@@ -768,21 +765,21 @@ public partial class LessonMain : MonoBehaviour
 			break;
 
 		case 19:  // 'パフォーマンス報酬'
-			_eventSceneType		= ( int )enEventSceneLessonAdvFlag.PerfEvent;
+			_eventSceneType		= ( int )EventSceneNextType.kPerformance;
 			AnimatorHelper.Get( AppScene<AppSceneLesson>.Instance.lessonMainEvCutin.GetComponent< LessonEvCutin >().ctrlCutin ).Play( "Cutin_In" );
 			AppScene<AppSceneLesson>.Instance.lessonSeCueSheet.playSe("se_Lesson13"); // カットインSE再生
 
 			break;
 
 		case 20:  // 'エチュードの成果'
-			_eventSceneType		= ( int )enEventSceneLessonAdvFlag.EtudeEvent;
+			_eventSceneType		= ( int )EventSceneNextType.kEtude;
 			AnimatorHelper.Get( AppScene<AppSceneLesson>.Instance.lessonMainEtudeCutin.GetComponent< LessonEtudeCutin >().ctrlCutin ).Play( "Cutin_In" );
 			AppScene<AppSceneLesson>.Instance.lessonSeCueSheet.playSe("se_Lesson13"); // カットインSE再生
 
 			break;
 
 		case 21:  // 'たまにはこっちも'
-			_eventSceneType		= ( int )enEventSceneLessonAdvFlag.OutingEvent;
+			_eventSceneType		= ( int )EventSceneNextType.kOuting;
 			AnimatorHelper.Get( AppScene<AppSceneLesson>.Instance.lessonMainOutingCutin.GetComponent< LessonOutingCutin >().ctrlCutin ).Play( "Cutin_In" );
 			AppScene<AppSceneLesson>.Instance.lessonSeCueSheet.playSe("se_Lesson13"); // カットインSE再生
 

@@ -81,9 +81,9 @@ public partial class LessonMain : MonoBehaviour
         // 画像
         if (masterProgramLesson.pre_filename1 != null)
         {
-            // Loaded with eDestroyTiming.Lesson, so the texture is released along with the other
+            // Loaded with the Lesson tag, so the texture is released along with the other
             // lesson-scoped resources.
-            lessonResultInfoMasterObj.imgChr01.GetComponent<UITexture>().mainTexture = AppResourceManager.Load<Texture>(SysPath.GetCardIcon((int)masterProgramLesson.pre_filename1, (int)masterProgramLesson.post_filename1), eDestroyTiming.Lesson);
+            lessonResultInfoMasterObj.imgChr01.GetComponent<UITexture>().mainTexture = AppResourceManager.Load<Texture>(SysPath.GetCardIcon((int)masterProgramLesson.pre_filename1, (int)masterProgramLesson.post_filename1), AppSceneLesson.TagName);
         }
 
         // This switch comes after the first one because it relies on the fields that switch
@@ -108,7 +108,7 @@ public partial class LessonMain : MonoBehaviour
                 LessonResult.instance.ctrlMaster02.SetActive(true);
                 // pre_filename2 and post_filename2 are cast without a null check, so an EventVote
                 // lesson needs both set in its master data.
-                lessonResultInfoMasterObj.imgChr02.GetComponent<UITexture>().mainTexture = AppResourceManager.Load<Texture>(SysPath.GetCardIcon((int)masterProgramLesson.pre_filename2, (int)masterProgramLesson.post_filename2), eDestroyTiming.Lesson);
+                lessonResultInfoMasterObj.imgChr02.GetComponent<UITexture>().mainTexture = AppResourceManager.Load<Texture>(SysPath.GetCardIcon((int)masterProgramLesson.pre_filename2, (int)masterProgramLesson.post_filename2), AppSceneLesson.TagName);
                 break;
         }
 
@@ -309,7 +309,7 @@ public partial class LessonMain : MonoBehaviour
                     break;
             }
             itemDropAnimationObjList[i - 1].SetActive(true);
-            itemDropImgObjList[i - 1].GetComponent<UITexture>().mainTexture = AppResourceManager.Load<Texture>(SysPath.GetIcon(lessonClearList[i - 1].type, lessonClearList[i-1].optionId), eDestroyTiming.Lesson);
+            itemDropImgObjList[i - 1].GetComponent<UITexture>().mainTexture = AppResourceManager.Load<Texture>(SysPath.GetIcon(lessonClearList[i - 1].type, lessonClearList[i-1].optionId), AppSceneLesson.TagName);
             itemDropLabelObjList[i - 1].GetComponent<UILabel>().text = string.Format(SysString.GetCommon(FixedStringAppStringCmn.ID.Quantity), lessonClearList[i - 1].num);
         }
 
@@ -442,7 +442,7 @@ public partial class LessonMain : MonoBehaviour
             {
                 //条件クリアダイアログ表示開始
                 bool windowOpenwaitFlag = true;
-                _appDialog = UIDialogManager.Create(UIDialog.Window.Small, UIDialog.Icon.Reward, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonMain, 1740), eResourceManager.Prefab_UI_Dialog_DialogContS_Reward, UIDialog.Button.S_Po, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, 919), delegate(GameObject obj)
+                _appDialog = UIDialogManager.Create(UIDialog.Window.Small, UIDialog.Icon.Reward, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonMain, 1740), SysPath.Dialog.Prefab.DialogContS_Reward, UIDialog.Button.S_Po, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, 919), delegate(GameObject obj)
                 {
                     _appDialog.Out(delegate(GameObject obj_2)
                     {
@@ -452,14 +452,14 @@ public partial class LessonMain : MonoBehaviour
                         if (mission01LessonEndClearFlag == 1 && mission02LessonEndClearFlag == 1 && mission03LessonEndClearFlag == 1)
                         {
                             //全て条件クリアダイアログ表示開始
-                            _app2ndDialog = UIDialogManager.Create(UIDialog.Window.Small, UIDialog.Icon.Reward, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonMain, 1741), eResourceManager.Prefab_UI_Dialog_DialogContS_Reward, UIDialog.Button.S_Po, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, 919), delegate(GameObject obj2)
+                            _app2ndDialog = UIDialogManager.Create(UIDialog.Window.Small, UIDialog.Icon.Reward, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonMain, 1741), SysPath.Dialog.Prefab.DialogContS_Reward, UIDialog.Button.S_Po, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, 919), delegate(GameObject obj2)
                             {
                                 _app2ndDialog.Out(delegate(GameObject obj_3)
                                 {
                                     windowOpenwaitFlag = false;
                                     UnityEngine.Object.Destroy(_app2ndDialog.gameObject);
                                 });
-                            }, App.UI.Front, eDestroyTiming.Lesson);
+                            }, App.UI.Front, AppSceneLesson.TagName);
                             _app2ndDialog.In(delegate(GameObject obj2)
                             {
                             });
@@ -482,7 +482,7 @@ public partial class LessonMain : MonoBehaviour
                             // The [RRGGBBAA] tags are NGUI colour codes: the item name uses one
                             // colour and the count another.
                             _app2ndDialog.ui.GetComponent<UIDialogRewardItem>().labelItem.text = "[323232FF]" + SysString.GetCommon(FixedStringAppStringCmn.ID.Diamond) + "[FF0099FF]" + string.Format(SysString.GetCommon(FixedStringAppStringCmn.ID.NumPiece), diamondNumPiece);
-                            _app2ndDialog.ui.GetComponent<UIDialogRewardItem>().textureItem.mainTexture = AppResourceManager.Load<Texture>("Img/Item01/Item01_001.png", eDestroyTiming.Lesson);
+                            _app2ndDialog.ui.GetComponent<UIDialogRewardItem>().textureItem.mainTexture = AppResourceManager.Load<Texture>("Img/Item01/Item01_001.png", AppSceneLesson.TagName);
                         }
                         else
                         {
@@ -490,7 +490,7 @@ public partial class LessonMain : MonoBehaviour
                         }
                         UnityEngine.Object.Destroy(_appDialog.gameObject);
                     });
-                }, App.UI.Front, eDestroyTiming.Lesson);
+                }, App.UI.Front, AppSceneLesson.TagName);
                 _appDialog.In(delegate(GameObject obj)
                 {
                 });
@@ -511,7 +511,7 @@ public partial class LessonMain : MonoBehaviour
                 }
                 
                 _appDialog.ui.GetComponent<UIDialogRewardItem>().labelItem.text = "[323232FF]" + SysString.GetCommon(FixedStringAppStringCmn.ID.Diamond) + "[FF0099FF]" + string.Format(SysString.GetCommon(FixedStringAppStringCmn.ID.NumPiece), diamondNumPiece2);
-                _appDialog.ui.GetComponent<UIDialogRewardItem>().textureItem.mainTexture = AppResourceManager.Load<Texture>("Img/Item01/Item01_001.png", eDestroyTiming.Lesson);
+                _appDialog.ui.GetComponent<UIDialogRewardItem>().textureItem.mainTexture = AppResourceManager.Load<Texture>("Img/Item01/Item01_001.png", AppSceneLesson.TagName);
 
                 // Holds the coroutine until the reward dialog chain has closed.
                 while (windowOpenwaitFlag)
@@ -559,7 +559,7 @@ public partial class LessonMain : MonoBehaviour
                     {
                         _tapFlag = false;
                         wait = true;
-                        var belt = UIDialogManager.CreateBelt(App.UI.Front, eDestroyTiming.Lesson);
+                        var belt = UIDialogManager.CreateBelt(App.UI.Front, AppSceneLesson.TagName);
                         string text = FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Dialog, 2665);
                         belt.In(text, delegate(GameObject obj)
                         {

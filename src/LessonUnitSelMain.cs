@@ -155,18 +155,18 @@ public class LessonUnitSelMain : MonoBehaviour
 		if(type == Sys.ProgramType.EventOuting)
 		{
 			StaticMenu.Instance.SetTitleBarText(
-				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.TitleEx01_01),
-				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.TitleEx01_02),
-				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.TitleEx01_03),
-				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.TitleEx01_04));
+				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.Ls_Title01),
+				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.Ls_Title01_FlowText01),
+				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.Ls_Title01_FlowText02),
+				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.Ls_Title02_FlowText01));
 		}
 		else
 		{
 			StaticMenu.Instance.SetTitleBarText(
-				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.TitleEx01_01),
-				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.TitleEx01_02),
-				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.TitleEx01_03),
-				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.TitleEx01_05));
+				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.Ls_Title01),
+				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.Ls_Title01_FlowText01),
+				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.Ls_Title01_FlowText02),
+				FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.Ls_Title01_FlowText03));
 		}
 
 		// userUnitLessonData refers to the user's deck array itself. Edits made through it change
@@ -722,7 +722,7 @@ public class LessonUnitSelMain : MonoBehaviour
 						_appDialog = UIDialogManager.Create(UIDialog.Window.Small, UIDialog.Icon.Info, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonUnitSel, (int)FixedStringAppStringLessonUnitSel.ID.MainDeckTitle),
 															"Prefab/UI/Dialog/DialogContS_Text",
 															UIDialog.Button.S_Mi,
-														    FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Close),
+														    FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Btn_Close),
 														    delegate(GameObject obj)
 														    {
 																_appDialog.Out(delegate(GameObject obj_2)
@@ -760,7 +760,7 @@ public class LessonUnitSelMain : MonoBehaviour
 				                                    FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonMain, (int)FixedStringAppStringLessonMain.ID.StagePopTitle),
 				                                    "Prefab/UI/LessonUnitSel/DialogContL_MissionInfo",
 				                                    UIDialog.Button.S_Mi,
-				                                    FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.DetailTx),
+				                                    FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Detail),
 				                                    delegate(GameObject obj)
 				                                    {
 															_appDialog.Out(delegate(GameObject obj_2)

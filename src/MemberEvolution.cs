@@ -318,7 +318,7 @@ public class MemberEvolution : MemberCommonBase
         private void productionPlay()
         {
             AppSceneManager.Next(AppScreen.ScreenType.Member_Game,
-               new KeyValuePair<string, object>("stagingCategory", (int)ExecStagingData.Category.EVOLUTION),
+               new KeyValuePair<string, object>("stagingCategory", (int)AppSceneMemberStaging.StagingCategory.Evolution),
                new KeyValuePair<string, object>("baseCardNum", m_baseUCardObj.card_no),
                new KeyValuePair<string, object>("rearCardId", m_rearBaseCardId)
             );

@@ -30,7 +30,7 @@ public class MemberItemPlace : MonoBehaviour {
 		this.labelName.text = this.m_strColorBlack + SysString.GetItemName(itemId);
 
 		// 限定アイテム説明文
-		this.labelSText.text = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Member, (int)FixedStringIDMember.ITEM_TEXT);
+		this.labelSText.text = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Member, (int)FixedStringAppStringMember.ID.Mb_ItemText);
 
 		// 場所
 		this.placeLabel.text = this.m_strColorBlack + SysString.GetItemText(itemObject.detail_name_id);

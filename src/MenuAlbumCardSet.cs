@@ -140,14 +140,14 @@ public class MenuAlbumCardSet : MonoBehaviour {
 
     /// <summary>
     /// For each master card, in master order, finds a matching user album entry and adds its id, or
-    /// 0 when the user has none or it is NoContactCharacter. For example, master [5, 7] with user
+    /// 0 when the user has none. For example, master [5, 7] with user
     /// [7] gives [0, 7].
     /// </summary>
     void cardIdListSetting()
     {
         m_UMCardIdList.Clear();
 		m_grayedOutList.Clear ();
-        int getAlbumType = (int)AlbumCardStage.AlbumType.NoContactCharacter;
+        int getAlbumType = (int)Sys.AlbumType.None;
         int masterCardId = -1;
         int keepCardId = -1;
 
@@ -156,23 +156,23 @@ public class MenuAlbumCardSet : MonoBehaviour {
 			for (int j = 0; j < m_userCardAlbumIdListCount; j++) {
 				keepCardId = m_userCardAlbumIdList [j];
 				if (masterCardId == keepCardId) {
-					getAlbumType = SysUser.GetCardAlbumObject(m_userCardAlbumIdList[j]).type;
+					getAlbumType = SysUser.GetCardAlbumObject(m_userCardAlbumIdList[j]).get_type;
 					break;
 				}
 			}
 
-			if (getAlbumType == (int)AlbumCardStage.AlbumType.NoContactCharacter) {
+			if (getAlbumType == (int)Sys.AlbumType.None) {
 				m_UMCardIdList.Add (0);
 			} else {
 				m_UMCardIdList.Add (keepCardId);
-				if (getAlbumType == (int)AlbumCardStage.AlbumType.GrayedOut) {
+				if (getAlbumType == (int)Sys.AlbumType.OthersCard) {
 					m_grayedOutList.Add (keepCardId);
 				}
 			}
 
 			// The type is reset before the next master card so that a match from the last card
 			// cannot carry over.
-			getAlbumType = (int)AlbumCardStage.AlbumType.NoContactCharacter;    
+			getAlbumType = (int)Sys.AlbumType.None;    
 		}
     }
 

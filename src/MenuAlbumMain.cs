@@ -67,7 +67,7 @@ public class MenuAlbumMain : MonoBehaviour {
             
             // Only OwnedCard counts as owned; greyed-out entries show in the album but not in the
             // owned count.
-            if (cardAlbumData.type == (int)AlbumCardStage.AlbumType.OwnedCard)
+            if (cardAlbumData.get_type == (int)Sys.AlbumType.OwnCard)
 			{
 				ownedCardNum += 1;
 			}

@@ -395,7 +395,7 @@ public class MypageVoiceManager : MonoSingleton<MypageVoiceManager>
         {
             // Priority cue sheet choice uses the year count from the first priority voice's
             // op_date.
-            yearCount = UnityUtil.GetYearCount(DateTime.Parse(priorityVoice[0].op_date));
+            yearCount = Sys.GetYearCount(DateTime.Parse(priorityVoice[0].op_date));
         }
 
         // 優先度の高いボイス

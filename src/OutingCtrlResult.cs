@@ -160,7 +160,7 @@ public class OutingCtrlResult : MonoBehaviour
 				switch( AppScene<AppSceneOutingMain>.Instance.getItemList[ i ].itemType )
 				{
 					//カード
-					case (int)DataTableCmn.ItemType.CARD:
+					case (int)Sys.ItemType.Card:
 						//カード入手数
 						m_resultDropList[ i ].SetLabel( string.Format( "×{0:0}", AppScene<AppSceneOutingMain>.Instance.getItemList[ i ].num ) );
 
@@ -169,7 +169,7 @@ public class OutingCtrlResult : MonoBehaviour
 					break;
 
 					//アイテム
-					case (int)DataTableCmn.ItemType.ITEM:
+					case (int)Sys.ItemType.FriendPoint:
 						//アイテムアイコン
 						m_resultDropList[ i ].SetTexture( AppResourceManager.Load<Texture>( SysPath.GetItem( AppScene<AppSceneOutingMain>.Instance.getItemList[ i ].id ), "OutingMain" ) );
 
@@ -178,9 +178,9 @@ public class OutingCtrlResult : MonoBehaviour
 					break;
 
 					//スタミナ回復小、中、大
-					case (int)DataTableCmn.ItemType.STAMINA_S:
-					case (int)DataTableCmn.ItemType.STAMINA_M:
-					case (int)DataTableCmn.ItemType.STAMINA_L:
+					case (int)Sys.ItemType.ConsumeItem:
+					case (int)Sys.ItemType.TrainingItem:
+					case (int)Sys.ItemType.OthersItem:
 						//スタミナアイコン
 						m_resultDropList[ i ].SetTexture( AppResourceManager.Load<Texture>( SysPath.GetItem( AppScene<AppSceneOutingMain>.Instance.getItemList[ i ].id ), "OutingMain" ) );
 

@@ -100,7 +100,7 @@ public class ScoutItemContinuityMedal : MonoBehaviour
 		//----------ガチャ実行----------
 		AppClickSoundEventClick.Get(btn01).onClick += (GameObject go)=>{
 
-			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutTitle));
+			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Title01));
 			string label = string.Empty;
 			// With no ticket item the label stays empty and the dialog text is built without an
 			// item name.
@@ -108,7 +108,7 @@ public class ScoutItemContinuityMedal : MonoBehaviour
 				label = SysString.GetItemName(SysMaster.GetItemObject((int)masterScoutData.ticket_item_id1).item_id);
 			}
 			// The final 10 is the draw count put into the confirmation text.
-			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText7)), label, masterScoutData.ticket_consume_num1, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet), 10);
+			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text01)), label, masterScoutData.ticket_consume_num1, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet), 10);
 
 			ScoutManager.instance.ScoutDialog (title, text, scoutId_, ScoutType.FreeMedal, ScoutConsumeType.Item, ScoutManager.ResultBtnType.okOnly, (int)0);
 		};

@@ -147,9 +147,9 @@ public class ScoutItemEvent : MonoBehaviour
 		//1回引く
 
 		AppClickSoundEventClick.Get(btn01).onClick += (GameObject go)=>{
-			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutTitle));
+			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Title01));
 			string label1 = SysString.GetCommon(FixedStringAppStringCmn.ID.Diamond);
-			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText7)), label1, masterScoutData.consume_once, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1);
+			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text01)), label1, masterScoutData.consume_once, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1);
 
 			//ラベル判別
 			Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject bonusData = masterScoutData.bonus_once;
@@ -159,7 +159,7 @@ public class ScoutItemEvent : MonoBehaviour
 				if(bonusData.item_event_info != null){
 					for(int i = 0 , cnt = bonusData.item_event_info.Length; i < cnt; i++){
 						if(bonusData.item_event_info[i].option_id != null){
-							text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText14)), label1, masterScoutData.consume_once, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1, SysString.GetItemName((int)bonusData.item_event_info[i].option_id), bonusData.item_event_info[i].num, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet));
+							text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text13)), label1, masterScoutData.consume_once, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1, SysString.GetItemName((int)bonusData.item_event_info[i].option_id), bonusData.item_event_info[i].num, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet));
 							break;
 						}
 					}
@@ -170,35 +170,35 @@ public class ScoutItemEvent : MonoBehaviour
 		};
 		//10回引く
 		AppClickSoundEventClick.Get(btn02).onClick += (GameObject go)=>{
-			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutTitle));
+			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Title01));
 			string label1 = SysString.GetCommon(FixedStringAppStringCmn.ID.Diamond);
 			string text = string.Empty;
 			// Free draws still left; null master data counts as 0. Any value other than 0 picks
 			// the wording that also shows the remaining count.
 			int playCont = (masterScoutData.free_continuously_times ?? 0) - playedCount;
 			if(playCont == 0){
-				text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText7)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10);
+				text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text01)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10);
 				//ラベル判別
 				Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject bonusData = masterScoutData.bonus_continuously;
 				if(bonusData != null){
 					if(bonusData.item_event_info != null){
 						for(int i = 0 , cnt = bonusData.item_event_info.Length; i < cnt; i++){
 							if(bonusData.item_event_info[i].option_id != null){
-								text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText14)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10, SysString.GetItemName((int)bonusData.item_event_info[i].option_id), bonusData.item_event_info[i].num, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet));
+								text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text13)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10, SysString.GetItemName((int)bonusData.item_event_info[i].option_id), bonusData.item_event_info[i].num, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet));
 								break;
 							}
 						}
 					}
 				}
 			}else{
-				text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText9)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10, playCont);
+				text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text02)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10, playCont);
 				//ラベル判別
 				Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject bonusData = masterScoutData.bonus_continuously;
 				if(bonusData != null){
 					if(bonusData.item_event_info != null){
 						for(int i = 0 , cnt = bonusData.item_event_info.Length; i < cnt; i++){
 							if(bonusData.item_event_info[i].option_id != null){
-								text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText16)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10, SysString.GetItemName((int)bonusData.item_event_info[i].option_id), bonusData.item_event_info[i].num, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet), playCont);
+								text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text14)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10, SysString.GetItemName((int)bonusData.item_event_info[i].option_id), bonusData.item_event_info[i].num, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet), playCont);
 								break;
 							}
 						}
@@ -211,13 +211,13 @@ public class ScoutItemEvent : MonoBehaviour
 
 		//10回引く
 		AppClickSoundEventClick.Get(btnFree).onClick += (GameObject go)=>{
-			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutTitle));
-			string text = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText11));
+			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Title01));
+			string text = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.ScoutText11));
 			// The extra line is added only while at least one free draw remains; a null count
 			// makes the comparison false.
 			if(masterScoutData.free_continuously_times - playedCount >= 1){
 				text += "\n";
-				text += PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText12));
+				text += PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.ScoutText12));
 			}
 			ScoutManager.instance.ScoutFreeDialog (title, text, scoutId_, ScoutType.Event, ScoutConsumeType.FreeContinuous, ScoutManager.ResultBtnType.all, 0);
 		};

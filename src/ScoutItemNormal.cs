@@ -129,26 +129,26 @@ public class ScoutItemNormal : MonoBehaviour {
 		//1回引く
 		AppClickSoundEventClick.Get(btn01).onClick += (GameObject go)=>{
 
-			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutTitle));
+			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Title01));
 			string label1 = "";
 			label1 += SysString.GetCommon(FixedStringAppStringCmn.ID.PaidDiamomd);
-			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText7)), label1, masterScoutData.purchase_consume, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1);
+			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text01)), label1, masterScoutData.purchase_consume, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1);
 
 			ScoutManager.instance.ScoutDialog (title, text, scoutId_, ScoutType.Premium, ScoutConsumeType.DiamondPurchase, ScoutManager.ResultBtnType.okOnly, 0);
 		};
 
 		//1回引く
 		AppClickSoundEventClick.Get(btn02).onClick += (GameObject go)=>{
-			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutTitle));
+			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Title01));
 			string label1 = SysString.GetCommon(FixedStringAppStringCmn.ID.Diamond);
-			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText7)), label1, masterScoutData.consume_once, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1);
+			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text01)), label1, masterScoutData.consume_once, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1);
 
 			Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject bonusData = masterScoutData.bonus_once;
 			if(bonusData != null){
 				if(bonusData.item_event_info != null){
 					for(int i = 0 , cnt = bonusData.item_event_info.Length; i < cnt; i++){
 						if(bonusData.item_event_info[i].option_id != null){
-							text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText14)), label1, masterScoutData.consume_once, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1, SysString.GetItemName((int)bonusData.item_event_info[i].option_id), bonusData.item_event_info[i].num, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet));
+							text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text13)), label1, masterScoutData.consume_once, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 1, SysString.GetItemName((int)bonusData.item_event_info[i].option_id), bonusData.item_event_info[i].num, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet));
 							break;
 						}
 					}
@@ -174,16 +174,16 @@ public class ScoutItemNormal : MonoBehaviour {
 
 				ScoutManager.instance.ScoutResultCommunication(scoutId_, btnId1, btnId2, 0, 0);
 			} else {
-				string title = PrideRia.FixedStringManager.Instance.GetString (FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutTitle));
+				string title = PrideRia.FixedStringManager.Instance.GetString (FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Title01));
 				string label1 = SysString.GetCommon (FixedStringAppStringCmn.ID.Diamond);
-				string text = string.Format (PrideRia.FixedStringManager.Instance.GetString (FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText7)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10);
+				string text = string.Format (PrideRia.FixedStringManager.Instance.GetString (FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text01)), label1, masterScoutData.consume_continuously, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitPiece), 10);
 
 				Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject bonusData = masterScoutData.bonus_continuously;
 				if (bonusData != null) {
 					if (bonusData.item_event_info != null) {
 						for (int i = 0, cnt = bonusData.item_event_info.Length; i < cnt; i++) {
 							if (bonusData.item_event_info [i].option_id != null) {
-								text = string.Format (PrideRia.FixedStringManager.Instance.GetString (FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText14)), label1, masterScoutData.consume_continuously, SysString.GetCommon (FixedStringAppStringCmn.ID.UnitPiece), 10, SysString.GetItemName ((int)bonusData.item_event_info [i].option_id), bonusData.item_event_info [i].num, SysString.GetCommon (FixedStringAppStringCmn.ID.UnitSheet));
+								text = string.Format (PrideRia.FixedStringManager.Instance.GetString (FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text13)), label1, masterScoutData.consume_continuously, SysString.GetCommon (FixedStringAppStringCmn.ID.UnitPiece), 10, SysString.GetItemName ((int)bonusData.item_event_info [i].option_id), bonusData.item_event_info [i].num, SysString.GetCommon (FixedStringAppStringCmn.ID.UnitSheet));
 								break;
 							}
 						}
@@ -200,10 +200,10 @@ public class ScoutItemNormal : MonoBehaviour {
 		//----------四次元ガチャ実行----------
 		//10回引く
 		AppClickSoundEventClick.Get(btn04).onClick += (GameObject go)=>{
-			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutTitle));
+			string title = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Title01));
 			string label1 = SysString.GetCommon(FixedStringAppStringCmn.ID.PremiumMedal);
 			// The count passed is 1 although the button is labelled as the ten-draw.
-			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringScout.ID.ScoutText7)), label1, masterScoutData.ticket_consume_num1, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet), 1);
+			string text = string.Format(PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, ((int)FixedStringAppStringScout.ID.Sc_Dialog_Text01)), label1, masterScoutData.ticket_consume_num1, SysString.GetCommon(FixedStringAppStringCmn.ID.UnitSheet), 1);
 
 			ScoutManager.instance.ScoutDialog (title, text, scoutId_, ScoutType.Premium, ScoutConsumeType.Item, ScoutManager.ResultBtnType.okOnly, 0);
 		};

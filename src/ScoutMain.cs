@@ -4,7 +4,6 @@ using Comm;
 using Comm.Api;
 using System.Collections.Generic;
 using System.Collections;
-using Comm.Define;
 using Comm.Core.Api.GenericObjects.Master.MScout;
 
 /// <summary>
@@ -42,10 +41,10 @@ public class ScoutMain : MonoBehaviour {
 	// 初期化
 	public IEnumerator OnStart() {
 		MonoSingleton<StaticMenu>.Instance.SetTitleBarText(
-				PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, (int)FixedStringAppScout.ID.Scout),
-				PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, (int)FixedStringAppScout.ID.Cap),
-				PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, (int)FixedStringAppScout.ID.Item),
-				PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, (int)FixedStringAppScout.ID.NoKiyaku)
+				PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, (int)FixedStringAppStringScout.ID.Sc_Title01),
+				PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, (int)FixedStringAppStringScout.ID.Sc_Title01_FlowText01),
+				PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, (int)FixedStringAppStringScout.ID.Sc_Title01_FlowText02),
+				PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Scout, (int)FixedStringAppStringScout.ID.Sc_Title01_FlowText03)
 		                                    );
 
 		// スクロールアイテムをscrollviewのレイヤーに設定
@@ -557,7 +556,7 @@ public class ScoutMain : MonoBehaviour {
 				limiteType = SysUser.Instance.u_scout_limited[i].limited_period_type;
 				// A toScout entry for this id hides the StartDash scout, even while the period is
 				// still running.
-				if (limiteType == (int)ScoutDefine.Sctrl_EventLimited.toScout) {
+				if (limiteType == (int)Sys.ScoutLimited_PeriodType.toScout) {
 					return false;
 				}
 			}
@@ -581,11 +580,11 @@ public class ScoutMain : MonoBehaviour {
 			int limitedTypeListCount = limitedTypeList.Count;
 			for (int i = 0; i < limitedTypeListCount; i++) {
 				// 期間限定を含んでいたら表示する
-				if (limitedTypeList[i] == (int)ScoutDefine.Sctrl_EventLimited.Limited) {
+				if (limitedTypeList[i] == (int)Sys.ScoutLimited_PeriodType.Limited) {
 					isActive = true;
 				}
 				// 公式移行したガチャだったら非表示にする
-				if (limitedTypeList[i] == (int)ScoutDefine.Sctrl_EventLimited.toScout) {
+				if (limitedTypeList[i] == (int)Sys.ScoutLimited_PeriodType.toScout) {
 					isActive = false;
 					break;
 				}
@@ -615,7 +614,7 @@ public class ScoutMain : MonoBehaviour {
 			// 期間限定以外のガチャを持っていたら
 			for (int i = 0; i < limitedTypeList.Count; i++) {
 				// 公式移行したガチャだったら非表示にする
-				if (limitedTypeList[i] == (int)ScoutDefine.Sctrl_EventLimited.toScout) {
+				if (limitedTypeList[i] == (int)Sys.ScoutLimited_PeriodType.toScout) {
 					isActive = false;
 					break;
 				}
@@ -673,7 +672,7 @@ public class ScoutMain : MonoBehaviour {
 			for (int i = 0; i < limitedTypeList.Count; i++) {
 				// This is the reverse of checkChoiceActive: a Limited entry hides a FreeMedal
 				// scout.
-				if (limitedTypeList[i] == (int)ScoutDefine.Sctrl_EventLimited.Limited) {
+				if (limitedTypeList[i] == (int)Sys.ScoutLimited_PeriodType.Limited) {
 					isActive = false;
 					break;
 				}

@@ -838,10 +838,7 @@ public class StoryEngine : MonoSingleton<StoryEngine>
 	private void errorDialogAlreadyFlagged()
 	{
 		m_appErrorDialog = UIDialogManager.CreateError(
-			PrideRia.FixedStringManager.Instance.GetString(
-				FixedStringAppCategory.ID.D_Error,
-				(int)(FixedStringAppString.ID.E_AlreadyFlagged)
-			),
+			SysString.GetErrorNetWork(enStatusCode.AlreadyFlagged),
 			()=>{
 				nextScene();
 			},App.UI.Fore,

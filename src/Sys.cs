@@ -225,6 +225,7 @@ public static partial class Sys
 	/// </summary>
     public enum AlbumType
     {
+        None = 0,               // アルバムに記録なし
         OwnCard = 1,            // 所持
         OthersCard = 2,         // 未所持
 
@@ -709,6 +710,8 @@ public static partial class Sys
     public enum ScoutLimited_PeriodType
     {
         Rare = 2,
+        Limited = 3,    // 期間限定 (3 and 4: values are guesses, between the 1, 2 and 5 the scout panels compare with)
+        toScout = 4,    // 公式移行
     }
 
     /// <summary>
