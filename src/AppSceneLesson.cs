@@ -26,8 +26,6 @@ using Comm.Core.Api.GenericObjects.User.UDeckLesson;
 public class AppSceneLesson : AppScene<AppSceneLesson>, IAppScene {
 	public const string TagName = "Lesson";
 	public const int SetActiveGraffitiCount = 35;
-	// LessonMain._eventSceneType: 0 none, 1 normal and 2 special ADV event (nextShortStory), then the performance, etude and outing cut-ins
-	public enum EVENT_TYPE_NAME { NONE = 0, SHPRT1 = 1, SHPRT2 = 2, PERFORMANCE, ETUDE, OUTING }
 
 	//マスター情報取得
 	public MProgramLessonObject masterProgramLessonObject {

@@ -474,7 +474,7 @@ public partial class LessonMain : MonoBehaviour
         {
             // A resume that stopped on a pending event scene disables the Auto, Menu and memo
             // buttons. It then waits only for a tap to enter that scene, and no turns run.
-            if (_eventSceneType != (int)AppScene.EVENT_TYPE_NAME.NONE)
+            if (_eventSceneType != (int)EventSceneNextType.kNone)
             {
                 AnimatorHelper.Get(AppScene.Instance.touchScreen.GetComponent<TouchScreen>().Anime.gameObject).Play("In");
                 ctrlInfoBtnAutoBase.GetComponent<WidgetColorContainer>().ApplyColorIndex = 1;
@@ -607,12 +607,12 @@ public partial class LessonMain : MonoBehaviour
                 //カウンターを足して次のログの攻略本を探すようにしてあげる
                 ++_lessonLogCount;
 
-                if (_eventSceneType != (int)AppScene.EVENT_TYPE_NAME.NONE)
+                if (_eventSceneType != (int)EventSceneNextType.kNone)
                 {
 
                     // The etude rival cut-in has to finish before the shared event lock-down
                     // below. wait is cleared only by the nested In callback.
-                    if (_eventSceneType == (int)AppScene.EVENT_TYPE_NAME.ETUDE)
+                    if (_eventSceneType == (int)EventSceneNextType.kEtude)
                     {
                         // 修羅場演出
                         bool wait = true;
@@ -659,7 +659,7 @@ public partial class LessonMain : MonoBehaviour
 
                     // This exits early only on a tap, which leaves the scene. If _eventSceneType
                     // is reset to NONE elsewhere, the loop goes on with the next turn.
-                    while (_eventSceneType != (int)AppScene.EVENT_TYPE_NAME.NONE)
+                    while (_eventSceneType != (int)EventSceneNextType.kNone)
                     {
                         //タップされたらイベントシーンへ遷移
                         if (_tapFlag)
@@ -821,22 +821,22 @@ public partial class LessonMain : MonoBehaviour
     private void eventSceneNext(int eventSceneType_)
     {
         // 演技
-        if (eventSceneType_ == (int)AppScene.EVENT_TYPE_NAME.PERFORMANCE)
+        if (eventSceneType_ == (int)EventSceneNextType.kPerformance)
         {
             nextEventPerformance(AppScene.Instance.LessonStep.body.performance_event_info.program_id, AppScene.Instance.LessonStep.body.performance_event_info.performance_id);
         }
         // 修羅場
-        else if (eventSceneType_ == (int)AppScene.EVENT_TYPE_NAME.ETUDE)
+        else if (eventSceneType_ == (int)EventSceneNextType.kEtude)
         {
             nextEventEtude(AppScene.Instance.LessonStep.body.etude_event_info.program_id, AppScene.Instance.LessonStep.body.etude_event_info.etude_id);
         }
         // 外出
-        else if (eventSceneType_ == (int)AppScene.EVENT_TYPE_NAME.OUTING)
+        else if (eventSceneType_ == (int)EventSceneNextType.kOuting)
         {
             nextEventOuting(AppScene.Instance.LessonStep.body.outing_event_info.program_id, AppScene.Instance.LessonStep.body.outing_event_info.outing_id, AppScene.Instance.LessonStep.body.outing_event_info.spot_id);
         }
         // ストーリー
-        else if (eventSceneType_ == (int)AppScene.EVENT_TYPE_NAME.SHPRT1 || eventSceneType_ == (int)AppScene.EVENT_TYPE_NAME.SHPRT2)
+        else if (eventSceneType_ == (int)EventSceneNextType.kLessonAdv || eventSceneType_ == (int)EventSceneNextType.kSpecialLessonAdv)
         {
             // Both short story types go to the same handler, which receives the type.
             nextShortStory(eventSceneType_);
