@@ -604,7 +604,7 @@ public class ActingMain : MonoAutoHierarchy
         // 設定されている絞り込み情報を基に公演カード方向の絞り込み
         var positionIndex = m_actSelect.OnFilter(enumList);
 
-        // The label is "Mix" as soon as an entry casts to something other than None for both the
+        // The label is "Mix" as soon as an entry casts to something other than All for both the
         // Act and the Class filter; otherwise it is "All". An empty list gives "All".
         var isMix = false;
         var count = enumList.Count;
@@ -612,8 +612,8 @@ public class ActingMain : MonoAutoHierarchy
         {
             var enumData = enumList[i];
             // 指定したものが
-            if ((Sys.Filter.Act)enumData != Sys.Filter.Act.None &&
-                (Sys.Filter.Class)enumData != Sys.Filter.Class.None)
+            if ((Sys.Filter.Act)enumData != Sys.Filter.Act.All &&
+                (Sys.Filter.Class)enumData != Sys.Filter.Class.All)
             {
                 isMix = true;
                 break;
@@ -644,9 +644,9 @@ public class ActingMain : MonoAutoHierarchy
     private void setSortButton(CommonSortButtonSet.ArrowType type)
     {
         m_sortButton.SetArrow(type);
-        // Reverse turns the current order around, so only a saved Left arrow calls it on setup.
+        // Reverse turns the current order around, so only a saved Up arrow calls it on setup.
         // Each arrow press calls it again.
-        if (type == CommonSortButtonSet.ArrowType.Left)
+        if (type == CommonSortButtonSet.ArrowType.Up)
         {
             reverse_ActSelect(ActingUtil.TabType.Main);
         }

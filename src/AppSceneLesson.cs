@@ -495,19 +495,19 @@ public class AppSceneLesson : AppScene<AppSceneLesson>, IAppScene {
 
 		//ファン投票、投票ドラフトの場合
 		switch(programObject.program_type) {
-			case (int)Sys.ProgramType.EventGacha:
+			case (int)Sys.ProgramType.Event:
 			case (int)Sys.ProgramType.EventCamp:
 			case (int)Sys.ProgramType.EventVote:
 			case (int)Sys.ProgramType.EventOuting:
 				//イベント演出
 				this.lessonMainEvCutin = AppUIManager.CreateInstance(lessonMainEvCutin, App.UI.Main, TagName);
 				break;
-			case (int)Sys.ProgramType.EventEtude:
+			case (int)Sys.ProgramType.Etude:
 				//上級演出
 				this.lessonMainEtudeCutin = AppUIManager.CreateInstance(lessonMainEtudeCutin, App.UI.Main, TagName);
 				this.lessonMainRival = AppUIManager.CreateInstance(lessonMainRival, App.UI.Main, TagName);
 				break;
-			case (int)Sys.ProgramType.EventConcert:
+			case (int)Sys.ProgramType.EventSeason:
 				//おでかけ演出
 				this.lessonMainOutingCutin = AppUIManager.CreateInstance(lessonMainOutingCutin, App.UI.Main, TagName);
 				break;

@@ -403,8 +403,8 @@ class AppSceneOutingMap : AppScene<AppSceneOutingMap>, IAppScene
 			new KeyValuePair<string, object>("lessonReturnFlag", isReturn)
 		};
 
-		// A resumed lesson goes straight to Lesson_Prepare; a fresh one goes to Lesson_Top.
-		var screenType = isReturn ? AppScreen.ScreenType.Lesson_Prepare : AppScreen.ScreenType.Lesson_Top;
+		// A resumed lesson goes straight to Acting_Lesson_Game; a fresh one goes to Acting_Lesson_Top.
+		var screenType = isReturn ? AppScreen.ScreenType.Acting_Lesson_Game : AppScreen.ScreenType.Acting_Lesson_Top;
 
 		AppSceneManager.Next(screenType, args);
 	}

@@ -235,13 +235,13 @@ public class AppSceneScout : AppScene<AppSceneScout>, IAppScene
 				scoutType = (int)Sys.ScoutType.Friend;
 				break;
 			case AppScreen.ScreenType.Scout_StartDash:
-				scoutType = (int)Sys.ScoutType.StartDash;
+				scoutType = (int)Sys.ScoutType.StartDush;
 				break;
 			case AppScreen.ScreenType.Scout_Event:
 				scoutType = (int)Sys.ScoutType.Event;
 				break;
 			case AppScreen.ScreenType.Scout_Continuity:
-				scoutType = (int)Sys.ScoutType.Continuity;
+				scoutType = (int)Sys.ScoutType.Compensation;
 				break;
 			case AppScreen.ScreenType.Scout_Choice:
 				scoutType = (int)Sys.ScoutType.Choice;

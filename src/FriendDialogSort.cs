@@ -239,9 +239,9 @@ public class FriendDialogSort : FriendDialog {
 	}
 	public static void SetSortType( AppSceneFriend.ItemType itemType ) {
 		int sortType = AppGlobalManager.GetInt( SortTypeKey, (int)SortType.LastLogin );
-		// FriendTerm is kept only for the favorite list; any other list falls back to LastLogin
+		// FriendTerm is kept only for the friend list; any other list falls back to LastLogin
 		// and saves that.
-		if ( itemType != AppSceneFriend.ItemType.Favorite ) {
+		if ( itemType != AppSceneFriend.ItemType.Friend ) {
 			if ( SortType.FriendTerm == (SortType)(Enum.ToObject(typeof(SortType), sortType)) ) {
 				sortType = (int)SortType.LastLogin;
 			}
@@ -297,7 +297,7 @@ public class FriendDialogSort : FriendDialog {
 		SortType sortTypeCnv = (FriendDialogSort.SortType)Enum.ToObject( typeof( FriendDialogSort.SortType ), sortType );
 		// m_buttons[4] is the FriendTerm button; Reposition closes the gap left when it is hidden.
 		UIDialogSortBtn6Item.Button button = m_buttons[ 4 ];
-		if ( itemType == AppSceneFriend.ItemType.Favorite ) {
+		if ( itemType == AppSceneFriend.ItemType.Friend ) {
 			button.Enable( true );
 			m_ui.grid.grid.Reposition();
 		} else {

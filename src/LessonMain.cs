@@ -330,9 +330,9 @@ public partial class LessonMain : MonoBehaviour
 			// Event-style program types use a different title string. All other types, and a
 			// missing program row, keep the default title.
 			if (programObj.program_type == (int)Sys.ProgramType.EventVote
-				|| programObj.program_type == (int)Sys.ProgramType.EventFitness
-				|| programObj.program_type == (int)Sys.ProgramType.EventOfficial
-				|| programObj.program_type == (int)Sys.ProgramType.EventBreeding
+				|| programObj.program_type == (int)Sys.ProgramType.Event
+				|| programObj.program_type == (int)Sys.ProgramType.EventSeason
+				|| programObj.program_type == (int)Sys.ProgramType.EventCamp
 				|| programObj.program_type == (int)Sys.ProgramType.EventOuting)
 			{
 				titleString = PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.LessonMain, 4409);

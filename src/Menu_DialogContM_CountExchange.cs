@@ -30,14 +30,14 @@ public class Menu_DialogContM_CountExchange : MonoAutoHierarchy {
 		refresh( );
 
 		m_buttonMinus.SetDelegate( ( CommonButton.State state ) => {
-			// Both buttons count on the Plus state, which is the press state these buttons report.
-			if( state == CommonButton.State.Plus ) {
+			// Both buttons count on the NonGreyedOut state, which is the press state these buttons report.
+			if( state == CommonButton.State.NonGreyedOut ) {
 				m_countExchange--;
 				refresh( );
 			}
 		} );
 		m_buttonPlus.SetDelegate( ( CommonButton.State state ) => {
-			if( state == CommonButton.State.Plus ) {
+			if( state == CommonButton.State.NonGreyedOut ) {
 				m_countExchange++;
 				refresh( );
 			}

@@ -176,7 +176,7 @@ public class TitleBarButton : MonoBehaviour
 		// Back is refused unless the bar itself is fully ON, so presses during its show or hide
 		// transitions are ignored.
 		CommonTitleBarManager.CurrentState state = MonoSingleton<StaticMenu>.Instance.GetBarState();
-		if (state != CommonTitleBarManager.CurrentState.ON)
+		if (state != CommonTitleBarManager.CurrentState.On)
 		{
 			return false;
 		}

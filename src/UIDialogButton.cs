@@ -91,7 +91,7 @@ public class UIDialogButton : MonoAutoHierarchy
     {
         System.Action<CommonButton.State> buttonCBFunc = (state) =>
         {
-            if (state != CommonButton.State.Decide)
+            if (state != CommonButton.State.NonGreyedOut)
             {
                 return;
             }

@@ -206,13 +206,13 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
                 maxItemTabNum = (displayNum > haveItemNum) ? haveItemNum : displayNum;
 
                 switch (item_id) {
-                    case (int)Sys.ItemID.KAMEMAN:
-                    case (int)Sys.ItemID.SECRET_KAMEMAN:
+                    case (int)Sys.ItemID.Kameman:
+                    case (int)Sys.ItemID.Limit_Kameman:
                         if (maxItemTabNum > MaxKamemanNum) maxItemTabNum = MaxKamemanNum;
                         break;
 
-                    case (int)Sys.ItemID.KAMEMAN_BOX:
-                    case (int)Sys.ItemID.SECRET_KAMEMAN_BOX:
+                    case (int)Sys.ItemID.KamemaxBox:
+                    case (int)Sys.ItemID.Limit_KamemanBox:
                         if (maxItemTabNum > MaxKamemanBoxNum) maxItemTabNum = MaxKamemanBoxNum;
                         break;
                 }
@@ -295,7 +295,7 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
         /// Only the two KAMEMAN kinds get detail text; the boxes get null.
         /// </summary>
         private string getItemDetail(int item_id, int item_num) {
-            if (item_id == (int)Sys.ItemID.SECRET_KAMEMAN) {
+            if (item_id == (int)Sys.ItemID.Limit_Kameman) {
 
                 var text1 = SysString.GetItemText(FixedStringAppStringD_ItemText.ID.ItemText036_01);
                 string text2 = string.Format(
@@ -306,7 +306,7 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
 
                 return text1 + text2;
             }
-            else if (item_id == (int)Sys.ItemID.KAMEMAN) {
+            else if (item_id == (int)Sys.ItemID.Kameman) {
 
                 var text1 = SysString.GetItemText(FixedStringAppStringD_ItemText.ID.ItemText006_01);
                 string text2 = string.Format(
@@ -386,16 +386,16 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
                 UItemObject i_UItemObject = userItems[i];
 
                 switch (i_UItemObject.item_id) {
-                    case (int)Sys.ItemID.SECRET_KAMEMAN:
+                    case (int)Sys.ItemID.Limit_Kameman:
                         itemObjSecretKameman = i_UItemObject;
                         break;
-                    case (int)Sys.ItemID.SECRET_KAMEMAN_BOX:
+                    case (int)Sys.ItemID.Limit_KamemanBox:
                         itemObjSecretKamemanBox = i_UItemObject;
                         break;
-                    case (int)Sys.ItemID.KAMEMAN:
+                    case (int)Sys.ItemID.Kameman:
                         itemObjKameman = i_UItemObject;
                         break;
-                    case (int)Sys.ItemID.KAMEMAN_BOX:
+                    case (int)Sys.ItemID.KamemaxBox:
                         itemObjKamemanBox = i_UItemObject;
                         break;
                 }

@@ -99,7 +99,7 @@ public class UIDialogRewardStatusMain : MonoAutoHierarchy
 	
 	Sys.AttrType? m_atty_type = null;
 	
-	UICardIcon.JoinType m_joinType = UICardIcon.JoinType.Nashi;
+	UICardIcon.JoinType m_joinType = UICardIcon.JoinType.NotJoin;
 	
 	UEventTrainingCardObject u_traininig_card;
 	UEventObject u_event;
@@ -138,7 +138,7 @@ public class UIDialogRewardStatusMain : MonoAutoHierarchy
 		m_card = SysMaster.GetCardObject( u_traininig_card.card_id );
 		
 		// Only get_flag == 1 counts as obtained; any other value shows the card as not joined.
-		m_joinType = u_traininig_card.get_flag == 1 ? UICardIcon.JoinType.Joined : UICardIcon.JoinType.Nashi;
+		m_joinType = u_traininig_card.get_flag == 1 ? UICardIcon.JoinType.Joined : UICardIcon.JoinType.NotJoin;
 
 		setup_Ctrl_Name();
 
@@ -181,7 +181,7 @@ public class UIDialogRewardStatusMain : MonoAutoHierarchy
 			case UICardIcon.JoinType.Joined:
 				m_name_label_caution.SetLabel( SysString.GetDialog( FixedStringAppStringDialog.ID.Di_JoinedText01 ) );
 				break;
-			case UICardIcon.JoinType.Nashi: 
+			case UICardIcon.JoinType.NotJoin: 
 				m_name_label_caution.SetLabel( SysString.GetDialog( FixedStringAppStringDialog.ID.Di_JoinedText02 ) );
 				break;
 		}
