@@ -59,7 +59,7 @@ public class InAppPurchaseManager : MonoSingleton<InAppPurchaseManager>, IStoreL
             for (int i = 0; i < len; i++)
             {
                 // The same platform ID is registered for both the App Store and Google Play.
-                string product_id = SysMaster.GetProductObject(SysMaster.Instance.m_product[i].product_id).platform_product_id;
+                string product_id = SysMaster.GetProductObject((int)SysMaster.Instance.m_product[i].product_id).platform_product_id;
                 builder.AddProduct(product_id, ProductType.Consumable,
                                 new IDs { { product_id, AppleAppStore.Name },
                                           { product_id, GooglePlay.Name}});

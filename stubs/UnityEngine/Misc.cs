@@ -1,5 +1,7 @@
 // Stands in for the Unity engine: the device (Screen, Input, SystemInfo, Handheld, the Java bridge), GUI and the attributes.
 using System;
+using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -69,12 +71,24 @@ namespace UnityEngine
 		public static string TextArea(Rect position, string text) => text;
 	}
 
-	/// <summary>The Java bridge: there is no Java here, so calls do nothing and answer default values.</summary>
+	/// <summary>The Java bridge: there is no Java here, so a Java class is answered by the .NET class of its simple name
+	/// (the stand-in for that plug-in, found among the loaded assemblies and those they reference), its methods called by name.</summary>
 	public class AndroidJavaObject
 	{
-		public AndroidJavaObject(string className, params object[] args) { }
-		public void Call(string methodName, params object[] args) { }
-		public T Call<T>(string methodName, params object[] args) => default;
+		readonly object m_object;
+
+		public AndroidJavaObject(string className, params object[] args)
+		{
+			var name = className.Substring(className.LastIndexOf('.') + 1);
+			var loaded = AppDomain.CurrentDomain.GetAssemblies();
+			var type = loaded.Select(a => a.GetType(name)).FirstOrDefault(t => t != null)
+				?? loaded.SelectMany(a => a.GetReferencedAssemblies()).Select(Assembly.Load).Select(a => a.GetType(name)).FirstOrDefault(t => t != null)
+				?? throw new TypeLoadException("No stand-in for the Java class " + className);
+			m_object = Activator.CreateInstance(type, args);
+		}
+
+		public void Call(string methodName, params object[] args) => Call<object>(methodName, args);
+		public T Call<T>(string methodName, params object[] args) => (T)m_object.GetType().GetMethod(methodName).Invoke(m_object, args);
 	}
 
 	public sealed class SerializeField : Attribute { }

@@ -1,0 +1,11 @@
+// Stands in for AppsFlyer (install and event tracking): there is no tracking service, so nothing is sent and no callback comes.
+using UnityEngine;
+
+public static class AppsFlyer
+{
+	public static void setAppsFlyerKey(string key) { }
+	public static void setAppID(string appId) { }
+	public static void init(string devKey) { }
+}
+
+public class AppsFlyerTrackerCallbacks : MonoBehaviour { }
