@@ -90,17 +90,13 @@ public class AppWebViewManager : MonoSingleton<AppWebViewManager>
 	}
 
 	/// <summary>
-	/// Lays the view over the panel's clip region: its corners go from world to screen through the
-	/// panel's UI camera (orthographic, unrotated).
+	/// Lays the view over the panel's clip region, as the panel's UI camera sees it.
 	/// </summary>
 	public static void WebviewReSize(UIPanel panel)
 	{
 		Camera cam = UICamera.FindCameraForLayer(panel.gameObject.layer).cachedCamera;
-		Vector3 lo = cam.ViewportToWorldPoint(Vector3.zero), hi = cam.ViewportToWorldPoint(Vector3.one);
-		Vector3[] corners = panel.worldCorners;
-		float left = (corners[0].x - lo.x) / (hi.x - lo.x), bottom = (corners[0].y - lo.y) / (hi.y - lo.y);
-		float right = (hi.x - corners[2].x) / (hi.x - lo.x), top = (hi.y - corners[2].y) / (hi.y - lo.y);
-		webView.SetMargins((int)(left * Screen.width), (int)(top * Screen.height), (int)(right * Screen.width), (int)(bottom * Screen.height));
+		Vector3 min = cam.WorldToViewportPoint(panel.worldCorners[0]), max = cam.WorldToViewportPoint(panel.worldCorners[2]);
+		webView.SetMargins((int)(min.x * Screen.width), (int)((1f - max.y) * Screen.height), (int)((1f - max.x) * Screen.width), (int)(min.y * Screen.height));
 	}
 
 	public static void SetOnPressCallBack(Action<ulong, string, object> del)
