@@ -1,6 +1,6 @@
 using System;
-using Dialog = UIBaseInfomationDialog;
-using Button = UIDialogButtonState;
+using Dialog = UIDialog;
+using Button = LoadingRequestDialogError.ButtonType;
 using Comm.Api;
 /// <summary>
 /// ネットワークエラー用ダイアログ

@@ -1,6 +1,6 @@
 using System;
-using Dialog = UIBaseInfomationDialog;
-using Button = UIDialogButtonState;
+using Dialog = UIDialog;
+using Button = LoadingRequestDialogError.ButtonType;
 
 /// <summary>
 /// リソースエラー用ダイアログ

@@ -1,5 +1,5 @@
 using System;
-using Dialog = UIBaseInfomationDialog;
+using Dialog = UIDialog;
 /// <summary>
 /// ダイアログの生成を行います。
 /// </summary>
