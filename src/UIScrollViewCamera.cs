@@ -94,11 +94,6 @@ public class UIScrollViewCamera : UIScrollViewCameraBase
 		}
 	}
 
-	public override void Reposition()
-	{
-		if (m_template == null) base.Reposition(); else Refresh(false);
-	}
-
 	void start(GameObject item, string tagName, Action<int, GameObject> insideCallBack, Action<int, GameObject> outsideCallBack)
 	{
 		m_template = item;
@@ -117,7 +112,11 @@ public class UIScrollViewCamera : UIScrollViewCameraBase
 
 	protected override void resetItems()
 	{
-		if (m_template == null) return;
+		if (m_template == null)
+		{
+			base.resetItems();
+			return;
+		}
 		foreach (UIScrollViewItem row in m_items)
 		{
 			if (row.IsInside) release(row, false);

@@ -86,24 +86,11 @@ public class UIScrollViewCameraBase : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Lays the rows under LinkItem out again in child order; rows with Hide set, or without a
-	/// UIScrollViewItem, take no place.
+	/// Lays the rows out again where the view stands.
 	/// </summary>
-	public virtual void Reposition()
+	public void Reposition()
 	{
-		m_items.Clear();
-		m_virtualItems.Clear();
-		for (int i = 0; i < m_linkItem.transform.childCount; ++i)
-		{
-			Transform child = m_linkItem.transform.GetChild(i);
-			UIScrollViewItem item = child.GetComponent<UIScrollViewItem>();
-			if (item == null || item.Hide) continue;
-			if (item.VirtualItem == null) item.Init();
-			item.VirtualItem = addVirtualItem(sizeOf(child.gameObject));
-			item.Index = item.VirtualItem.Index;
-			place(item);
-			m_items.Add(item);
-		}
+		resetItems();
 		setOffset(m_offset);
 	}
 
@@ -126,6 +113,7 @@ public class UIScrollViewCameraBase : MonoBehaviour
 	/// </summary>
 	public void Refresh(int pageNum)
 	{
+		resetItems();
 		if (m_virtualItems.Count == 0) return;
 		VirtualItem v = m_virtualItems[Mathf.Clamp(pageNum, 1, m_virtualItems.Count) - 1];
 		setOffset(v.Offset + (v.Size - viewSize) * 0.5f);
@@ -212,8 +200,25 @@ public class UIScrollViewCameraBase : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Takes the rows under LinkItem in child order; rows with Hide set, or without a
+	/// UIScrollViewItem, take no place.
+	/// </summary>
 	protected virtual void resetItems()
 	{
+		m_items.Clear();
+		m_virtualItems.Clear();
+		for (int i = 0; i < m_linkItem.transform.childCount; ++i)
+		{
+			Transform child = m_linkItem.transform.GetChild(i);
+			UIScrollViewItem item = child.GetComponent<UIScrollViewItem>();
+			if (item == null || item.Hide) continue;
+			if (item.VirtualItem == null) item.Init();
+			item.VirtualItem = addVirtualItem(sizeOf(child.gameObject));
+			item.Index = item.VirtualItem.Index;
+			place(item);
+			m_items.Add(item);
+		}
 	}
 
 	/// <summary>

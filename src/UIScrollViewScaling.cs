@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 /// <summary>
 /// A scroll view over the rows under LinkItem whose row at the centre of the view is shown large
