@@ -284,7 +284,7 @@ public class ActingModeSelectItem : CommonCamScrollViewItem {
 				} else {
 					MonoSingleton<ActingDialogManager>.Instance.InStopLessonDialog((int)continueObject.program_id, (int)continueObject.lesson_id, () => {
 						AppSceneActing.Next_LessonUnitSel(program_id, lesson_id);
-					}, ActingUtil.Next_Acting_Lesson_Game);
+					}, ActingUtil.Next_Acting_Lesson_Game, AppSceneActing.TagName);
 				}
 			} else {
 				AppSceneActing.Next_LessonUnitSel(program_id, lesson_id);

@@ -269,7 +269,7 @@ public class App : MonoSingleton<App>
    * @param condition Falseでアサート
    * @param log ログ
    */
-  public static void Assert( bool condition, string log )
+  public static void Assert( bool condition, string log = "" )
   {
     // Only logs. Use AssertFatal when execution must not continue.
     if( condition == false ) {

@@ -29,7 +29,7 @@ public class AppGlobalManager : MonoSingleton<AppGlobalManager>
 		Instance.m_value.SetObject(key, val);
 	}
 
-	public static int GetInt(string key, int defaultValue)
+	public static int GetInt(string key, int defaultValue = 0)
 	{
 		return Instance.m_value.GetInt(key, defaultValue);
 	}

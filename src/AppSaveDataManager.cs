@@ -89,7 +89,7 @@ public class AppSaveDataManager : MonoSingleton<AppSaveDataManager> {
 		}
 	}
 	
-	public static int GetInt( string key, int defaultValue ) {
+	public static int GetInt( string key, int defaultValue = 0 ) {
 		return Instance.m_value.GetInt( key, defaultValue );
 	}
 	

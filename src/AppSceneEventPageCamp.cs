@@ -467,7 +467,7 @@ public class AppSceneEventPageCamp : AppScene<AppSceneEventPageCamp>, IAppScene
         if (Comm.ApiCommManager.Instance.DataStoreReader.MypageEventmypage == null)
         {
             m_uiDialogRewardList.In(
-              UIDialogRewardListScrollMain.RewardTab.Point);
+              UIDialogRewardListScrollMain.RewardTab.Point, null);
         }
         else
         {

@@ -1032,11 +1032,11 @@ public class AppSceneScoutMain : AppScene<AppSceneScoutMain>, IAppScene
 		if(_cueSheet != null)
 		{
 			_cueSheet.stop();
-			MonoSingleton<AppCueSheetManager>.Instance.RemoveCueSheet();
+			MonoSingleton<AppCueSheetManager>.Instance.RemoveCueSheet(false);
 		}
 		else
 		{
-			MonoSingleton<AppCueSheetManager>.Instance.RemoveCueSheet();
+			MonoSingleton<AppCueSheetManager>.Instance.RemoveCueSheet(false);
 		}
 		SysString.UnloadCategory (stringIdList);
 	}

@@ -513,7 +513,7 @@ public class AppSceneStoryMain : AppScene<AppSceneStoryMain>, IAppScene
 	/// </summary>
 	private void init()
 	{
-		AppCueSheetManager.Instance.addCueSheetList(m_cueInfo.cueSheetName, _front: false, m_cueInfo.cueSheetPath);
+		AppCueSheetManager.Instance.addCueSheetList(m_cueInfo.cueSheetName, false, m_cueInfo.cueSheetPath);
 		StoryMain component = AppUIManager.CreateInstancePanel("Prefab/UI/StoryMain/StoryMain.prefab", "StoryMain").GetComponent<StoryMain>();
 		StoryMonologueMain component2 = AppUIManager.CreateInstancePanel("Prefab/UI/StoryMain/StoryMain_Monologue.prefab", "StoryMain").GetComponent<StoryMonologueMain>();
 		StoryTapAreaMain component3 = AppUIManager.CreateInstancePanel("Prefab/UI/StoryMain/StoryMain_TapArea.prefab", "StoryMain").GetComponent<StoryTapAreaMain>();

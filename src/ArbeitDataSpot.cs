@@ -287,7 +287,7 @@ public class ArbeitDataSpot {
   private List<string> rewardPaths() {
     List<string> filePaths = new List<string>();
     // The coin icon is always included, whatever the spots drop.
-    filePaths.Add( SysPath.GetIcon( 1 ) );// コイン
+    filePaths.Add( SysPath.GetIcon( 1, null ) );// コイン
     // エリア内スポットリスト
     MWorkspotObject[] spotArray = getSpotList( m_areaId );
     int max = spotArray.Length;

@@ -278,7 +278,7 @@ public class CommonHeaderMypageManager : MonoBehaviour
 			for ( int i = 0, max_i = SysUser.Instance.u_item.Length; i < max_i; i++ )
 			{
 				var itemObject = SysUser.Instance.u_item[i];
-				var mItemObject = SysMaster.GetItemObject( (uint)itemObject.item_id );
+				var mItemObject = SysMaster.GetItemObject( itemObject.item_id );
 
 				if ( mItemObject.effect_type != 3 )
 				{

@@ -149,7 +149,7 @@ public class CommonPoint : MonoBehaviour
 		}
 		if (!isRoop)
 		{
-			playSe.stop(cueName, fadeout: false);
+			playSe.stop(cueName, true);
 		}
 		m_isPointEffect = false;
 		yield return true;

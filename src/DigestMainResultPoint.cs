@@ -176,7 +176,7 @@ public class DigestMainResultPoint : MonoBehaviour
 		float _time = 1.5f;
 		float _timeCurrent = 0;
 		// The playback handle is kept so OnSkip can stop this sound.
-		m_criAtomExPlayback = m_resultPoint.appCueSheet.playSeFlux("1");
+		m_criAtomExPlayback = m_resultPoint.appCueSheet.playSeFlux("1", 1f);
 		while (true)
 		{
 			_timeCurrent = Mathf.Min( _timeCurrent + AppTime.deltaTime, _time );

@@ -216,7 +216,7 @@ public class EventGachaCapsuleMulti : MonoBehaviour
 				});
 				while (wait) yield return null;
 				AppScene<AppSceneEventGacha>.Instance.capsuleSingle.capsuleColider.enabled = true;
-				yield return StartCoroutine(AppScene<AppSceneEventGacha>.Instance.capsuleSingle.StartCapsuleAnimation(i,AppSceneEventGacha.PlayType.Multiple));
+				yield return StartCoroutine(AppScene<AppSceneEventGacha>.Instance.capsuleSingle.StartCapsuleAnimation(i,(int)AppSceneEventGacha.PlayType.Multiple));
 				AppScene<AppSceneEventGacha>.Instance.capsuleSingle.capsuleColider.enabled = false;
 				wait = true;
 				capsuleList[i].ItemAnimationPlay("On");

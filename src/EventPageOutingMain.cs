@@ -153,12 +153,12 @@ class EventPageOutingMain : EventPageCommon
     {
         // The id is read before the animation starts, so the value used is the one current at the
         // tap, not the one after the animation.
-        int eventStoryId = AppScene<AppSceneEventPage>.Instance.MEventObj.event_story_id;
+        int eventStoryId = (int)AppScene<AppSceneEventPage>.Instance.MEventObj.event_story_id;
         m_animationGroup.AnimAllOut(delegate
         {
             AppSceneManager.Next(
-                screenType: AppScreen.ScreenType.Story_Event_Story,
-                parameters: new KeyValuePair<string, object>(StoryIdKey, eventStoryId));
+                AppScreen.ScreenType.Story_Event_Story,
+                new KeyValuePair<string, object>(StoryIdKey, eventStoryId));
         });
     }
 
@@ -448,7 +448,7 @@ class EventPageOutingMain : EventPageCommon
             // The UI collider blocks input for the length of the animation, so a second tap cannot
             // start another transition partway through.
             AppUICollider.On();
-            AnimatorHelper.PlayAll(key: "In", finishDel_: delegate
+            AnimatorHelper.PlayAll("In", delegate
                 {
                     AppUICollider.Off();
                     // The first-time tutorial check runs only after the page has fully appeared.
@@ -457,21 +457,21 @@ class EventPageOutingMain : EventPageCommon
                     if (finishDel_ != null)
                         finishDel_();
                 },
-                animatorHelpers: m_animatorHelpers);
+                m_animatorHelpers);
         }
 
         public void AnimAllOut(System.Action finishDel_ = null)
         {
             AppUICollider.On();
             AnimatorHelper.PlayAll(
-                key: "Out",
-                finishDel_: delegate
+                "Out",
+                delegate
                 {
                     AppUICollider.Off();
                     if (finishDel_ != null)
                         finishDel_();
                 },
-                animatorHelpers: m_animatorHelpers);
+                m_animatorHelpers);
         }
     }
 

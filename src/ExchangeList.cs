@@ -57,7 +57,7 @@ public class ExchangeList : CommonAnimatorObject
     public void RefreshScrollView(AppSceneExchange.TabType_Ex exchange_type, bool resetPos)
     {
         resetList(exchange_type);
-        getScrollView(exchange_type).OnFilter(_resetPos: resetPos);
+        getScrollView(exchange_type).OnFilter(refreshPos: resetPos);
     }
 
     public void Reverse(AppSceneExchange.TabType_Ex tabType, CommonSortButtonSet.ArrowType type)
@@ -91,7 +91,7 @@ public class ExchangeList : CommonAnimatorObject
         var blankList = new List<int>();
 
         // The view is emptied before the list is rebuilt.
-        scroll.OnFilter(_total: 0);
+        scroll.OnFilter(0);
         list.Clear();
 
         int max = SysMaster.Instance.m_exchange.Length;

@@ -43,9 +43,9 @@ public class ExchangeMain : MonoAutoHierarchy {
 	public void StartAnimation( AppSceneExchange.TabType_Ex exchange_type ) {
 		// Tab entry animation switches UI colliders off in its completion callback; the other
 		// pieces pass no callback.
-		m_tab.In( ( ) => AppUICollider.Off( ), moveTo: true );
-		m_list.In( null, moveTo: true );
-		m_header.In( null, moveTo: true );
+		m_tab.In( ( ) => AppUICollider.Off( ) );
+		m_list.In( null );
+		m_header.In( null );
 		// The sort button only animates in when the screen opens on the voice tab, since it is
 		// shown for that tab alone.
 		if( exchange_type == AppSceneExchange.TabType_Ex.Voice) {
@@ -55,7 +55,7 @@ public class ExchangeMain : MonoAutoHierarchy {
 
 	// 表示リストの更新
 	public void RefreshList( AppSceneExchange.TabType_Ex exchange_type ) {
-		m_list.RefreshScrollView( exchange_type, showAnimation: false );
+		m_list.RefreshScrollView( exchange_type, false );
 		m_header.Refresh( );
 	}
 
@@ -105,8 +105,8 @@ public class ExchangeMain : MonoAutoHierarchy {
 		// Only the tab animation receives the finish delegate, so the follow-up action runs when
 		// the tabs finish leaving.
 		m_tab.Out( finishDel );
-		m_list.Out( null, moveTo: true );
-		m_header.Out( null, moveTo: true );
+		m_list.Out( null );
+		m_header.Out( null );
 		// The sort button is animated out only when the voice tab is current, matching how it was
 		// brought in.
 		if( m_list.CurrentTabType == AppSceneExchange.TabType_Ex.Voice ) {
@@ -167,7 +167,7 @@ public class ExchangeMain : MonoAutoHierarchy {
 	// タブをグレーアウトする
 	void greyedOutTab( AppSceneExchange.TabType_Ex exchange_type ) {
 		// ExchangeMainのタブの取り回しがこのオフセットで行われている
-		m_tab.SetGreyedOut( ( int )exchange_type - 1, reflectGreyColor: true );
+		m_tab.SetGreyedOut( ( int )exchange_type - 1, true );
 	}
 
 	// リストの初期化
@@ -280,23 +280,23 @@ public class ExchangeMain : MonoAutoHierarchy {
 
 	// ソートボタン 表示アニメーション
 	void sortButton_in( ) {
-		m_sortButton.In( null, moveTo: true );
+		m_sortButton.In( null );
 	}
 
 	// ソートボタン 終了アニメーション
 	void sortButton_out( ) {
-		m_sortButton.Out( null, moveTo: true );
+		m_sortButton.Out( null );
 	}
 
 	// ソートボタン 非表示→表示
 	void sortButton_on( ) {
-		m_sortButton.On( null, moveTo: true );
-		m_sortButton.SetActiveScale( enabled: true );
+		m_sortButton.On( null );
+		m_sortButton.SetActiveScale( true );
 	}
 
 	// ソートボタン 表示→非表示
 	void sortButton_off( ) {
 		// Hiding uses the scale switch only, without an out animation.
-		m_sortButton.SetActiveScale( enabled: false );
+		m_sortButton.SetActiveScale( false );
 	}
 }

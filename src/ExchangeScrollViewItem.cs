@@ -278,7 +278,7 @@ public class ExchangeScrollViewItem : CommonCamScrollViewItem {
 
 			MonoSingleton<ExchangeDialogManager>.Instance.InCountExchange( count, m_countLimit, m_exchange_id, m_info_from01, m_info_from02, m_info_to );
 		} else {
-			MonoSingleton<ExchangeDialogManager>.Instance.InConfirmExchange( count: 1, exchange_id: m_exchange_id, info_from01: m_info_from01, info_from02: m_info_from02, info_to: m_info_to );
+			MonoSingleton<ExchangeDialogManager>.Instance.InConfirmExchange( count: 1, exchange_id: m_exchange_id, bf01: m_info_from01, bf02: m_info_from02, af: m_info_to );
 		}
 	}
 

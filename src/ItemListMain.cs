@@ -114,7 +114,7 @@ public class ItemListMain : MonoAutoHierarchy
         m_tab.In();
         // The screen type value is used directly as the tab index, so enum order and tab order
         // must agree.
-        m_tab.EnableColor((int)m_currentScreen);
+        m_tab.EnableColor((int)m_currentScreen, true);
         m_window.In();
         m_info.In();
 

@@ -222,9 +222,9 @@ public class MemberManager : MonoSingleton<MemberManager>
             Comm.Core.Api.GenericObjects.Master.MCard.MCardObject cardObj_ = SysMaster.GetCardObject(newUCardObjList[index].card_id);
             Comm.Core.Api.GenericObjects.Master.MChara.MCharaObject mCharaObj_ = SysMaster.GetCharaObject(cardObj_.chara_id);
             // Only cards whose character is not an actor, NPC or mob count toward the minimum.
-            if (mCharaObj_.chara_type != Comm.Core.Api.GenericObjects.Const.CommonConst.CHARA_TYPE_ACTOR &&
-                mCharaObj_.chara_type != Comm.Core.Api.GenericObjects.Const.CommonConst.CHARA_TYPE_NPC &&
-                mCharaObj_.chara_type != Comm.Core.Api.GenericObjects.Const.CommonConst.CHARA_TYPE_MOB)
+            if (mCharaObj_.chara_type != (int)Sys.CharaType.Main &&
+                mCharaObj_.chara_type != (int)Sys.CharaType.Sub &&
+                mCharaObj_.chara_type != (int)Sys.CharaType.Mob)
                 checkCount++;
         }
         // True means the selection would leave fewer than 6 counted cards, so the action must be

@@ -214,7 +214,7 @@ public class MemberTabList : MemberSortBtn
 				if (m_selectCount >= 20 || StorageCardCount >= MonoSingleton<MemberManager>.Instance.MaxPossessionStorage)
 				{
 					m_grayedOutList = MyMemberCardDataExtensions.GetUCardObjList(MonoSingleton<MemberCardDataManager>.Instance.memberCardDataList);
-					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList);
+					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList, false);
 					int count = m_selectUCardObjList.Count;
 					List<UCardObject> list = new List<UCardObject>();
 					for (int i = 0; i < count; i++)
@@ -230,7 +230,7 @@ public class MemberTabList : MemberSortBtn
 					// Removing the picked cards from the full list leaves exactly the cards that
 					// must stay grey while the limit is reached.
 					m_grayedOutList.RemoveAll(list.Contains);
-					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList, flg: true);
+					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList, true);
 					// At the limit with zero picks, the room is already full: the buttons stay
 					// disabled and the counters stay white.
 					if (m_selectCount != 0)
@@ -254,9 +254,9 @@ public class MemberTabList : MemberSortBtn
 				{
 					// Before applying a new grey-out list the previous one is passed on its own,
 					// so cards that were grey under the limit lose that state.
-					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList);
+					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList, false);
 					m_grayedOutList = MyMemberCardDataExtensions.GetGrayedOutList(MonoSingleton<MemberCardDataManager>.Instance.memberCardDataList);
-					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList, flg: true);
+					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList, true);
 					m_btnClear.GrayedOutRelease();
 					m_btnStorage.GrayedOutRelease();
 					m_memberNum.Text = string.Format("{0}/{1}", "[FF0099FF]" + StorageCardCount + "[ffffff]", MonoSingleton<MemberManager>.Instance.MaxPossessionStorage);
@@ -264,9 +264,9 @@ public class MemberTabList : MemberSortBtn
 				}
 				else
 				{
-					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList);
+					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList, false);
 					m_grayedOutList = MyMemberCardDataExtensions.GetGrayedOutList(MonoSingleton<MemberCardDataManager>.Instance.memberCardDataList);
-					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList, flg: true);
+					MonoSingleton<CardIconManager>.Instance.SetGreyedOut(m_grayedOutList, true);
 					m_btnClear.GrayedOut();
 					m_btnStorage.GrayedOut();
 					m_memberNum.Text = string.Format("{0}/{1}", "[ffffff]" + StorageCardCount, MonoSingleton<MemberManager>.Instance.MaxPossessionStorage);
@@ -359,14 +359,14 @@ public class MemberTabList : MemberSortBtn
 				return;
 			}
 			MonoSingleton<AppBasicCueSheet>.Instance.ClickPlay();
-			MonoSingleton<MemberDialogManager>.Instance.SimpleMiYesDialogOpen(SysString.GetDialog(FixedStringAppStringDialog.ID.Di_Dialog_Get_Title01), SysString.GetDialog(FixedStringAppStringDialog.ID.Di_Dialog_Get_Text02), SysString.GetMember(FixedStringAppStringMember.ID.Mb_ToWaitingRoom), UIDialog.Icon.Caution, m_jumpStorage);
+			MonoSingleton<MemberDialogManager>.Instance.SimpleMiYesDialogOpen(SysString.GetDialog(FixedStringAppStringDialog.ID.Di_Dialog_Get_Title01), SysString.GetDialog(FixedStringAppStringDialog.ID.Di_Dialog_Get_Text02), SysString.GetMember(FixedStringAppStringMember.ID.Mb_ToWaitingRoom), UIDialog.Icon.Caution, m_jumpStorage, null);
 		}
 
 		private void onClear()
 		{
 			// Frames and badges are cleared while the old picks are still listed; clearing the
 			// list first would leave stale marks on screen.
-			MonoSingleton<CardIconManager>.Instance.SetSelectFrame(m_selectUCardObjList, flg: false);
+			MonoSingleton<CardIconManager>.Instance.SetSelectFrame(m_selectUCardObjList, false);
 			MonoSingleton<CardIconManager>.Instance.SetBadgeCount(m_selectUCardObjList, -1);
 			m_selectUCardObjList.Clear();
 			// Reassigning the count after clearing is what re-enables cards and disables the
@@ -409,7 +409,7 @@ public class MemberTabList : MemberSortBtn
 		{
 			string title_ = SysString.GetMember(FixedStringAppStringMember.ID.Mb_Dialog_Title17);
 			string text_ = SysString.GetMember(FixedStringAppStringMember.ID.Mb_Dialog_Text09);
-			MonoSingleton<MemberDialogManager>.Instance.SimpleMiDialogOpen(title_, text_, UIDialog.Icon.Info, isBtn_: true);
+			MonoSingleton<MemberDialogManager>.Instance.SimpleMiDialogOpen(title_, text_, UIDialog.Icon.Info);
 		}
 
 		private void cardReset()
@@ -441,7 +441,7 @@ public class MemberTabList : MemberSortBtn
 			{
 				uCardObject
 			};
-			MonoSingleton<CardIconManager>.Instance.SetSelectFrame(list, flg: false);
+			MonoSingleton<CardIconManager>.Instance.SetSelectFrame(list, false);
 			MonoSingleton<CardIconManager>.Instance.SetBadgeCount(list, -1);
 			selectCard();
 		}
@@ -451,7 +451,7 @@ public class MemberTabList : MemberSortBtn
 			// Badges are cleared before being drawn again, so the numbering follows pick order
 			// after any removal.
 			MonoSingleton<CardIconManager>.Instance.SetBadgeCount(m_selectUCardObjList, -1);
-			MonoSingleton<CardIconManager>.Instance.SetSelectFrame(m_selectUCardObjList);
+			MonoSingleton<CardIconManager>.Instance.SetSelectFrame(m_selectUCardObjList, true);
 			MonoSingleton<CardIconManager>.Instance.SetBadgeCount(m_selectUCardObjList);
 		}
 	}
@@ -519,15 +519,15 @@ public class MemberTabList : MemberSortBtn
 			// scroll position; each tab clears its own flag after use.
 			MonoSingleton<MemberCardDataManager>.Instance.refreshPos = (m_memberRefreshPos = (m_memberMoveRefreshPos = true));
 			isStorageChange = false;
-			m_tabR.EnableColor(0, flg: true);
-			m_tabR.EnableColor(1);
-			m_tabR.EnableColor(2);
+			m_tabR.EnableColor(0, true);
+			m_tabR.EnableColor(1, false);
+			m_tabR.EnableColor(2, false);
 			m_ctrlCardNum.Obj.SetActive(value: true);
 			m_ctrlInfo03.Obj.SetActive(value: false);
 			AppScene<AppSceneMember>.Instance.CurrentTabListType = AppSceneMember.TabListType.Member;
 			CurrentTabType = TabType.Member;
-			m_memberScrollViewCtrl.Enable(enable_: true);
-			m_warehouseScrollViewCtrl.Enable();
+			m_memberScrollViewCtrl.Enable(true);
+			m_warehouseScrollViewCtrl.Enable(false);
 			m_storageScrollViewCtrl.Enable(enable_: false);
 			m_memberScrollViewCtrl.ScrollViewInit(delegate
 			{
@@ -559,8 +559,8 @@ public class MemberTabList : MemberSortBtn
 			m_ctrlInfo03.Obj.SetActive(value: false);
 			m_ctrlInfo03.Off();
 			CurrentTabType = TabType.Member;
-			m_memberScrollViewCtrl.Enable(enable_: true);
-			m_warehouseScrollViewCtrl.Enable();
+			m_memberScrollViewCtrl.Enable(true);
+			m_warehouseScrollViewCtrl.Enable(false);
 			m_storageScrollViewCtrl.Enable(enable_: false);
 			MonoSingleton<CardIconManager>.Instance.OnEnd();
 			m_memberScrollViewCtrl.ScrollViewInit(delegate
@@ -590,8 +590,8 @@ public class MemberTabList : MemberSortBtn
 			m_ctrlInfo03.Obj.SetActive(value: false);
 			m_ctrlInfo03.Off();
 			CurrentTabType = TabType.Warehouse;
-			m_memberScrollViewCtrl.Enable();
-			m_warehouseScrollViewCtrl.Enable(enable_: true);
+			m_memberScrollViewCtrl.Enable(false);
+			m_warehouseScrollViewCtrl.Enable(true);
 			m_storageScrollViewCtrl.Enable(enable_: false);
 			m_memberScrollViewCtrl.EnableBrankText(enable_: false);
 			m_storageScrollViewCtrl.EnableBrankText(enable_: false);
@@ -613,9 +613,9 @@ public class MemberTabList : MemberSortBtn
 			m_ctrlInfo03.Obj.SetActive(value: true);
 			m_ctrlInfo03.On();
 			CurrentTabType = TabType.Storage;
-			m_memberScrollViewCtrl.Enable();
-			m_warehouseScrollViewCtrl.Enable();
-			m_storageScrollViewCtrl.Enable(enable_: true);
+			m_memberScrollViewCtrl.Enable(false);
+			m_warehouseScrollViewCtrl.Enable(false);
+			m_storageScrollViewCtrl.Enable(true);
 			m_memberScrollViewCtrl.EnableBrankText(enable_: false);
 			// The count is set from the last known total before the list finishes, then replaced
 			// after sorting.

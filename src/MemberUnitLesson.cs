@@ -581,7 +581,7 @@ public class MemberUnitLesson : MemberUnitCommon
 			//　好感度MAX以外のカードを設定する
 			filterData = new SortFilterCommon.FilterData();
 			filterData.commonFilterData.filterTypeList = new List<SortFilterCommon.FilterType>(seasonFilterTypeList);
-			cardNumList = CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData, filterIsActiveFlag:false);
+			cardNumList = CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData);
 			// Cards already taken from the boost list are removed, so each card appears once while
 			// the boost order stays in front.
 			cardNumList.RemoveAll(boostCardList.Contains);
@@ -591,7 +591,7 @@ public class MemberUnitLesson : MemberUnitCommon
 			//　好感度MAXのカードを設定する
 			seasonFilterTypeList[0] = SortFilterCommon.FilterType.IntimacyMax;
 			filterData.commonFilterData.filterTypeList = new List<SortFilterCommon.FilterType>(seasonFilterTypeList);
-			notFilterCardNumList = new List<long>(CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData, filterIsActiveFlag:false));
+			notFilterCardNumList = new List<long>(CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData));
 
 			notFilterCardNumList.RemoveAll(cardNumList.Contains);
 			cardNumList.AddRange(notFilterCardNumList);
@@ -610,14 +610,14 @@ public class MemberUnitLesson : MemberUnitCommon
 
 				//　好感度MAXのカード以外を設定
 				filterData.commonFilterData.filterTypeList = new List<SortFilterCommon.FilterType>(notSeasonFilterTypeList);
-				notFilterCardNumList = CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData, filterIsActiveFlag:false);
+				notFilterCardNumList = CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData);
 				notFilterCardNumList.RemoveAll(cardNumList.Contains);
 				cardNumList.AddRange(notFilterCardNumList);
 
 				//　好感度MAXのカードを設定
 				notSeasonFilterTypeList[0] = SortFilterCommon.FilterType.IntimacyMax;
 				filterData.commonFilterData.filterTypeList = new List<SortFilterCommon.FilterType>(notSeasonFilterTypeList);
-				notFilterCardNumList = new List<long>(CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData, filterIsActiveFlag:false));
+				notFilterCardNumList = new List<long>(CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData));
 				notFilterCardNumList.RemoveAll(cardNumList.Contains);
 				cardNumList.AddRange(notFilterCardNumList);
 			}
@@ -693,7 +693,7 @@ public class MemberUnitLesson : MemberUnitCommon
 
 			//　カードの情報を取得する
 			filterData.commonFilterData.filterTypeList = orderTypeList2;
-			List<long> cardNumList = CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData, boostCardObjList_:boostObjList, filterIsActiveFlag:false);
+			List<long> cardNumList = CardSortFilterManager.SortFilter(orderTypeList, sortTypeList, filterData, boostCardObjList_:boostObjList);
 
 			//　取得したカードリストをポイント毎にソートする
 			List<CardData> cardDataList = convertCardDataListToBoostEventPointSort(cardNumList, boostObjList);

@@ -222,7 +222,7 @@ public class MenuProfileDialogManager : MonoSingleton<MenuProfileDialogManager> 
 		m_inputErrorDel = finishDel;
 		if (m_inputError == null) {
 			//ダイアログ本体のスクリプト追加
-			m_inputError = UIDialogManager.CreateError(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.D_Error, 2527), inputErrorDialoigCallBack, do_in: App.UI.Fore, tag: AppSceneMenuProfile.TagName);
+			m_inputError = UIDialogManager.CreateError(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.D_Error, 2527), inputErrorDialoigCallBack, ui: App.UI.Fore, tagName: AppSceneMenuProfile.TagName);
 		}
 		m_inputError.In();
 	}
@@ -272,7 +272,7 @@ public class MenuProfileDialogManager : MonoSingleton<MenuProfileDialogManager> 
 						m_simpleMiDel = null;
 					}
 				});
-			},tag: AppSceneMenuProfile.TagName);
+			}, App.UI.Front, tagName: AppSceneMenuProfile.TagName);
 		}
 		// A null del keeps any earlier callback that has not yet run.
 		if(del != null) {
@@ -321,7 +321,7 @@ public class MenuProfileDialogManager : MonoSingleton<MenuProfileDialogManager> 
 						m_rearUserNameStr = m_inPutUserNameStr;
 					});
 				}, m_userNameChangeOkDel);
-			}, tag: AppSceneMenuProfile.TagName);
+			}, App.UI.Front, tagName: AppSceneMenuProfile.TagName);
 
 			//前回設定データ格納
 			m_rearUserNameStr = str;
@@ -360,7 +360,7 @@ public class MenuProfileDialogManager : MonoSingleton<MenuProfileDialogManager> 
 		if (m_userNameInputDialog == null) {
 			// Created once and reused. The callback is fixed at creation, so the per-open delegate
 			// is passed through m_userNameInputDel.
-			m_userNameInputDialog = UIDialogManager.CreateInput_10words_Anything(userNameInputCallback, do_in: App.UI.Fore, tag: AppSceneMenuProfile.TagName);
+			m_userNameInputDialog = UIDialogManager.CreateInput_10words_Anything(userNameInputCallback, ui: App.UI.Fore, tagName: AppSceneMenuProfile.TagName);
 		}
 		m_userNameInputDel = del;
 		m_userNameInputDialog.In(str);
@@ -418,7 +418,7 @@ public class MenuProfileDialogManager : MonoSingleton<MenuProfileDialogManager> 
 						m_rearHeroineStr = m_inPutHeroineStr;
 					});
 				}, m_hiroineNameChangeOkDel);
-			}, tag: AppSceneMenuProfile.TagName);
+			}, App.UI.Front, tagName: AppSceneMenuProfile.TagName);
 
 			//前回設定データ格納
 			m_rearHeroineStr = str;
@@ -451,7 +451,7 @@ public class MenuProfileDialogManager : MonoSingleton<MenuProfileDialogManager> 
 	/// <param name="name">入力確定.</param>
 	public void HeroineNameInputDialogOpen(string str, System.Action<string> del) {
 		if (m_heroineNameInputDialog == null) {
-			m_heroineNameInputDialog = UIDialogManager.CreateInput_5words_Anything(heroineNameInputCallback, do_in: App.UI.Fore, tag: AppSceneMenuProfile.TagName);
+			m_heroineNameInputDialog = UIDialogManager.CreateInput_5words_Anything(heroineNameInputCallback, ui: App.UI.Fore, tagName: AppSceneMenuProfile.TagName);
 		}
 		m_heroineInputDel = del;
 		m_heroineNameInputDialog.In(str);
@@ -507,7 +507,7 @@ public class MenuProfileDialogManager : MonoSingleton<MenuProfileDialogManager> 
 						m_rearCommentStr = m_inPutCommentStr;
 					});
 				}, m_commentChangeOkDel);
-			}, tag: AppSceneMenuProfile.TagName);
+			}, App.UI.Front, tagName: AppSceneMenuProfile.TagName);
 
 			//前回設定データ格納
 			m_rearCommentStr = str;
@@ -540,7 +540,7 @@ public class MenuProfileDialogManager : MonoSingleton<MenuProfileDialogManager> 
 	/// <param name="name">入力確定.</param>
 	public void CommentInputDialogOpen(string str, System.Action<string> del) {
 		if (m_commentInputDialog == null) {
-			m_commentInputDialog = UIDialogManager.CreateInput_60words_Anything(commentInputCallback, do_in: App.UI.Fore, tag: AppSceneMenuProfile.TagName);
+			m_commentInputDialog = UIDialogManager.CreateInput_60words_Anything(commentInputCallback, ui: App.UI.Fore, tagName: AppSceneMenuProfile.TagName);
 		}
 		m_commentInputDel = del;
 		m_commentInputDialog.In(str);
@@ -577,7 +577,7 @@ public class MenuProfileDialogManager : MonoSingleton<MenuProfileDialogManager> 
 						m_birthdayActiveMiDel = null;
 					}
 				});
-			}, tag: AppSceneMenuProfile.TagName);
+			}, App.UI.Front, tagName: AppSceneMenuProfile.TagName);
 		}
 		m_birthdayActiveDialog.In(delegate (GameObject obj) { });
 	}

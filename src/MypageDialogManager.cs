@@ -374,7 +374,7 @@ public class MypageDialogManager : MonoSingleton<MypageDialogManager> {
 		string str1 = FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Mypage, 9436);
 		UIDialogEventPtRewardMain rewardResultItem = this.m_dialogRewardItemDialog.ui.GetComponent<UIDialogEventPtRewardMain>();
 		// optionId_ may be null, and it is passed on unchanged. The item type is always Card here.
-		rewardResultItem.SetupItem(ItemType.Card, optionId_, str1, title_namespace_: "Mypage");
+		rewardResultItem.SetupItem(ItemType.Card, optionId_, str1, tagName: "Mypage");
 
 		this.m_dialogRewardItemDialog.In();
 	}
@@ -416,7 +416,7 @@ public class MypageDialogManager : MonoSingleton<MypageDialogManager> {
 			App.UI.Overlay, "Mypage");
 		string buf = FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Mypage, 9436);
 		UIDialogEventPtRewardMain returnDialog = this.m_rewardItemDialogToPresent.ui.GetComponent<UIDialogEventPtRewardMain>();
-		returnDialog.SetupItem(ItemType.Card, optionId_, buf, title_namespace_:"Mypage");
+		returnDialog.SetupItem(ItemType.Card, optionId_, buf, tagName:"Mypage");
 
 		this.m_rewardItemDialogToPresent.In();
 	}

@@ -25,7 +25,7 @@ public class OutingMainManager : MonoBehaviour
         public string m_appCueName = null;
         public float m_appCueSheetVolume = 0.0f;
 
-        public Sys.OutingSpot spot = null;
+        public Sys.OutingSpot? spot = null;
         public int startMask_OutRnage = 0;
         public int resultBg_InRange = 0;
         public int maxGaugeCount = 5;

@@ -165,7 +165,7 @@ public class PerformanceUnitSelDialogMember
 			{
 				ClickEvent(cardId_);
 			}, () => {},
-			AppScene.App.UI.Front, AppScenePerformanceUnitSel.TagName);
+			App.UI.Front, AppScenePerformanceUnitSel.TagName);
 		m_scrollView = m_dialog.ui.GetComponent<UIDialogScrollView>();
 		m_dialog.gameObject.SetActive(false);
 	}
@@ -201,7 +201,7 @@ public class PerformanceUnitSelDialogCast : PerformanceUnitSelDialogBaseScrollVi
 	protected override UIDialog Create(GameObjectDelegate finish_)
 	{
 		return UIDialogManager.Create(UIDialog.Window.Large, UIDialog.Icon.Info, m_title, "Prefab/UI/Dialog/DialogContL_Scroll_V", UIDialog.Button.S_Po, m_btnName,
-			finish_, AppScene.App.UI.Front, AppScenePerformanceUnitSel.TagName);
+			finish_, App.UI.Front, AppScenePerformanceUnitSel.TagName);
 	}
 
 	//　初期化
@@ -274,7 +274,7 @@ public class PerformanceUnitSelDialogSynopsis : PerformanceUnitSelDialogBaseScro
 	protected override UIDialog Create(GameObjectDelegate finish_)
 	{
 		return UIDialogManager.Create(UIDialog.Window.Large, UIDialog.Icon.Info, m_title, "Prefab/UI/Dialog/DialogContL_Scroll_V", UIDialog.Button.S_Po, m_btnName,
-			finish_, AppScene.App.UI.Front, AppScenePerformanceUnitSel.TagName);
+			finish_, App.UI.Front, AppScenePerformanceUnitSel.TagName);
 	}
 
 	//　初期化
@@ -329,7 +329,7 @@ public class PerformanceUnitSelDialogOriCast : PerformanceUnitSelDialogBase
 	{
 		return UIDialogManager.Create(UIDialog.Window.Small, UIDialog.Icon.Info, PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.ShowUnitSel, 3874),
 			"Prefab/UI/Dialog/DialogContS_Text", UIDialog.Button.L_Mi, SysString.GetCommon(FixedStringAppStringCmn.ID.Btn_Close),
-			finish_, AppScene.App.UI.Front, AppScenePerformanceUnitSel.TagName);
+			finish_, App.UI.Front, AppScenePerformanceUnitSel.TagName);
 	}
 
 	protected override void Init(UIDialog dialog_)
@@ -353,7 +353,7 @@ public class PerformanceUnitSelDialogOriCastNot : PerformanceUnitSelDialogBase
 	{
 		return UIDialogManager.Create(UIDialog.Window.Small, UIDialog.Icon.Caution, PrideRia.FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.ShowUnitSel, 7036),
 			"Prefab/UI/Dialog/DialogContS_Text", UIDialog.Button.L_Mi, SysString.GetCommon(FixedStringAppStringCmn.ID.Btn_Close),
-			finish_, AppScene.App.UI.Front, AppScenePerformanceUnitSel.TagName);
+			finish_, App.UI.Front, AppScenePerformanceUnitSel.TagName);
 	}
 
 	protected override void Init(UIDialog dialog_)
@@ -408,7 +408,7 @@ public class PerformanceUnitSelDialogReward : PerformanceUnitSelDialogBase
 
 	protected override UIDialog Create(GameObjectDelegate finish_)
 	{
-		return UIDialogManager.CreateReward(m_title, m_itemType, m_itemNum, m_optionId, m_finishAct, AppScene.App.UI.Front, AppScenePerformanceUnitSel.TagName);
+		return UIDialogManager.CreateReward(m_title, m_itemType, m_itemNum, m_optionId, m_finishAct, App.UI.Front, AppScenePerformanceUnitSel.TagName);
 	}
 
 	//　初期化
@@ -460,7 +460,7 @@ public class PerformanceUnitSelDialogStart : PerformanceUnitSelDialogBase
 	{
 		// Set and StartDel must come before the first In, since m_startDel and the texts are
 		// passed only when the dialog is created.
-		return UIDialogManager.CreateSimple_NoYes(UIDialog.Icon.Caution, m_title, m_text, finish_, m_startDel, AppScene.App.UI.Front, AppScenePerformanceUnitSel.TagName);
+		return UIDialogManager.CreateSimple_NoYes(UIDialog.Icon.Caution, m_title, m_text, finish_, m_startDel, App.UI.Front, AppScenePerformanceUnitSel.TagName);
 	}
 
 	//　初期化

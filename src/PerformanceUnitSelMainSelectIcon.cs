@@ -76,7 +76,7 @@ public class PerformanceUnitSelMainSelectIcon
 		{
 			StaticDialog.CardDetail_InAlbumCard(
 				m_cardId,
-				seasonBadgeName_: MonoSingleton<PerformanceUnitSelManager>.Instance.GetSeasonBadge(m_cardId));
+				seasonBadge: MonoSingleton<PerformanceUnitSelManager>.Instance.GetSeasonBadge(m_cardId));
 		};
 	}
 }

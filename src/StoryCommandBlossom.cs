@@ -12,7 +12,7 @@ public class StoryCommandBlossom : StoryCommandBase
 	{
 		m_engine.storyUIManager.isMenuBarOn = false;
 		m_engine.storyUIManager.isWindowOn = false;
-		m_engine.storyUIManager.menuBarOut(string.Empty, null, _isFade: true);
+		m_engine.storyUIManager.menuBarOut(string.Empty, null);
 		m_engine.storyUIManager.windowOut();
 	}
 }

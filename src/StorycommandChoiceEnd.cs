@@ -11,7 +11,7 @@ public class StorycommandChoiceEnd : StoryCommandBase
 
 	public override void DoCommand()
 	{
-		m_engine.storyUIManager.menuBarOut(string.Empty, null, _isFade: true);
+		m_engine.storyUIManager.menuBarOut(string.Empty, null);
 		m_engine.storyUIManager.windowOut();
 		m_engine.storyUIManager.isWindowOn = false;
 		m_engine.storyUIManager.isMenuBarOn = false;

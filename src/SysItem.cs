@@ -67,7 +67,7 @@ public static partial class Sys
     /// <param name="type"></param>
     /// <param name="checkTypes"></param>
     /// <returns></returns>
-    public static bool CheckItemType(int type, ItemType[] checkTypes)
+    public static bool CheckItemType(int type, params ItemType[] checkTypes)
     {
         bool ret = false;
         int length = checkTypes.Length;

@@ -442,7 +442,7 @@ public class UICard : MonoBehaviour
 			get { return SysMaster.Instance ; }
 		}
 
-		public void Init ( long? cardNumber, string tagName, Sys.UnitType unitType, bool isSeasonEff_ )
+		public void Init ( long? cardNumber, string tagName, Sys.UnitType unitType, bool isSeasonEff_ = false )
 		{
 			long temp = NoNumber;
 			if (cardNumber.HasValue)
@@ -453,7 +453,7 @@ public class UICard : MonoBehaviour
 			Init( temp , tagName , unitType , isSeasonEff_ );
 		}
 
-		public void Init ( long cardNumber , string tagName , Sys.UnitType unitType , bool isSeasonEff_ )
+		public void Init ( long cardNumber , string tagName , Sys.UnitType unitType , bool isSeasonEff_ = false )
 		{
 			if ( cardNumber == NoNumber )
 			{

@@ -415,7 +415,7 @@ public class UIDialogCardDetailSdChr : MonoBehaviour
             {
                 if (actPlayIndex == 1)
                 {
-                    m_emoIconClass.EmoIconPlay(actList[emotionIndex].actList[actIndex].emoIconIndex);
+                    m_emoIconClass.EmoIconPlay((int)actList[emotionIndex].actList[actIndex].emoIconIndex);
                 }
 
                 // Only the act animator's finish callback advances the sequence; the face

@@ -43,13 +43,13 @@ public class UIDialogFilterScrollMain : MonoAutoHierarchy
 
 	
 	/// <summary>
-	/// Window size L picks the L prefab pair; any other size falls back to the W prefabs.
+	/// Window size Large picks the L prefab pair; any other size falls back to the W prefabs.
 	/// </summary>
 	public void Init(UIDialog.Window size, UIDialogFilterScroll.State state, string tagName)
 	{
 		m_tagName = tagName;
-		m_itemPath01 = (size == UIDialog.Window.L) ? "Prefab/UI/Dialog/DialogContL_Filter_Item01.prefab" : "Prefab/UI/Dialog/DialogContW_Filter_Item01.prefab";
-		m_itemPath02 = (size == UIDialog.Window.L) ? "Prefab/UI/Dialog/DialogContL_Filter_Item02.prefab" : "Prefab/UI/Dialog/DialogContW_Filter_Item02.prefab";
+		m_itemPath01 = (size == UIDialog.Window.Large) ? "Prefab/UI/Dialog/DialogContL_Filter_Item01.prefab" : "Prefab/UI/Dialog/DialogContW_Filter_Item01.prefab";
+		m_itemPath02 = (size == UIDialog.Window.Large) ? "Prefab/UI/Dialog/DialogContL_Filter_Item02.prefab" : "Prefab/UI/Dialog/DialogContW_Filter_Item02.prefab";
 		createItems(state);
 		m_inited = true;
 	}

@@ -64,6 +64,17 @@ public class UIDialogManager : UIDialogManagerBase
 		return create<UIDialog>(winSize, iconType, titleText, uiPath, buttonType, null, null, btnCenterStr, pressCenterDelegete, null, null, ui, tagName );
 	}
 	
+	//ダイアログ生成(名前付き引数版: yes だけなら中央ボタン、no もあれば yes が左で no が右)
+	public static UIDialog Create( UIDialog.Window window_, UIDialog.Icon icon_, string title_, string path_, UIDialog.Button buttonType_
+	                              , string labelYes_, GameObjectDelegate yes_, App.UI layer_, string tagName_
+	                              , string labelNo_ = null, GameObjectDelegate no_ = null )
+	{
+		if( no_ == null ) {
+			return create<UIDialog>(window_, icon_, title_, path_, buttonType_, null, null, labelYes_, yes_, null, null, layer_, tagName_ );
+		}
+		return create<UIDialog>(window_, icon_, title_, path_, buttonType_, labelYes_, yes_, null, null, labelNo_, no_, layer_, tagName_ );
+	}
+
 	//ボタン中央バージョン(ダイアログのラベル指定)
 	public static UIDialog Create( UIDialog.Window winSize, UIDialog.Icon iconType, string titleText, string uiPath
 	                              , UIDialog.Button buttonType, UIDialog.ButtonLabel btnCenterLabel, GameObjectDelegate pressCenterDelegete

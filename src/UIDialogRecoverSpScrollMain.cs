@@ -268,10 +268,10 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
                     var count = spItem.Count;
 
                     item.Init(
-                        item_id: itemID,
-                        userCount: count,
-                        item_name: getItemName(itemID, count),
-                        item_text: getItemDetail(itemID, count));
+                        id: itemID,
+                        count: count,
+                        nameLabel: getItemName(itemID, count),
+                        detailLabel: getItemDetail(itemID, count));
                     break;
                 }
             }
@@ -327,7 +327,7 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
             // index + m_useSp is passed on, so the gem rows begin at the needed amount instead of
             // at 1.
             App.Assert(0 <= index && index < m_diamondDisplayNum, "配列オーバーの為、ＳＰ回復ダイヤログ内でダイヤモンドの初期化ができません");
-            item.InitDiamond(index: index + m_useSp);
+            item.InitDiamond(index + m_useSp, false);
         }
 
         private void resetItemTab() {

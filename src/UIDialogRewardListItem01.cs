@@ -166,7 +166,7 @@ public class UIDialogRewardListItem01 : MonoAutoHierarchy {
 			m_uiCardIcon = m_link_Icon.GetIcon(tagName);
 
 			//カードのテクスチャを設定
-			m_uiCardIcon.SetTexture(cardId: cardMaster.card_id, hasBuff: false, tagName: tagName);
+			m_uiCardIcon.SetTexture(cardMaster.card_id, true, tagName);
 			//カードをもらえたか判定
 			UICardIcon.JoinType joinType = UICardIcon.JoinType.Joined;
 			// Four icon states, from two inputs: whether the event has ended and whether the card
@@ -183,7 +183,7 @@ public class UIDialogRewardListItem01 : MonoAutoHierarchy {
 			m_uiCardIcon.SetJoin(joinType);
 			m_uiCardIcon.EnableJoin(true);
 
-			m_uiCardIcon.SetRarity(rarity: (Sys.Rarity)cardMaster.rarity, bloom: cardMaster.bloom);
+			m_uiCardIcon.SetRarity((Sys.Rarity)cardMaster.rarity, cardMaster.bloom);
 			m_uiCardIcon.EnableRarity(true);
 
 			string itemNameString = SysString.GetRewardItem(
@@ -200,7 +200,7 @@ public class UIDialogRewardListItem01 : MonoAutoHierarchy {
 			m_Img_Item.gameObject.SetActive(true);
 
 			//アイテムテクスチャ設定
-			string itemTexturePath = SysPath.GetIcon (type: type, optionId: optionId);
+			string itemTexturePath = SysPath.GetIcon (type, optionId);
 			string defaultItemTexturePath = SysPath.GetItem01_Default();
 			m_Img_Item.SetTexture(itemTexturePath, tagName);
 			//報酬名と数を設定
