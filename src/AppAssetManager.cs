@@ -363,7 +363,7 @@ public class AppAssetManager {
             if( maxDependence > 0 ){
                 AppAssetBundle[] dependencies = new AppAssetBundle[maxDependence];
                 for (int j = 0, index; j < maxDependence; j++){
-                    index = manifestAsset.dependencies[j];
+                    index = (int)manifestAsset.dependencies[j];
                     dependencies[j] = bundleList[index];
                 }
 
@@ -375,8 +375,8 @@ public class AppAssetManager {
     private void mergeAssets(AppManifestData data) {
         m_bundleManager.ReleaseAll();
 
-        foreach (AppAsset asset in m_assets.Values) {
-            asset.IsDestroyEntry = true;
+        foreach (AppAsset entry in m_assets.Values) {
+            entry.IsDestroyEntry = true;
         }
 
         int maxCount = data.dirs.Length;
@@ -450,7 +450,7 @@ public class AppAssetManager {
             if (maxDependence > 0) {
                 AppAssetBundle[] dependencies = new AppAssetBundle[maxDependence];
                 for (int j = 0, index; j < maxDependence; j++) {
-                    index = manifestAsset.dependencies[j];
+                    index = (int)manifestAsset.dependencies[j];
                     dependencies[j] = bundleList[index];
                 }
 
