@@ -601,7 +601,7 @@ public class StoryUIManager : MonoBehaviour
 	/// <summary>
 	/// メニューバーの非表示
 	/// </summary>
-	public void menuBarOut(string waitType_ = "", Action act_ = null, bool _isFade = true)
+	public void menuBarOut(string waitType_ = "", Action act_ = null, bool isOff = true)
 	{
 		if (isMenuBar)
 		{
