@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Microsoft.Data.Sqlite;
+using PrideRia;
+using UnityEngine;
+using Xunit;
+
+// A screen as the program enters it: AppSceneManager.Next to its ScreenType, driven by the engine stand-in's frame loop,
+// on the App prefab's managers (built here as the start program builds them) with the prefabs the screen loads.
+public class ScreenTests : IDisposable
+{
+	const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+	readonly string m_root = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
+	readonly StringWriter m_log = new StringWriter();
+	Server.GameServer m_server;
+
+	public ScreenTests()
+	{
+		Environment.SetEnvironmentVariable("GAME_DATA_ROOT", m_root);
+		string db = Path.Combine(Directory.CreateDirectory(Application.streamingAssetsPath).FullName, FixedStringManager.DatabaseFileName);
+		File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db);
+		// The digest screen's texts (left empty), which its title bar shows. The string database's copy is kept for the
+		// whole run (AppPath.Private), so every test ships the same rows.
+		using (var connection = new SqliteConnection("Data Source=" + db + ";Pooling=False"))
+		{
+			connection.Open();
+			var insert = connection.CreateCommand();
+			insert.CommandText = "INSERT INTO strings (id, category, jpn) VALUES ($id, $category, '')";
+			insert.Parameters.AddWithValue("$category", FixedStringAppCategory.GetCategoryAsString(FixedStringAppCategory.ID.DigestUnitSel));
+			var id = insert.Parameters.Add("$id", SqliteType.Integer);
+			foreach (int value in Enum.GetValues(typeof(FixedStringAppStringDigestUnitSel.ID)))
+			{
+				id.Value = value;
+				insert.ExecuteNonQuery();
+			}
+		}
+
+		EngineLoop.Log = m_log;
+	}
+
+	public void Dispose()
+	{
+		EngineLoop.Reset();
+		EngineLoop.Log = Console.Out;
+		if (m_server != null) m_server.Dispose();
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
+		Directory.Delete(m_root, true);
+	}
+
+	/// <summary>A prefab as the editor holds it: the component, each serialized reference filled with an object of its type.</summary>
+	static Component Prefab(string path, Type type)
+	{
+		var root = new GameObject(type.Name);
+		EngineLoop.RegisterAsset(path, root);
+		Component component = Add(root, type);
+		Fill(component, root, 0);
+		return component;
+	}
+
+	static Component Add(GameObject go, Type type)
+	{
+		return (Component)typeof(GameObject).GetMethod("AddComponent", Type.EmptyTypes).MakeGenericMethod(type).Invoke(go, null);
+	}
+
+	static void Fill(object target, GameObject owner, int depth)
+	{
+		for (Type t = target.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
+			foreach (var f in t.GetFields(Fields))
+				if (!f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && depth < 5)
+				{
+					object value = f.GetValue(target);
+					if (value == null)
+						f.SetValue(target, Make(f.FieldType, f.Name, owner, depth));
+					else if (value is Array array && !array.GetType().GetElementType().IsValueType)
+						for (int i = 0; i < array.Length; i++)
+							if (array.GetValue(i) == null)
+								array.SetValue(Make(array.GetType().GetElementType(), f.Name + i, owner, depth + 1), i);
+				}
+	}
+
+	static object Make(Type type, string name, GameObject owner, int depth)
+	{
+		if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract))
+		{
+			var go = new GameObject(name);
+			go.transform.parent = owner.transform;
+			if (type == typeof(GameObject)) return go;
+			// A color container sits on the label it colors.
+			if (type.Name.EndsWith("ColorContainer")) go.AddComponent<UILabel>();
+			Component c = type == typeof(Transform) ? go.transform : Add(go, type);
+			Fill(c, go, depth + 1);
+			return c;
+		}
+		if (type == typeof(string)) return string.Empty;
+		if (type.IsArray)
+		{
+			// Lists of parts (digits, buttons) hold several entries; lists of values none.
+			Type element = type.GetElementType();
+			var array = Array.CreateInstance(element, element.IsValueType || element == typeof(string) || depth > 2 ? 0 : 10);
+			for (int i = 0; i < array.Length; i++)
+				array.SetValue(Make(element, name + i, owner, depth + 1), i);
+			return array;
+		}
+		if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
+		if (type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && type.Assembly != typeof(object).Assembly)
+		{
+			object o = Activator.CreateInstance(type, true);
+			Fill(o, owner, depth + 1);
+			return o;
+		}
+		return null;
+	}
+
+	static void Set(object target, string field, object value)
+	{
+		for (Type t = target.GetType(); ; t = t.BaseType)
+			if (t.GetField(field, Fields) is FieldInfo f) { f.SetValue(target, value); return; }
+	}
+
+	/// <summary>
+	/// The boot scene's objects and App.prefab's, as the start program builds them, then the static objects the start
+	/// makes once the strings are loaded, and the screen is entered instead of the first one.
+	/// </summary>
+	void StartApp(Action enter)
+	{
+		EngineLoop.RegisterAsset(App.VersionAssetName, new AppVersionData());
+		Prefab("UI/font/Font01.prefab", typeof(UIFont));
+		Prefab("Prefab/UI/Dialog/Fade.prefab", typeof(UIWidget));
+		foreach (string name in new[] { "Collider", "Loading", "Connecting" })
+			Prefab("Prefab/UI/Dialog/" + name + ".prefab", typeof(SmartPointerObject));
+		Prefab("Prefab/Effect/Cmn/Eff_Tap.prefab", typeof(AppParticleTap));
+		Prefab("Prefab/Effect/Cmn/Eff_Flick.prefab", typeof(AppParticleDrag));
+		Prefab(DownloadProgressShort.MainPath, typeof(DownloadProgressShort));
+		foreach (string window in new[] { "S_Error", "S", "M", "L", "W" })
+			Prefab("Prefab/UI/Dialog/DialogBase_" + window + ".prefab", typeof(UIDialogWindow));
+		Prefab("Prefab/UI/Dialog/DialogTitle_Icon.prefab", typeof(UIDialogTitle));
+		Prefab("Prefab/UI/Dialog/DialogTitle.prefab", typeof(UIDialogTitle));
+		foreach (string size in new[] { "S", "M", "L" })
+			Prefab("Prefab/UI/Dialog/DialogCont" + size + "_Text.prefab", typeof(UIDialogText));
+		foreach (string button in new[] { "S_Mi", "S_Po", "S_Mi_Po", "S_Ne_Po" })
+			Prefab(UIDialogManager.GetButtonPath((UIDialog.Button)Enum.Parse(typeof(UIDialog.Button), button)), typeof(UIDialogButton));
+
+		var resource = new GameObject("Resource");
+		foreach (var type in new[] { typeof(App), typeof(AppView), typeof(AppResourceManager), typeof(AppSaveDataManager), typeof(App).Assembly.GetType("Comm.ApiCommManager"), typeof(FixedStringManager) })
+			Add(resource, type);
+
+		var app = new GameObject("App");
+		app.SetActive(false);
+		foreach (var type in new[] { typeof(AppSceneManager), typeof(AppUIManager), typeof(AppTagManager), typeof(AppTime),
+			typeof(AppGlobalManager), typeof(AppBgmManager), typeof(AppCueSheetManager), typeof(AppAnimationSoundManager), typeof(AppAndroidBackManager) })
+			Add(app, type);
+		var root = NGUITools.AddChild(app);
+		var layers = (App.UI[])Enum.GetValues(typeof(App.UI));
+		var cameras = new UICamera[layers.Length];
+		var panels = new UIPanel[layers.Length];
+		foreach (var ui in layers)
+		{
+			var camera = NGUITools.AddChild(root);
+			camera.layer = AppUIManager.GetLayer(ui);
+			camera.AddComponent<Camera>();
+			cameras[(int)ui] = camera.AddComponent<UICamera>();
+			var panel = NGUITools.AddChild(root);
+			panel.layer = camera.layer;
+			panels[(int)ui] = panel.AddComponent<UIPanel>();
+		}
+		var panelManager = app.AddComponent<AppPanelManager>();
+		Set(panelManager, "m_root", root.AddComponent<UIRoot>());
+		Set(panelManager, "m_panels", panels);
+		Set(app.AddComponent<AppCameraManager>(), "m_cameras", cameras);
+		var fade = NGUITools.AddChild(app);
+		var appFade = app.AddComponent<AppFade>();
+		Set(appFade, "m_animator", fade.AddComponent<Animator>());
+		Set(appFade, "m_root", fade);
+
+		// The string loads wait on the database until the screen is entered, so AppSceneManager.Start leaves its
+		// string wait (which would enter the first screen) to the Starter.
+		object database = typeof(FixedStringManager).GetField("m_lockerDatabase", Fields).GetValue(FixedStringManager.Instance);
+		Monitor.Enter(database);
+		app.AddComponent<Starter>().Enter = () =>
+		{
+			AppUIManager.CreateInstance("Prefab/UI/Dialog/Fade", App.UI.System, "TagStatic");
+			AppScreenCollider.Instance.Create("TagStatic");
+			AppUICollider.Instance.Create("TagStatic");
+			AppSceneManager.Instance.CreateSingletonAsset();
+			AppResourceManager.Setup();
+			enter();
+			Monitor.Exit(database);
+		};
+		app.SetActive(true);
+	}
+
+	/// <summary>Its Start runs after AppSceneManager.Start, in the same frame.</summary>
+	class Starter : MonoBehaviour
+	{
+		public Action Enter;
+
+		void Start() { Enter(); }
+	}
+
+	void Run(Func<bool> until)
+	{
+		for (int frame = 0; !until(); frame++)
+		{
+			Assert.True(frame < 3000, "not reached: " + AppSceneManager.CurrentScreen + " -> " + AppSceneManager.NextScreen);
+			EngineLoop.RunFrame();
+			System.Threading.Thread.Sleep(1);
+		}
+	}
+
+	void NoException()
+	{
+		Assert.DoesNotContain("Exception: ", m_log.ToString());
+	}
+
+	static T Get<T>(object target, string field)
+	{
+		for (Type t = target.GetType(); ; t = t.BaseType)
+			if (t.GetField(field, Fields) is FieldInfo f) return (T)f.GetValue(target);
+	}
+
+	/// <summary>The sound data a download leaves: the cue sheet's .acb file.</summary>
+	static void PlaceSheet(SysSound.CueSheetInfo sheet)
+	{
+		string acb = AppAssetManager.PathPrivate + "resource/sound/" + sheet.cueSheetPath.ToLower() + ".acb";
+		Directory.CreateDirectory(Path.GetDirectoryName(acb));
+		File.WriteAllBytes(acb, new byte[0]);
+	}
+
+	[Fact]
+	public void TitleStartsTheTitleScreenAndItsDialogs()
+	{
+		Prefab(string.Format(AppSceneTitle.PathTitle, 1), typeof(TitleMain));
+		Prefab(SysPath.Prefab.UI.Title.Path_DialogContL_Handover, typeof(TitleHandoverMain));
+		StartApp(() =>
+		{
+			PlaceSheet(SysSound.GetBasicBgm());
+			SysUser.Instance.main_tutorial_clear_flag = 1;
+			AppSceneManager.Next(AppScreen.ScreenType.Title_Top);
+		});
+		Run(() => AppSceneManager.CurrentScreen == AppScreen.ScreenType.Title_Top && AppSceneTitle.Instance.NextScene != null);
+		// Init made the title screen, which loads the title's dialogs and routes the tutorial.
+		var title = Assert.IsType<TitleMain>(AppSceneTitle.Instance.LoadingRequestObj);
+
+		// UpdateStart plays the intro; at its end the title's BGM starts.
+		var bgm = MonoSingleton<AppCueSheetManager>.Instance;
+		Run(() => bgm.getCueSheet(SysSound.GetBasicBgm().cueSheetName) != null);
+		Assert.Equal(CriAtomExPlayback.Status.Playing, bgm.getCueSheet(SysSound.GetBasicBgm().cueSheetName).getCueState("11"));
+
+		// The handover button: its dialog is made through the title's loading request and shown.
+		var button = Get<GameObject>(title, "m_btnHandover");
+		UIEventListener.Get(button).onClick(button);
+		Run(() => Get<TitleHandoverMain>(title, "m_dialogHandover") != null);
+		var handover = Get<TitleHandoverMain>(title, "m_dialogHandover");
+		Assert.NotNull(handover.Dialog);
+		Assert.Equal(AppSceneTitle.TagName, handover.GetComponent<AppTag>().Tag);
+		NoException();
+	}
+
+	[Fact]
+	public void DigestBuildsThePerformanceDataAndShowsTheGuests()
+	{
+		// The stand-in server answers the guest list (performance/support).
+		var free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		int port = ((IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+		m_server = Server.GameServer.Start(port, m_root);
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+
+		// The persistent menu DownloadLong made, and this screen's prefab.
+		Prefab(StaticMenu.PathCommonHeader, typeof(CommonHeaderManager));
+		Prefab(StaticMenu.PathCommonHeaderMypage, typeof(CommonHeaderMypageManager));
+		Prefab(StaticMenu.PathCommonFooter, typeof(CommonFooterManager));
+		Prefab(StaticMenu.PathCommonTitleBar, typeof(CommonTitleBarManager));
+		Prefab(CommonBgManager.PathSimpleBg, typeof(BgSimple));
+		Prefab(SysPath.Prefab.UI.DigestUnitSel.Path_DigestUnitSel, typeof(DigestUnitSelMain));
+		Prefab("Prefab/UI/Dialog/DialogContW_Item_GuestSel.prefab", typeof(UIDialogGuestItem));
+		Prefab("Prefab/UI/CardIcon/CardIcon.prefab", typeof(UICardIcon));
+		StartApp(() =>
+		{
+			// Program 1, performance 2 of attribute 2 (action), 300 of its 1000 points given; six units.
+			SysMaster.Instance.m_program = new[] { new Comm.Core.Api.GenericObjects.Master.MProgram.MProgramObject { program_id = 1, program_type = 1 } };
+			SysMaster.Instance.m_card = new[] { new Comm.Core.Api.GenericObjects.Master.MCard.MCardObject { card_id = 100, chara_id = 1, variation_no = 1 } };
+			SysMaster.Instance.m_program_performance = new[] { new Comm.Core.Api.GenericObjects.Master.MProgramPerformance.MProgramPerformanceObject { program_id = 1, performance_id = 2, card_id = 100, max_performance_level = 5 } };
+			SysUser.Instance.u_program_performance = new[] { new Comm.Core.Api.GenericObjects.User.UProgramPerformance.UProgramPerformanceObject { program_id = 1, performance_id = 2, attr_type = 2, performance_level = 1, need_satisfy_point = 1000, performed_satisfy_point = 300, showing_flag = 1 } };
+			var decks = new Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject[6];
+			for (int i = 0; i < 6; i++) decks[i] = new Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject { deck_no = i + 1, card_no_1 = 11 + i };
+			SysUser.Instance.u_deck_performance = decks;
+			SysUser.Instance.u_status = new Comm.Core.Api.GenericObjects.User.UStatus.UStatusObject { coin = 50 };
+			var menu = new GameObject("StaticMenu");
+			menu.AddComponent<AppTag>().Tag = "StaticMenu";
+			menu.transform.parent = AppUIManager.Instance.transform;
+			menu.AddComponent<StaticMenu>();
+			ActingUtil.Next_Acting_Digest_Top(1, 2);
+		});
+		Run(() => AppSceneManager.CurrentScreen == AppScreen.ScreenType.Acting_Digest_Top && !AppUICollider.IsOn);
+
+		// FromNext: the performance's data, its attribute's unit chosen, a copy of each unit with its cards.
+		DigestData.Info data = AppSceneDigest.Instance.data;
+		Assert.Equal((1, 2, 2, 5), (data.BasicInfo.programId, data.BasicInfo.id, data.BasicInfo.attrType, data.BasicInfo.maxLevel));
+		Assert.Equal((2, 1), (data.PlayInfo.SelectedDeckNo, data.PlayInfo.SelectedBoostNo));
+		Assert.Equal(700u, data.Digest.Point.remain);
+		Assert.Equal(50, data.ResultInfo.CurrentCoin);
+		Assert.Equal(6, data.DeckInfo.Count);
+		Assert.Equal("13____", data.DeckInfo[3].deckHash);
+		Assert.NotSame(SysUser.Instance.u_deck_performance[2], data.DeckInfo[3].deckInfo);
+		Assert.Equal(13, data.DeckInfo[3].deckInfo.card_no_1);
+		// DownloadResource fetched the guests; UpdateStart showed the guest choice and released the input.
+		Assert.Empty(MonoSingleton<DigestUnitSelDataManager>.Instance.GuestInfoList);
+		NoException();
+	}
+
+	[Fact]
+	public void StoryMainLoadGoesOnToTheNextEpisodeKeepingAuto()
+	{
+		StartApp(() =>
+		{
+			// The arguments StoryEngine.next_StoryLoad passes: main story 1, next episode 4, reading in auto.
+			AppSceneManager.Next(AppScreen.ScreenType.Story_Game_Load,
+				new KeyValuePair<string, object>("storyType", 1), new KeyValuePair<string, object>("storyId", 1),
+				new KeyValuePair<string, object>("storyEpisodeId", 4), new KeyValuePair<string, object>("storySoundDL", 1),
+				new KeyValuePair<string, object>("storyProgramId", null), new KeyValuePair<string, object>("storyInitial", 0),
+				new KeyValuePair<string, object>("itemEventInfo", new List<Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject>()),
+				new KeyValuePair<string, object>("isAuto", true));
+		});
+		Run(() => AppSceneStoryMain.Instance != null);
+		Assert.Equal(AppScreen.ScreenType.Story_Game_Load, AppSceneManager.CurrentScreen);
+		Assert.Equal(AppScreen.ScreenType.Story_Game, AppSceneManager.NextScreen);
+		Assert.True(AppSceneStoryMain.Instance.isAuto);
+		Assert.Equal((1, 1, 4), (AppSceneStoryMain.Instance.storyType, AppSceneStoryMain.Instance.storyId, AppSceneStoryMain.Instance.storyEpisodeId));
+		NoException();
+	}
+}
