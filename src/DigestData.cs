@@ -48,9 +48,9 @@ public class DigestData
 		// 画面に入った時のカード構成(DigestUnitSelUtil.GetUnitNumString)。変更されたデッキの判定に使う
 		public string deckHash;
 		// ブースト値ごとの満足度
-		public long[] satisfyPoint = new long[6];
-		public List<SysUser.SkillParamator> skillLinlList = new List<SysUser.SkillParamator>();
-		public List<long> supporCardtList = new List<long>();
+		public long[] satisfyPoint;
+		public List<SysUser.SkillParamator> skillLinlList;
+		public List<long> supporCardtList;
 	}
 
 	/// <summary>
