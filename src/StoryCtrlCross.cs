@@ -375,24 +375,24 @@ public class StoryCtrlCross : StoryPanel02Base
         if (m_uiDialogSortCross == null)
         {
             m_uiDialogSortCross = UIDialogManager.Create(
-                window: UIDialog.Window.Middle, icon: UIDialog.Icon.None,
-                title: FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Story, 1282),
-                path: "Prefab/UI/Story/DialogContM_StoryFilter.prefab",
-                btn: UIDialog.Button.S_Ne_Po,
-                btn1FixedStrId: FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, 920),
-                btn1Action: (obj) =>
+                UIDialog.Window.Middle, UIDialog.Icon.None,
+                FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Story, 1282),
+                "Prefab/UI/Story/DialogContM_StoryFilter.prefab",
+                UIDialog.Button.S_Ne_Po,
+                FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, 920),
+                (obj) =>
                 {
                     m_uiDialogSortCross.Out(
-                        gameObjectDelegate: (obj_2) =>
+                        (obj_2) =>
                         {
                         }
                     );
                 },
-                btn2FixedStrId: FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, 919),
-                btn2Action: (obj) =>
+                FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, 919),
+                (obj) =>
                 {
                     m_uiDialogSortCross.Out(
-                        gameObjectDelegate: (obj_2) =>
+                        (obj_2) =>
                         {
                             // The chosen values apply only on the second button, after the
                             // dialog's close animation ends; the first button discards them.
@@ -400,8 +400,8 @@ public class StoryCtrlCross : StoryPanel02Base
                         }
                     );
                 },
-                screenLayer: App.UI.Front,
-                audioGroup: "Story"
+                App.UI.Front,
+                "Story"
              );
 
             // Dialog selections land in locals captured by the first build of the dialog, and btn2
