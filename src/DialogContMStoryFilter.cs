@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -18,7 +19,7 @@ public class DialogContMStoryFilter : MonoBehaviour
 	public void Setup(Action<int> filterYear_, Action<int> filterType_)
 	{
 		var years = AppScene<AppSceneStory>.Instance.storyUtil.FilterBtn6Event;
-		var keys = new System.Collections.Generic.List<int>(years.Keys);
+		var keys = new List<int>(years.Keys);
 		keys.Sort();
 		m_years = new int[keys.Count];
 		for (int i = 0; i < m_yearButtons.Button.Length; i++)
