@@ -1,12 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// UITexture 版のアルファトランジション: SpriteAlphaTransition と同じくマテリアルの _Cutoff と _AddColor を持つ
+/// A UITexture with SpriteAlphaTransition's fade: Cutoff and AddColor go to its material.
 /// </summary>
 public class UITextureAlphaTransition : UITexture
 {
-	[SerializeField] float m_cutoff;
-	[SerializeField] Color m_addColor;
+	[SerializeField]
+	private float m_cutoff;
+
+	[SerializeField]
+	private Color m_addColor;
 
 	public float Cutoff
 	{
