@@ -142,6 +142,7 @@ public class CriAtomSource : MonoBehaviour
 	public CriAtomExPlayback Play(string cueName) => CriAtom.GetAcb(cueSheet) == null ? default(CriAtomExPlayback) : player.Start();
 
 	public void Stop() => player.m_playbacks.ForEach(p => p.Stop(false));
+	void OnDestroy() => Stop();
 	public bool IsPaused() => m_paused;
 
 	public void Pause(bool sw)
