@@ -1,94 +1,157 @@
-using DeckFavoriteObject = Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject;
-
-namespace MsgPack.Serialization.GeneratedSerializers
-{
-	[System.CodeDom.Compiler.GeneratedCode("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
-	[System.Diagnostics.DebuggerNonUserCode]
-	public class Comm_Core_Api_GenericObjects_Others_FriendList_DeckFavorite_DeckFavoriteObjectSerializer : MessagePackSerializer<DeckFavoriteObject>
-	{
-		// Member names in alphabetical order: the map keys when packing, the item positions of the array form.
-		private static readonly string[] s_memberNames = { "card_id", "card_level", "intimacy", "specialtraining", "star_level" };
-
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_GenericObjects_Others_FriendList_DeckFavorite_DeckFavoriteObjectSerializer : MessagePackSerializer<Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject> {
+		
 		private MessagePackSerializer<string> _serializer0;
+		
 		private MessagePackSerializer<int> _serializer1;
-
-		public Comm_Core_Api_GenericObjects_Others_FriendList_DeckFavorite_DeckFavoriteObjectSerializer(SerializationContext context) : base(context)
-		{
-			_serializer0 = context.GetSerializer<string>(null);
-			_serializer1 = context.GetSerializer<int>(null);
+		
+		public Comm_Core_Api_GenericObjects_Others_FriendList_DeckFavorite_DeckFavoriteObjectSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<int>(schema1);
 		}
-
-		protected override void PackToCore(Packer packer, DeckFavoriteObject objectTree)
-		{
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject objectTree) {
 			packer.PackMapHeader(5);
-			_serializer0.PackTo(packer, "card_id");
-			_serializer1.PackTo(packer, objectTree.card_id);
-			_serializer0.PackTo(packer, "card_level");
-			_serializer1.PackTo(packer, objectTree.card_level);
-			_serializer0.PackTo(packer, "intimacy");
-			_serializer1.PackTo(packer, objectTree.intimacy);
-			_serializer0.PackTo(packer, "specialtraining");
-			_serializer1.PackTo(packer, objectTree.specialtraining);
-			_serializer0.PackTo(packer, "star_level");
-			_serializer1.PackTo(packer, objectTree.star_level);
+			this._serializer0.PackTo(packer, "card_id");
+			this._serializer1.PackTo(packer, objectTree.card_id);
+			this._serializer0.PackTo(packer, "card_level");
+			this._serializer1.PackTo(packer, objectTree.card_level);
+			this._serializer0.PackTo(packer, "intimacy");
+			this._serializer1.PackTo(packer, objectTree.intimacy);
+			this._serializer0.PackTo(packer, "specialtraining");
+			this._serializer1.PackTo(packer, objectTree.specialtraining);
+			this._serializer0.PackTo(packer, "star_level");
+			this._serializer1.PackTo(packer, objectTree.star_level);
 		}
-
-		protected override DeckFavoriteObject UnpackFromCore(Unpacker unpacker)
-		{
-			DeckFavoriteObject result = new DeckFavoriteObject();
-			bool isArray = unpacker.IsArrayHeader;
-			int count = UnpackHelpers.GetItemsCount(unpacker);
-			// Array form: items beyond the members are not read. Map form: keys in any order, unknown keys skipped.
-			for (int i = 0; i < count && (!isArray || i < s_memberNames.Length); i++)
-			{
-				string memberName = isArray ? s_memberNames[i] : UnpackHelpers.UnpackStringValue(unpacker, typeof(DeckFavoriteObject), "MemberName");
-				if (memberName == null)
-				{
-					throw SerializationExceptions.NewNullIsProhibited("MemberName");
+		
+		protected override Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject result = default(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject);
+			result = new Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				System.Nullable<int> nullable0 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable0 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 card_id");
 				}
-				switch (memberName)
-				{
-				case "card_id":
-					int? v0 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(DeckFavoriteObject), "Int32 card_id");
-					if (v0.HasValue)
-					{
-						result.card_id = v0.Value;
+				if (nullable0.HasValue) {
+					result.card_id = nullable0.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable1 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable1 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 card_level");
+				}
+				if (nullable1.HasValue) {
+					result.card_level = nullable1.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable2 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable2 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 intimacy");
+				}
+				if (nullable2.HasValue) {
+					result.intimacy = nullable2.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable3 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable3 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 specialtraining");
+				}
+				if (nullable3.HasValue) {
+					result.specialtraining = nullable3.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable4 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable4 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 star_level");
+				}
+				if (nullable4.HasValue) {
+					result.star_level = nullable4.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
 					}
-					break;
-				case "card_level":
-					int? v1 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(DeckFavoriteObject), "Int32 card_level");
-					if (v1.HasValue)
-					{
-						result.card_level = v1.Value;
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
 					}
-					break;
-				case "intimacy":
-					int? v2 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(DeckFavoriteObject), "Int32 intimacy");
-					if (v2.HasValue)
-					{
-						result.intimacy = v2.Value;
+					if ((memberName == "star_level")) {
+						System.Nullable<int> nullable5 = default(System.Nullable<int>);
+						nullable5 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 star_level");
+						if (nullable5.HasValue) {
+							result.star_level = nullable5.Value;
+						}
 					}
-					break;
-				case "specialtraining":
-					int? v3 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(DeckFavoriteObject), "Int32 specialtraining");
-					if (v3.HasValue)
-					{
-						result.specialtraining = v3.Value;
+					else {
+						if ((memberName == "specialtraining")) {
+							System.Nullable<int> nullable6 = default(System.Nullable<int>);
+							nullable6 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 specialtraining");
+							if (nullable6.HasValue) {
+								result.specialtraining = nullable6.Value;
+							}
+						}
+						else {
+							if ((memberName == "intimacy")) {
+								System.Nullable<int> nullable7 = default(System.Nullable<int>);
+								nullable7 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 intimacy");
+								if (nullable7.HasValue) {
+									result.intimacy = nullable7.Value;
+								}
+							}
+							else {
+								if ((memberName == "card_level")) {
+									System.Nullable<int> nullable8 = default(System.Nullable<int>);
+									nullable8 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 card_level");
+									if (nullable8.HasValue) {
+										result.card_level = nullable8.Value;
+									}
+								}
+								else {
+									if ((memberName == "card_id")) {
+										System.Nullable<int> nullable9 = default(System.Nullable<int>);
+										nullable9 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.Others.FriendList.DeckFavorite.DeckFavoriteObject), "Int32 card_id");
+										if (nullable9.HasValue) {
+											result.card_id = nullable9.Value;
+										}
+									}
+									else {
+										unpacker.Skip();
+									}
+								}
+							}
+						}
 					}
-					break;
-				case "star_level":
-					int? v4 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(DeckFavoriteObject), "Int32 star_level");
-					if (v4.HasValue)
-					{
-						result.star_level = v4.Value;
-					}
-					break;
-				default:
-					unpacker.Skip();
-					break;
 				}
 			}
 			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
 		}
 	}
 }

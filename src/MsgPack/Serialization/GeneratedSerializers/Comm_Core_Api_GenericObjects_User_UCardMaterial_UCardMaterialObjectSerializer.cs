@@ -1,67 +1,100 @@
-using UCardMaterialObject = Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject;
-
-namespace MsgPack.Serialization.GeneratedSerializers
-{
-	[System.CodeDom.Compiler.GeneratedCode("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
-	[System.Diagnostics.DebuggerNonUserCode]
-	public class Comm_Core_Api_GenericObjects_User_UCardMaterial_UCardMaterialObjectSerializer : MessagePackSerializer<UCardMaterialObject>
-	{
-		// Member names in alphabetical order: the map keys when packing, the item positions of the array form.
-		private static readonly string[] s_memberNames = { "card_id", "num" };
-
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_GenericObjects_User_UCardMaterial_UCardMaterialObjectSerializer : MessagePackSerializer<Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject> {
+		
 		private MessagePackSerializer<string> _serializer0;
+		
 		private MessagePackSerializer<int> _serializer1;
-
-		public Comm_Core_Api_GenericObjects_User_UCardMaterial_UCardMaterialObjectSerializer(SerializationContext context) : base(context)
-		{
-			_serializer0 = context.GetSerializer<string>(null);
-			_serializer1 = context.GetSerializer<int>(null);
+		
+		public Comm_Core_Api_GenericObjects_User_UCardMaterial_UCardMaterialObjectSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<int>(schema1);
 		}
-
-		protected override void PackToCore(Packer packer, UCardMaterialObject objectTree)
-		{
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject objectTree) {
 			packer.PackMapHeader(2);
-			_serializer0.PackTo(packer, "card_id");
-			_serializer1.PackTo(packer, objectTree.card_id);
-			_serializer0.PackTo(packer, "num");
-			_serializer1.PackTo(packer, objectTree.num);
+			this._serializer0.PackTo(packer, "card_id");
+			this._serializer1.PackTo(packer, objectTree.card_id);
+			this._serializer0.PackTo(packer, "num");
+			this._serializer1.PackTo(packer, objectTree.num);
 		}
-
-		protected override UCardMaterialObject UnpackFromCore(Unpacker unpacker)
-		{
-			UCardMaterialObject result = new UCardMaterialObject();
-			bool isArray = unpacker.IsArrayHeader;
-			int count = UnpackHelpers.GetItemsCount(unpacker);
-			// Array form: items beyond the members are not read. Map form: keys in any order, unknown keys skipped.
-			for (int i = 0; i < count && (!isArray || i < s_memberNames.Length); i++)
-			{
-				string memberName = isArray ? s_memberNames[i] : UnpackHelpers.UnpackStringValue(unpacker, typeof(UCardMaterialObject), "MemberName");
-				if (memberName == null)
-				{
-					throw SerializationExceptions.NewNullIsProhibited("MemberName");
+		
+		protected override Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject result = default(Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject);
+			result = new Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				System.Nullable<int> nullable0 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable0 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject), "Int32 card_id");
 				}
-				switch (memberName)
-				{
-				case "card_id":
-					int? v0 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UCardMaterialObject), "Int32 card_id");
-					if (v0.HasValue)
-					{
-						result.card_id = v0.Value;
+				if (nullable0.HasValue) {
+					result.card_id = nullable0.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable1 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable1 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject), "Int32 num");
+				}
+				if (nullable1.HasValue) {
+					result.num = nullable1.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
 					}
-					break;
-				case "num":
-					int? v1 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UCardMaterialObject), "Int32 num");
-					if (v1.HasValue)
-					{
-						result.num = v1.Value;
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
 					}
-					break;
-				default:
-					unpacker.Skip();
-					break;
+					if ((memberName == "num")) {
+						System.Nullable<int> nullable2 = default(System.Nullable<int>);
+						nullable2 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject), "Int32 num");
+						if (nullable2.HasValue) {
+							result.num = nullable2.Value;
+						}
+					}
+					else {
+						if ((memberName == "card_id")) {
+							System.Nullable<int> nullable3 = default(System.Nullable<int>);
+							nullable3 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCardMaterial.UCardMaterialObject), "Int32 card_id");
+							if (nullable3.HasValue) {
+								result.card_id = nullable3.Value;
+							}
+						}
+						else {
+							unpacker.Skip();
+						}
+					}
 				}
 			}
 			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
 		}
 	}
 }

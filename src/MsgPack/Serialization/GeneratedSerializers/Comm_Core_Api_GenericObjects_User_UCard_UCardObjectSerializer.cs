@@ -1,125 +1,224 @@
-using UCardObject = Comm.Core.Api.GenericObjects.User.UCard.UCardObject;
-
-namespace MsgPack.Serialization.GeneratedSerializers
-{
-	[System.CodeDom.Compiler.GeneratedCode("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
-	[System.Diagnostics.DebuggerNonUserCode]
-	public class Comm_Core_Api_GenericObjects_User_UCard_UCardObjectSerializer : MessagePackSerializer<UCardObject>
-	{
-		// Member names in alphabetical order: the map keys when packing, the item positions of the array form.
-		private static readonly string[] s_memberNames = { "card_exp", "card_id", "card_level", "card_no", "favorite_flag", "specialtraining", "star_exp", "star_level" };
-
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_GenericObjects_User_UCard_UCardObjectSerializer : MessagePackSerializer<Comm.Core.Api.GenericObjects.User.UCard.UCardObject> {
+		
 		private MessagePackSerializer<string> _serializer0;
+		
 		private MessagePackSerializer<uint> _serializer1;
+		
 		private MessagePackSerializer<int> _serializer2;
+		
 		private MessagePackSerializer<long> _serializer3;
-
-		public Comm_Core_Api_GenericObjects_User_UCard_UCardObjectSerializer(SerializationContext context) : base(context)
-		{
-			_serializer0 = context.GetSerializer<string>(null);
-			_serializer1 = context.GetSerializer<uint>(null);
-			_serializer2 = context.GetSerializer<int>(null);
-			_serializer3 = context.GetSerializer<long>(null);
+		
+		public Comm_Core_Api_GenericObjects_User_UCard_UCardObjectSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<uint>(schema1);
+			MsgPack.Serialization.PolymorphismSchema schema2 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema2 = null;
+			this._serializer2 = context.GetSerializer<int>(schema2);
+			MsgPack.Serialization.PolymorphismSchema schema3 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema3 = null;
+			this._serializer3 = context.GetSerializer<long>(schema3);
 		}
-
-		protected override void PackToCore(Packer packer, UCardObject objectTree)
-		{
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.GenericObjects.User.UCard.UCardObject objectTree) {
 			packer.PackMapHeader(8);
-			_serializer0.PackTo(packer, "card_exp");
-			_serializer1.PackTo(packer, objectTree.card_exp);
-			_serializer0.PackTo(packer, "card_id");
-			_serializer2.PackTo(packer, objectTree.card_id);
-			_serializer0.PackTo(packer, "card_level");
-			_serializer2.PackTo(packer, objectTree.card_level);
-			_serializer0.PackTo(packer, "card_no");
-			_serializer3.PackTo(packer, objectTree.card_no);
-			_serializer0.PackTo(packer, "favorite_flag");
-			_serializer2.PackTo(packer, objectTree.favorite_flag);
-			_serializer0.PackTo(packer, "specialtraining");
-			_serializer2.PackTo(packer, objectTree.specialtraining);
-			_serializer0.PackTo(packer, "star_exp");
-			_serializer2.PackTo(packer, objectTree.star_exp);
-			_serializer0.PackTo(packer, "star_level");
-			_serializer2.PackTo(packer, objectTree.star_level);
+			this._serializer0.PackTo(packer, "card_exp");
+			this._serializer1.PackTo(packer, objectTree.card_exp);
+			this._serializer0.PackTo(packer, "card_id");
+			this._serializer2.PackTo(packer, objectTree.card_id);
+			this._serializer0.PackTo(packer, "card_level");
+			this._serializer2.PackTo(packer, objectTree.card_level);
+			this._serializer0.PackTo(packer, "card_no");
+			this._serializer3.PackTo(packer, objectTree.card_no);
+			this._serializer0.PackTo(packer, "favorite_flag");
+			this._serializer2.PackTo(packer, objectTree.favorite_flag);
+			this._serializer0.PackTo(packer, "specialtraining");
+			this._serializer2.PackTo(packer, objectTree.specialtraining);
+			this._serializer0.PackTo(packer, "star_exp");
+			this._serializer2.PackTo(packer, objectTree.star_exp);
+			this._serializer0.PackTo(packer, "star_level");
+			this._serializer2.PackTo(packer, objectTree.star_level);
 		}
-
-		protected override UCardObject UnpackFromCore(Unpacker unpacker)
-		{
-			UCardObject result = new UCardObject();
-			bool isArray = unpacker.IsArrayHeader;
-			int count = UnpackHelpers.GetItemsCount(unpacker);
-			// Array form: items beyond the members are not read. Map form: keys in any order, unknown keys skipped.
-			for (int i = 0; i < count && (!isArray || i < s_memberNames.Length); i++)
-			{
-				string memberName = isArray ? s_memberNames[i] : UnpackHelpers.UnpackStringValue(unpacker, typeof(UCardObject), "MemberName");
-				if (memberName == null)
-				{
-					throw SerializationExceptions.NewNullIsProhibited("MemberName");
+		
+		protected override Comm.Core.Api.GenericObjects.User.UCard.UCardObject UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.GenericObjects.User.UCard.UCardObject result = default(Comm.Core.Api.GenericObjects.User.UCard.UCardObject);
+			result = new Comm.Core.Api.GenericObjects.User.UCard.UCardObject();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				System.Nullable<uint> nullable0 = default(System.Nullable<uint>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable0 = MsgPack.Serialization.UnpackHelpers.UnpackNullableUInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "UInt32 card_exp");
 				}
-				switch (memberName)
-				{
-				case "card_exp":
-					uint? v0 = UnpackHelpers.UnpackNullableUInt32Value(unpacker, typeof(UCardObject), "UInt32 card_exp");
-					if (v0.HasValue)
-					{
-						result.card_exp = v0.Value;
+				if (nullable0.HasValue) {
+					result.card_exp = nullable0.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable1 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable1 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 card_id");
+				}
+				if (nullable1.HasValue) {
+					result.card_id = nullable1.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable2 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable2 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 card_level");
+				}
+				if (nullable2.HasValue) {
+					result.card_level = nullable2.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<long> nullable3 = default(System.Nullable<long>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable3 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int64 card_no");
+				}
+				if (nullable3.HasValue) {
+					result.card_no = nullable3.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable4 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable4 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 favorite_flag");
+				}
+				if (nullable4.HasValue) {
+					result.favorite_flag = nullable4.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable5 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable5 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 specialtraining");
+				}
+				if (nullable5.HasValue) {
+					result.specialtraining = nullable5.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable6 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable6 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 star_exp");
+				}
+				if (nullable6.HasValue) {
+					result.star_exp = nullable6.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable7 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable7 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 star_level");
+				}
+				if (nullable7.HasValue) {
+					result.star_level = nullable7.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
 					}
-					break;
-				case "card_id":
-					int? v1 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UCardObject), "Int32 card_id");
-					if (v1.HasValue)
-					{
-						result.card_id = v1.Value;
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
 					}
-					break;
-				case "card_level":
-					int? v2 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UCardObject), "Int32 card_level");
-					if (v2.HasValue)
-					{
-						result.card_level = v2.Value;
+					if ((memberName == "star_level")) {
+						System.Nullable<int> nullable8 = default(System.Nullable<int>);
+						nullable8 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 star_level");
+						if (nullable8.HasValue) {
+							result.star_level = nullable8.Value;
+						}
 					}
-					break;
-				case "card_no":
-					long? v3 = UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(UCardObject), "Int64 card_no");
-					if (v3.HasValue)
-					{
-						result.card_no = v3.Value;
+					else {
+						if ((memberName == "star_exp")) {
+							System.Nullable<int> nullable9 = default(System.Nullable<int>);
+							nullable9 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 star_exp");
+							if (nullable9.HasValue) {
+								result.star_exp = nullable9.Value;
+							}
+						}
+						else {
+							if ((memberName == "specialtraining")) {
+								System.Nullable<int> nullable10 = default(System.Nullable<int>);
+								nullable10 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 specialtraining");
+								if (nullable10.HasValue) {
+									result.specialtraining = nullable10.Value;
+								}
+							}
+							else {
+								if ((memberName == "favorite_flag")) {
+									System.Nullable<int> nullable11 = default(System.Nullable<int>);
+									nullable11 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 favorite_flag");
+									if (nullable11.HasValue) {
+										result.favorite_flag = nullable11.Value;
+									}
+								}
+								else {
+									if ((memberName == "card_no")) {
+										System.Nullable<long> nullable12 = default(System.Nullable<long>);
+										nullable12 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt64Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int64 card_no");
+										if (nullable12.HasValue) {
+											result.card_no = nullable12.Value;
+										}
+									}
+									else {
+										if ((memberName == "card_level")) {
+											System.Nullable<int> nullable13 = default(System.Nullable<int>);
+											nullable13 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 card_level");
+											if (nullable13.HasValue) {
+												result.card_level = nullable13.Value;
+											}
+										}
+										else {
+											if ((memberName == "card_id")) {
+												System.Nullable<int> nullable14 = default(System.Nullable<int>);
+												nullable14 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "Int32 card_id");
+												if (nullable14.HasValue) {
+													result.card_id = nullable14.Value;
+												}
+											}
+											else {
+												if ((memberName == "card_exp")) {
+													System.Nullable<uint> nullable15 = default(System.Nullable<uint>);
+													nullable15 = MsgPack.Serialization.UnpackHelpers.UnpackNullableUInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UCard.UCardObject), "UInt32 card_exp");
+													if (nullable15.HasValue) {
+														result.card_exp = nullable15.Value;
+													}
+												}
+												else {
+													unpacker.Skip();
+												}
+											}
+										}
+									}
+								}
+							}
+						}
 					}
-					break;
-				case "favorite_flag":
-					int? v4 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UCardObject), "Int32 favorite_flag");
-					if (v4.HasValue)
-					{
-						result.favorite_flag = v4.Value;
-					}
-					break;
-				case "specialtraining":
-					int? v5 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UCardObject), "Int32 specialtraining");
-					if (v5.HasValue)
-					{
-						result.specialtraining = v5.Value;
-					}
-					break;
-				case "star_exp":
-					int? v6 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UCardObject), "Int32 star_exp");
-					if (v6.HasValue)
-					{
-						result.star_exp = v6.Value;
-					}
-					break;
-				case "star_level":
-					int? v7 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UCardObject), "Int32 star_level");
-					if (v7.HasValue)
-					{
-						result.star_level = v7.Value;
-					}
-					break;
-				default:
-					unpacker.Skip();
-					break;
 				}
 			}
 			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
 		}
 	}
 }

@@ -1,58 +1,81 @@
-using UCharaObject = Comm.Core.Api.GenericObjects.User.UChara.UCharaObject;
-
-namespace MsgPack.Serialization.GeneratedSerializers
-{
-	[System.CodeDom.Compiler.GeneratedCode("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
-	[System.Diagnostics.DebuggerNonUserCode]
-	public class Comm_Core_Api_GenericObjects_User_UChara_UCharaObjectSerializer : MessagePackSerializer<UCharaObject>
-	{
-		// Member names in alphabetical order: the map keys when packing, the item positions of the array form.
-		private static readonly string[] s_memberNames = { "chara_id" };
-
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_GenericObjects_User_UChara_UCharaObjectSerializer : MessagePackSerializer<Comm.Core.Api.GenericObjects.User.UChara.UCharaObject> {
+		
 		private MessagePackSerializer<string> _serializer0;
+		
 		private MessagePackSerializer<int> _serializer1;
-
-		public Comm_Core_Api_GenericObjects_User_UChara_UCharaObjectSerializer(SerializationContext context) : base(context)
-		{
-			_serializer0 = context.GetSerializer<string>(null);
-			_serializer1 = context.GetSerializer<int>(null);
+		
+		public Comm_Core_Api_GenericObjects_User_UChara_UCharaObjectSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<int>(schema1);
 		}
-
-		protected override void PackToCore(Packer packer, UCharaObject objectTree)
-		{
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.GenericObjects.User.UChara.UCharaObject objectTree) {
 			packer.PackMapHeader(1);
-			_serializer0.PackTo(packer, "chara_id");
-			_serializer1.PackTo(packer, objectTree.chara_id);
+			this._serializer0.PackTo(packer, "chara_id");
+			this._serializer1.PackTo(packer, objectTree.chara_id);
 		}
-
-		protected override UCharaObject UnpackFromCore(Unpacker unpacker)
-		{
-			UCharaObject result = new UCharaObject();
-			bool isArray = unpacker.IsArrayHeader;
-			int count = UnpackHelpers.GetItemsCount(unpacker);
-			// Array form: items beyond the members are not read. Map form: keys in any order, unknown keys skipped.
-			for (int i = 0; i < count && (!isArray || i < s_memberNames.Length); i++)
-			{
-				string memberName = isArray ? s_memberNames[i] : UnpackHelpers.UnpackStringValue(unpacker, typeof(UCharaObject), "MemberName");
-				if (memberName == null)
-				{
-					throw SerializationExceptions.NewNullIsProhibited("MemberName");
+		
+		protected override Comm.Core.Api.GenericObjects.User.UChara.UCharaObject UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.GenericObjects.User.UChara.UCharaObject result = default(Comm.Core.Api.GenericObjects.User.UChara.UCharaObject);
+			result = new Comm.Core.Api.GenericObjects.User.UChara.UCharaObject();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				System.Nullable<int> nullable0 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable0 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UChara.UCharaObject), "Int32 chara_id");
 				}
-				switch (memberName)
-				{
-				case "chara_id":
-					int? v0 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UCharaObject), "Int32 chara_id");
-					if (v0.HasValue)
-					{
-						result.chara_id = v0.Value;
+				if (nullable0.HasValue) {
+					result.chara_id = nullable0.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UChara.UCharaObject), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
 					}
-					break;
-				default:
-					unpacker.Skip();
-					break;
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+					}
+					if ((memberName == "chara_id")) {
+						System.Nullable<int> nullable1 = default(System.Nullable<int>);
+						nullable1 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UChara.UCharaObject), "Int32 chara_id");
+						if (nullable1.HasValue) {
+							result.chara_id = nullable1.Value;
+						}
+					}
+					else {
+						unpacker.Skip();
+					}
 				}
 			}
 			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
 		}
 	}
 }

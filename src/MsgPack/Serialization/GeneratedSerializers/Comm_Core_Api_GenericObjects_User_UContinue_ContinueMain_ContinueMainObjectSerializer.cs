@@ -1,76 +1,119 @@
-using ContinueMainObject = Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject;
-
-namespace MsgPack.Serialization.GeneratedSerializers
-{
-	[System.CodeDom.Compiler.GeneratedCode("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
-	[System.Diagnostics.DebuggerNonUserCode]
-	public class Comm_Core_Api_GenericObjects_User_UContinue_ContinueMain_ContinueMainObjectSerializer : MessagePackSerializer<ContinueMainObject>
-	{
-		// Member names in alphabetical order: the map keys when packing, the item positions of the array form.
-		private static readonly string[] s_memberNames = { "lesson_id", "program_id", "use_deck_no" };
-
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_GenericObjects_User_UContinue_ContinueMain_ContinueMainObjectSerializer : MessagePackSerializer<Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject> {
+		
 		private MessagePackSerializer<string> _serializer0;
-		private MessagePackSerializer<int?> _serializer1;
-
-		public Comm_Core_Api_GenericObjects_User_UContinue_ContinueMain_ContinueMainObjectSerializer(SerializationContext context) : base(context)
-		{
-			_serializer0 = context.GetSerializer<string>(null);
-			_serializer1 = context.GetSerializer<int?>(null);
+		
+		private MessagePackSerializer<System.Nullable<int>> _serializer1;
+		
+		public Comm_Core_Api_GenericObjects_User_UContinue_ContinueMain_ContinueMainObjectSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<System.Nullable<int>>(schema1);
 		}
-
-		protected override void PackToCore(Packer packer, ContinueMainObject objectTree)
-		{
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject objectTree) {
 			packer.PackMapHeader(3);
-			_serializer0.PackTo(packer, "lesson_id");
-			_serializer1.PackTo(packer, objectTree.lesson_id);
-			_serializer0.PackTo(packer, "program_id");
-			_serializer1.PackTo(packer, objectTree.program_id);
-			_serializer0.PackTo(packer, "use_deck_no");
-			_serializer1.PackTo(packer, objectTree.use_deck_no);
+			this._serializer0.PackTo(packer, "lesson_id");
+			this._serializer1.PackTo(packer, objectTree.lesson_id);
+			this._serializer0.PackTo(packer, "program_id");
+			this._serializer1.PackTo(packer, objectTree.program_id);
+			this._serializer0.PackTo(packer, "use_deck_no");
+			this._serializer1.PackTo(packer, objectTree.use_deck_no);
 		}
-
-		protected override ContinueMainObject UnpackFromCore(Unpacker unpacker)
-		{
-			ContinueMainObject result = new ContinueMainObject();
-			bool isArray = unpacker.IsArrayHeader;
-			int count = UnpackHelpers.GetItemsCount(unpacker);
-			// Array form: items beyond the members are not read. Map form: keys in any order, unknown keys skipped.
-			for (int i = 0; i < count && (!isArray || i < s_memberNames.Length); i++)
-			{
-				string memberName = isArray ? s_memberNames[i] : UnpackHelpers.UnpackStringValue(unpacker, typeof(ContinueMainObject), "MemberName");
-				if (memberName == null)
-				{
-					throw SerializationExceptions.NewNullIsProhibited("MemberName");
+		
+		protected override Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject result = default(Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject);
+			result = new Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				System.Nullable<int> nullable0 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable0 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject), "System.Nullable`1[System.Int32] lesson_id");
 				}
-				switch (memberName)
-				{
-				case "lesson_id":
-					int? v0 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(ContinueMainObject), "System.Nullable`1[System.Int32] lesson_id");
-					if (v0.HasValue)
-					{
-						result.lesson_id = v0.Value;
+				if (nullable0.HasValue) {
+					result.lesson_id = nullable0;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable1 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable1 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject), "System.Nullable`1[System.Int32] program_id");
+				}
+				if (nullable1.HasValue) {
+					result.program_id = nullable1;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable2 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable2 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject), "System.Nullable`1[System.Int32] use_deck_no");
+				}
+				if (nullable2.HasValue) {
+					result.use_deck_no = nullable2;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
 					}
-					break;
-				case "program_id":
-					int? v1 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(ContinueMainObject), "System.Nullable`1[System.Int32] program_id");
-					if (v1.HasValue)
-					{
-						result.program_id = v1.Value;
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
 					}
-					break;
-				case "use_deck_no":
-					int? v2 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(ContinueMainObject), "System.Nullable`1[System.Int32] use_deck_no");
-					if (v2.HasValue)
-					{
-						result.use_deck_no = v2.Value;
+					if ((memberName == "use_deck_no")) {
+						System.Nullable<int> nullable3 = default(System.Nullable<int>);
+						nullable3 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject), "System.Nullable`1[System.Int32] use_deck_no");
+						if (nullable3.HasValue) {
+							result.use_deck_no = nullable3;
+						}
 					}
-					break;
-				default:
-					unpacker.Skip();
-					break;
+					else {
+						if ((memberName == "program_id")) {
+							System.Nullable<int> nullable4 = default(System.Nullable<int>);
+							nullable4 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject), "System.Nullable`1[System.Int32] program_id");
+							if (nullable4.HasValue) {
+								result.program_id = nullable4;
+							}
+						}
+						else {
+							if ((memberName == "lesson_id")) {
+								System.Nullable<int> nullable5 = default(System.Nullable<int>);
+								nullable5 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UContinue.ContinueMain.ContinueMainObject), "System.Nullable`1[System.Int32] lesson_id");
+								if (nullable5.HasValue) {
+									result.lesson_id = nullable5;
+								}
+							}
+							else {
+								unpacker.Skip();
+							}
+						}
+					}
 				}
 			}
 			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
 		}
 	}
 }

@@ -1,76 +1,119 @@
-using UStoryEpisodeObject = Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject;
-
-namespace MsgPack.Serialization.GeneratedSerializers
-{
-	[System.CodeDom.Compiler.GeneratedCode("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
-	[System.Diagnostics.DebuggerNonUserCode]
-	public class Comm_Core_Api_GenericObjects_User_UStoryEpisode_UStoryEpisodeObjectSerializer : MessagePackSerializer<UStoryEpisodeObject>
-	{
-		// Member names in alphabetical order: the map keys when packing, the item positions of the array form.
-		private static readonly string[] s_memberNames = { "act_id", "episode_id", "read_flag" };
-
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_GenericObjects_User_UStoryEpisode_UStoryEpisodeObjectSerializer : MessagePackSerializer<Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject> {
+		
 		private MessagePackSerializer<string> _serializer0;
+		
 		private MessagePackSerializer<int> _serializer1;
-
-		public Comm_Core_Api_GenericObjects_User_UStoryEpisode_UStoryEpisodeObjectSerializer(SerializationContext context) : base(context)
-		{
-			_serializer0 = context.GetSerializer<string>(null);
-			_serializer1 = context.GetSerializer<int>(null);
+		
+		public Comm_Core_Api_GenericObjects_User_UStoryEpisode_UStoryEpisodeObjectSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<int>(schema1);
 		}
-
-		protected override void PackToCore(Packer packer, UStoryEpisodeObject objectTree)
-		{
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject objectTree) {
 			packer.PackMapHeader(3);
-			_serializer0.PackTo(packer, "act_id");
-			_serializer1.PackTo(packer, objectTree.act_id);
-			_serializer0.PackTo(packer, "episode_id");
-			_serializer1.PackTo(packer, objectTree.episode_id);
-			_serializer0.PackTo(packer, "read_flag");
-			_serializer1.PackTo(packer, objectTree.read_flag);
+			this._serializer0.PackTo(packer, "act_id");
+			this._serializer1.PackTo(packer, objectTree.act_id);
+			this._serializer0.PackTo(packer, "episode_id");
+			this._serializer1.PackTo(packer, objectTree.episode_id);
+			this._serializer0.PackTo(packer, "read_flag");
+			this._serializer1.PackTo(packer, objectTree.read_flag);
 		}
-
-		protected override UStoryEpisodeObject UnpackFromCore(Unpacker unpacker)
-		{
-			UStoryEpisodeObject result = new UStoryEpisodeObject();
-			bool isArray = unpacker.IsArrayHeader;
-			int count = UnpackHelpers.GetItemsCount(unpacker);
-			// Array form: items beyond the members are not read. Map form: keys in any order, unknown keys skipped.
-			for (int i = 0; i < count && (!isArray || i < s_memberNames.Length); i++)
-			{
-				string memberName = isArray ? s_memberNames[i] : UnpackHelpers.UnpackStringValue(unpacker, typeof(UStoryEpisodeObject), "MemberName");
-				if (memberName == null)
-				{
-					throw SerializationExceptions.NewNullIsProhibited("MemberName");
+		
+		protected override Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject result = default(Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject);
+			result = new Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				System.Nullable<int> nullable0 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable0 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject), "Int32 act_id");
 				}
-				switch (memberName)
-				{
-				case "act_id":
-					int? v0 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UStoryEpisodeObject), "Int32 act_id");
-					if (v0.HasValue)
-					{
-						result.act_id = v0.Value;
+				if (nullable0.HasValue) {
+					result.act_id = nullable0.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable1 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable1 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject), "Int32 episode_id");
+				}
+				if (nullable1.HasValue) {
+					result.episode_id = nullable1.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable2 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable2 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject), "Int32 read_flag");
+				}
+				if (nullable2.HasValue) {
+					result.read_flag = nullable2.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
 					}
-					break;
-				case "episode_id":
-					int? v1 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UStoryEpisodeObject), "Int32 episode_id");
-					if (v1.HasValue)
-					{
-						result.episode_id = v1.Value;
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
 					}
-					break;
-				case "read_flag":
-					int? v2 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UStoryEpisodeObject), "Int32 read_flag");
-					if (v2.HasValue)
-					{
-						result.read_flag = v2.Value;
+					if ((memberName == "read_flag")) {
+						System.Nullable<int> nullable3 = default(System.Nullable<int>);
+						nullable3 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject), "Int32 read_flag");
+						if (nullable3.HasValue) {
+							result.read_flag = nullable3.Value;
+						}
 					}
-					break;
-				default:
-					unpacker.Skip();
-					break;
+					else {
+						if ((memberName == "episode_id")) {
+							System.Nullable<int> nullable4 = default(System.Nullable<int>);
+							nullable4 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject), "Int32 episode_id");
+							if (nullable4.HasValue) {
+								result.episode_id = nullable4.Value;
+							}
+						}
+						else {
+							if ((memberName == "act_id")) {
+								System.Nullable<int> nullable5 = default(System.Nullable<int>);
+								nullable5 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UStoryEpisode.UStoryEpisodeObject), "Int32 act_id");
+								if (nullable5.HasValue) {
+									result.act_id = nullable5.Value;
+								}
+							}
+							else {
+								unpacker.Skip();
+							}
+						}
+					}
 				}
 			}
 			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
 		}
 	}
 }

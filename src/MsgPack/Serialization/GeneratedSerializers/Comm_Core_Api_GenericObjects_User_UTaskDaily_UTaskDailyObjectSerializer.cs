@@ -1,85 +1,138 @@
-using UTaskDailyObject = Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject;
-
-namespace MsgPack.Serialization.GeneratedSerializers
-{
-	[System.CodeDom.Compiler.GeneratedCode("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
-	[System.Diagnostics.DebuggerNonUserCode]
-	public class Comm_Core_Api_GenericObjects_User_UTaskDaily_UTaskDailyObjectSerializer : MessagePackSerializer<UTaskDailyObject>
-	{
-		// Member names in alphabetical order: the map keys when packing, the item positions of the array form.
-		private static readonly string[] s_memberNames = { "clear_count", "clear_flag", "receipt_flag", "task_daily_id" };
-
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_GenericObjects_User_UTaskDaily_UTaskDailyObjectSerializer : MessagePackSerializer<Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject> {
+		
 		private MessagePackSerializer<string> _serializer0;
+		
 		private MessagePackSerializer<int> _serializer1;
-
-		public Comm_Core_Api_GenericObjects_User_UTaskDaily_UTaskDailyObjectSerializer(SerializationContext context) : base(context)
-		{
-			_serializer0 = context.GetSerializer<string>(null);
-			_serializer1 = context.GetSerializer<int>(null);
+		
+		public Comm_Core_Api_GenericObjects_User_UTaskDaily_UTaskDailyObjectSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<int>(schema1);
 		}
-
-		protected override void PackToCore(Packer packer, UTaskDailyObject objectTree)
-		{
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject objectTree) {
 			packer.PackMapHeader(4);
-			_serializer0.PackTo(packer, "clear_count");
-			_serializer1.PackTo(packer, objectTree.clear_count);
-			_serializer0.PackTo(packer, "clear_flag");
-			_serializer1.PackTo(packer, objectTree.clear_flag);
-			_serializer0.PackTo(packer, "receipt_flag");
-			_serializer1.PackTo(packer, objectTree.receipt_flag);
-			_serializer0.PackTo(packer, "task_daily_id");
-			_serializer1.PackTo(packer, objectTree.task_daily_id);
+			this._serializer0.PackTo(packer, "clear_count");
+			this._serializer1.PackTo(packer, objectTree.clear_count);
+			this._serializer0.PackTo(packer, "clear_flag");
+			this._serializer1.PackTo(packer, objectTree.clear_flag);
+			this._serializer0.PackTo(packer, "receipt_flag");
+			this._serializer1.PackTo(packer, objectTree.receipt_flag);
+			this._serializer0.PackTo(packer, "task_daily_id");
+			this._serializer1.PackTo(packer, objectTree.task_daily_id);
 		}
-
-		protected override UTaskDailyObject UnpackFromCore(Unpacker unpacker)
-		{
-			UTaskDailyObject result = new UTaskDailyObject();
-			bool isArray = unpacker.IsArrayHeader;
-			int count = UnpackHelpers.GetItemsCount(unpacker);
-			// Array form: items beyond the members are not read. Map form: keys in any order, unknown keys skipped.
-			for (int i = 0; i < count && (!isArray || i < s_memberNames.Length); i++)
-			{
-				string memberName = isArray ? s_memberNames[i] : UnpackHelpers.UnpackStringValue(unpacker, typeof(UTaskDailyObject), "MemberName");
-				if (memberName == null)
-				{
-					throw SerializationExceptions.NewNullIsProhibited("MemberName");
+		
+		protected override Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject result = default(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject);
+			result = new Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				System.Nullable<int> nullable0 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable0 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject), "Int32 clear_count");
 				}
-				switch (memberName)
-				{
-				case "clear_count":
-					int? v0 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UTaskDailyObject), "Int32 clear_count");
-					if (v0.HasValue)
-					{
-						result.clear_count = v0.Value;
+				if (nullable0.HasValue) {
+					result.clear_count = nullable0.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable1 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable1 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject), "Int32 clear_flag");
+				}
+				if (nullable1.HasValue) {
+					result.clear_flag = nullable1.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable2 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable2 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject), "Int32 receipt_flag");
+				}
+				if (nullable2.HasValue) {
+					result.receipt_flag = nullable2.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+				System.Nullable<int> nullable3 = default(System.Nullable<int>);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					nullable3 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject), "Int32 task_daily_id");
+				}
+				if (nullable3.HasValue) {
+					result.task_daily_id = nullable3.Value;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
 					}
-					break;
-				case "clear_flag":
-					int? v1 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UTaskDailyObject), "Int32 clear_flag");
-					if (v1.HasValue)
-					{
-						result.clear_flag = v1.Value;
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
 					}
-					break;
-				case "receipt_flag":
-					int? v2 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UTaskDailyObject), "Int32 receipt_flag");
-					if (v2.HasValue)
-					{
-						result.receipt_flag = v2.Value;
+					if ((memberName == "task_daily_id")) {
+						System.Nullable<int> nullable4 = default(System.Nullable<int>);
+						nullable4 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject), "Int32 task_daily_id");
+						if (nullable4.HasValue) {
+							result.task_daily_id = nullable4.Value;
+						}
 					}
-					break;
-				case "task_daily_id":
-					int? v3 = UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(UTaskDailyObject), "Int32 task_daily_id");
-					if (v3.HasValue)
-					{
-						result.task_daily_id = v3.Value;
+					else {
+						if ((memberName == "receipt_flag")) {
+							System.Nullable<int> nullable5 = default(System.Nullable<int>);
+							nullable5 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject), "Int32 receipt_flag");
+							if (nullable5.HasValue) {
+								result.receipt_flag = nullable5.Value;
+							}
+						}
+						else {
+							if ((memberName == "clear_flag")) {
+								System.Nullable<int> nullable6 = default(System.Nullable<int>);
+								nullable6 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject), "Int32 clear_flag");
+								if (nullable6.HasValue) {
+									result.clear_flag = nullable6.Value;
+								}
+							}
+							else {
+								if ((memberName == "clear_count")) {
+									System.Nullable<int> nullable7 = default(System.Nullable<int>);
+									nullable7 = MsgPack.Serialization.UnpackHelpers.UnpackNullableInt32Value(unpacker, typeof(Comm.Core.Api.GenericObjects.User.UTaskDaily.UTaskDailyObject), "Int32 clear_count");
+									if (nullable7.HasValue) {
+										result.clear_count = nullable7.Value;
+									}
+								}
+								else {
+									unpacker.Skip();
+								}
+							}
+						}
 					}
-					break;
-				default:
-					unpacker.Skip();
-					break;
 				}
 			}
 			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
 		}
 	}
 }

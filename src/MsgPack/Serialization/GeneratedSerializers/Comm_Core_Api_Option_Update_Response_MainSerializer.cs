@@ -1,73 +1,117 @@
-using Main = Comm.Core.Api.Option.Update.Response.Main;
-
-namespace MsgPack.Serialization.GeneratedSerializers
-{
-	[System.CodeDom.Compiler.GeneratedCode("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
-	[System.Diagnostics.DebuggerNonUserCode]
-	public class Comm_Core_Api_Option_Update_Response_MainSerializer : MessagePackSerializer<Main>
-	{
-		// Member names in alphabetical order: the map keys when packing, the item positions of the array form.
-		private static readonly string[] s_memberNames = { "item_save_info" };
-
+namespace MsgPack.Serialization.GeneratedSerializers {
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MsgPack.Serialization.CodeDomSerializers.CodeDomSerializerBuilder", "0.6.0.0")]
+	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class Comm_Core_Api_Option_Update_Response_MainSerializer : MessagePackSerializer<Comm.Core.Api.Option.Update.Response.Main> {
+		
 		private MessagePackSerializer<string> _serializer0;
-		private MessagePackSerializer<global::Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject> _serializer1;
-
-		public Comm_Core_Api_Option_Update_Response_MainSerializer(SerializationContext context) : base(context)
-		{
-			_serializer0 = context.GetSerializer<string>(null);
-			_serializer1 = context.GetSerializer<global::Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject>(null);
+		
+		private MessagePackSerializer<Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject> _serializer1;
+		
+		public Comm_Core_Api_Option_Update_Response_MainSerializer(SerializationContext context) : 
+				base(context) {
+			MsgPack.Serialization.PolymorphismSchema schema0 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema0 = null;
+			this._serializer0 = context.GetSerializer<string>(schema0);
+			MsgPack.Serialization.PolymorphismSchema schema1 = default(MsgPack.Serialization.PolymorphismSchema);
+			schema1 = null;
+			this._serializer1 = context.GetSerializer<Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject>(schema1);
 		}
-
-		protected override void PackToCore(Packer packer, Main objectTree)
-		{
+		
+		protected override void PackToCore(MsgPack.Packer packer, Comm.Core.Api.Option.Update.Response.Main objectTree) {
 			packer.PackMapHeader(1);
-			_serializer0.PackTo(packer, "item_save_info");
-			_serializer1.PackTo(packer, objectTree.item_save_info);
+			this._serializer0.PackTo(packer, "item_save_info");
+			this._serializer1.PackTo(packer, objectTree.item_save_info);
 		}
-
-		protected override Main UnpackFromCore(Unpacker unpacker)
-		{
-			Main result = new Main();
-			bool isArray = unpacker.IsArrayHeader;
-			int count = UnpackHelpers.GetItemsCount(unpacker);
-			// Array form: items beyond the members are not read. Map form: keys in any order, unknown keys skipped.
-			for (int i = 0; i < count && (!isArray || i < s_memberNames.Length); i++)
-			{
-				string memberName = isArray ? s_memberNames[i] : UnpackHelpers.UnpackStringValue(unpacker, typeof(Main), "MemberName");
-				if (memberName == null)
-				{
-					throw SerializationExceptions.NewNullIsProhibited("MemberName");
-				}
-				switch (memberName)
-				{
-				case "item_save_info":
-					if (!unpacker.Read())
-					{
-						throw SerializationExceptions.NewMissingItem(i);
+		
+		protected override Comm.Core.Api.Option.Update.Response.Main UnpackFromCore(MsgPack.Unpacker unpacker) {
+			Comm.Core.Api.Option.Update.Response.Main result = default(Comm.Core.Api.Option.Update.Response.Main);
+			result = new Comm.Core.Api.Option.Update.Response.Main();
+			if (unpacker.IsArrayHeader) {
+				int unpackingCollectionIndex = default(int);
+				unpackingCollectionIndex = 0;
+				int itemsCount = default(int);
+				itemsCount = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject nullable0 = default(Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject);
+				if ((unpackingCollectionIndex < itemsCount)) {
+					if ((unpacker.Read() == false)) {
+						throw MsgPack.Serialization.SerializationExceptions.NewMissingItem(0);
 					}
-					global::Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject v0;
-					if (!unpacker.IsArrayHeader && !unpacker.IsMapHeader)
-					{
-						v0 = _serializer1.UnpackFrom(unpacker);
+					if (((unpacker.IsArrayHeader == false) 
+								&& (unpacker.IsMapHeader == false))) {
+						nullable0 = this._serializer1.UnpackFrom(unpacker);
 					}
-					else
-					{
-						using (Unpacker subtree = unpacker.ReadSubtree())
-						{
-							v0 = _serializer1.UnpackFrom(subtree);
+					else {
+						MsgPack.Unpacker subtreeUnpacker = default(MsgPack.Unpacker);
+						subtreeUnpacker = unpacker.ReadSubtree();
+						try {
+							nullable0 = this._serializer1.UnpackFrom(subtreeUnpacker);
+						}
+						finally {
+							if ((subtreeUnpacker != null)) {
+								subtreeUnpacker.Dispose();
+							}
 						}
 					}
-					if (v0 != null)
-					{
-						result.item_save_info = v0;
+				}
+				if ((nullable0 != null)) {
+					result.item_save_info = nullable0;
+				}
+				unpackingCollectionIndex = (unpackingCollectionIndex + 1);
+			}
+			else {
+				int itemsCount1 = default(int);
+				itemsCount1 = MsgPack.Serialization.UnpackHelpers.GetItemsCount(unpacker);
+				for (int unpackingCollectionIndex1 = 0; (unpackingCollectionIndex1 < itemsCount1); unpackingCollectionIndex1 = (unpackingCollectionIndex1 + 1)) {
+					string memberName = default(string);
+					string unpackHelperVariable = default(string);
+					unpackHelperVariable = MsgPack.Serialization.UnpackHelpers.UnpackStringValue(unpacker, typeof(Comm.Core.Api.Option.Update.Response.Main), "MemberName");
+					if ((unpackHelperVariable != null)) {
+						memberName = unpackHelperVariable;
 					}
-					break;
-				default:
-					unpacker.Skip();
-					break;
+					else {
+						throw MsgPack.Serialization.SerializationExceptions.NewNullIsProhibited("MemberName");
+					}
+					if ((memberName == "item_save_info")) {
+						Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject nullable1 = default(Comm.Core.Api.GenericObjects.Others.ItemSaveInfo.ItemSaveInfoObject);
+						if ((unpacker.Read() == false)) {
+							throw MsgPack.Serialization.SerializationExceptions.NewMissingItem(unpackingCollectionIndex1);
+						}
+						if (((unpacker.IsArrayHeader == false) 
+									&& (unpacker.IsMapHeader == false))) {
+							nullable1 = this._serializer1.UnpackFrom(unpacker);
+						}
+						else {
+							MsgPack.Unpacker subtreeUnpacker0 = default(MsgPack.Unpacker);
+							subtreeUnpacker0 = unpacker.ReadSubtree();
+							try {
+								nullable1 = this._serializer1.UnpackFrom(subtreeUnpacker0);
+							}
+							finally {
+								if ((subtreeUnpacker0 != null)) {
+									subtreeUnpacker0.Dispose();
+								}
+							}
+						}
+						if ((nullable1 != null)) {
+							result.item_save_info = nullable1;
+						}
+					}
+					else {
+						unpacker.Skip();
+					}
 				}
 			}
 			return result;
+		}
+		
+		private static T __Conditional<T>(bool condition, T whenTrue, T whenFalse) {
+			if (condition) {
+				return whenTrue;
+			}
+			else {
+				return whenFalse;
+			}
 		}
 	}
 }
