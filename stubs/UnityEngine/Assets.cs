@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Text.Json;
 using System.Threading.Tasks;
 
 namespace UnityEngine
@@ -106,12 +107,18 @@ namespace UnityEngine
 	{
 		static readonly Type[] s_art = { typeof(Texture), typeof(Sprite), typeof(Material), typeof(Shader), typeof(Font), typeof(AnimationClip), typeof(RuntimeAnimatorController) };
 
-		/// <summary>A registered asset of the type; else, for art, a blank placeholder named after the file; else null.</summary>
+		/// <summary>
+		/// A registered asset of the type; else a ScriptableObject's data shipped as &lt;root&gt;/Resources/&lt;path&gt;.json
+		/// (its serialized fields); else, for art, a blank placeholder named after the file; else null.
+		/// </summary>
 		internal static Object Find(string path, Type type)
 		{
 			Object asset = EngineLoop.FindAsset(path);
 			if (asset != null && type.IsInstanceOfType(asset))
 				return asset;
+			string data = Path.Combine(Application.dataPath, "Resources", path + ".json");
+			if (typeof(ScriptableObject).IsAssignableFrom(type) && File.Exists(data))
+				return (Object)JsonSerializer.Deserialize(File.ReadAllText(data), type, new JsonSerializerOptions { IncludeFields = true });
 			if (!s_art.Any(a => a.IsAssignableFrom(type)) || type.IsAbstract)
 				return null;
 			var placeholder = type.IsAssignableFrom(typeof(Texture2D)) ? new Texture2D(2, 2)
