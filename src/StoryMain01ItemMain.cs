@@ -1,4 +1,5 @@
 using UnityEngine;
+using PrideRia;
 
 public class StoryMain01ItemMain : MonoBehaviour
 {

@@ -33,6 +33,8 @@ public class UIRect : MonoBehaviour
 	public void ResetAnchors() { }
 	public void UpdateAnchors() { }
 	public void ResetAndUpdateAnchors() { }
+	// The per-frame refresh that callers also run by hand after a change: nothing is drawn, so nothing to rebuild.
+	public void Update() { }
 }
 
 public class UIWidget : UIRect
