@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Comm.Api;
+using UnityEngine;
+using Xunit;
+
+// SysRequest calls through ApiCommManager and the BestHTTP stand-in to the server stand-in, driven by the engine's frames.
+public class ApiEndToEndTests : IDisposable
+{
+	readonly Server.GameServer m_server;
+	readonly Component m_comm;	// Comm.ApiCommManager is internal to the game
+
+	public ApiEndToEndTests()
+	{
+		EngineLoop.Reset();
+		var probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		m_server = Server.GameServer.Start(port, Path.GetTempPath());
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+
+		// What AppBoot and AppSceneManager add for a call; the overlays get a bare SmartPointerObject for their prefab.
+		var go = new GameObject("Resource");
+		go.AddComponent<AppSaveDataManager>();
+		go.AddComponent<AppUser>();
+		foreach (MonoBehaviour overlay in new MonoBehaviour[] { go.AddComponent<AppScreenCollider>(), go.AddComponent<AppConnecting>() })
+		{
+			overlay.GetType().GetField("m_ui", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(overlay, new GameObject("ui").AddComponent<SmartPointerObject>());
+		}
+		m_comm = go.AddComponent(typeof(SysRequest).Assembly.GetType("Comm.ApiCommManager"));
+		EngineLoop.RunFrame();
+	}
+
+	public void Dispose()
+	{
+		EngineLoop.Reset();
+		m_server.Dispose();
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
+	}
+
+	// Starts the call and runs frames until its callback has the status.
+	static enStatusCode Call(Action<Action<enStatusCode>> call)
+	{
+		enStatusCode? status = null;
+		call(s => status = s);
+		for (var until = DateTime.UtcNow.AddSeconds(20); status == null && DateTime.UtcNow < until; Thread.Sleep(1))
+		{
+			EngineLoop.RunFrame();
+		}
+		Assert.NotNull(status);
+		return status.Value;
+	}
+
+	[Fact]
+	public void TheRegisteredPlayerIdReachesTheUserDataAndTheNextRequest()
+	{
+		Assert.Equal(enStatusCode.OK, Call(done => SysRequestPlayer.Register("player", "heroine", done)));
+		Assert.Equal(enStatusCode.OK, Call(SysRequestInfo.Basic));
+
+		Assert.Equal(1u, SysUser.Instance.player_id);
+		Assert.Equal("player", SysUser.Instance.player_name);
+		// The value ApiCommManager sends as X-Player-Id.
+		Assert.Equal("1", m_comm.GetType().GetProperty("PlayerId").GetValue(m_comm));
+	}
+
+	[Fact]
+	public void AStatusTheCallDoesNotExpectReachesItsCallerAndDropsTheQueuedCalls()
+	{
+		enStatusCode? queued = null;
+		// An unknown player: InfoBasic answers RequiredPlayerInfo, and the InfoConfig queued behind it is dropped.
+		Assert.Equal(enStatusCode.RequiredPlayerInfo, Call(done => { SysRequestInfo.Basic(done); SysRequestInfo.Config(s => queued = s); }));
+		EngineLoop.RunFrame();
+		// A later call still runs; the dropped one would have run before it.
+		Assert.Equal(enStatusCode.OK, Call(SysRequestInfo.Config));
+		Assert.Null(queued);
+	}
+}
