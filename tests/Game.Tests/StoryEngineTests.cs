@@ -46,6 +46,7 @@ public class StoryEngineTests
 			// The save data AppBoot starts (the text speed option) and the App prefab's click sound.
 			new GameObject("Resource").AddComponent<AppSaveDataManager>();
 			new GameObject("App").AddComponent<AppBasicCueSheet>();
+			// The scene adds StoryEngine and StoryDataLoader beside it; as the story viewer it reports nothing at the end.
 			var scene = new GameObject("StoryMain").AddComponent<AppSceneStoryMain>();
 			scene.storyViewerFlag = true;
 
