@@ -15,6 +15,8 @@ public class CriAtom : MonoBehaviour
 			new GameObject("CriAtomServer").AddComponent<CriAtomServer>();
 	}
 
+	void OnDestroy() => s_acbs.Clear();
+
 	public static void AddCueSheet(string name, string acbFile, string awbFile, CriFsBinder binder = null) => s_acbs[name] = new CriAtomExAcb();
 	public static void RemoveCueSheet(string name) => s_acbs.Remove(name);
 	public static CriAtomExAcb GetAcb(string cueSheetName) => cueSheetName != null && s_acbs.TryGetValue(cueSheetName, out var acb) ? acb : null;
