@@ -96,7 +96,7 @@ public class iTween : MonoBehaviour
 	static Color CurrentColor(GameObject target)
 	{
 		var renderer = target.GetComponentInChildren<Renderer>();
-		return renderer != null ? renderer.material.color : Color.white;
+		return renderer != null && renderer.material != null ? renderer.material.color : Color.white;
 	}
 
 	static Color Colour(Hashtable args, Color current)
@@ -108,6 +108,7 @@ public class iTween : MonoBehaviour
 	static Action Paint(GameObject target, Color c) => () =>
 	{
 		foreach (var renderer in target.GetComponentsInChildren<Renderer>())
-			renderer.material.color = c;
+			if (renderer.material != null)
+				renderer.material.color = c;
 	};
 }
