@@ -147,6 +147,10 @@ namespace Server
 					body["low_revision"] = 1;
 					body["master"] = null;
 					break;
+				case "shop/androidcheck":
+					// The token the client hands to the store with the purchase; the store stand-in is never paid, so no receipt comes back to verify.
+					body["token"] = Guid.NewGuid().ToString("N");
+					break;
 				case "tutorial/progress":
 					if (player != null)
 					{
