@@ -51,7 +51,7 @@ public class PurchaseTests
 				panels[i] = new GameObject(((App.UI)i).ToString()).AddComponent<UIPanel>();
 			}
 			typeof(AppPanelManager).GetField("m_panels", Private).SetValue(app.AddComponent<AppPanelManager>(), panels);
-			typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(SysRequest).Assembly.GetType("Comm.ApiCommManager")).Invoke(app, null);
+			app.AddComponent<Comm.ApiCommManager>();
 			var purchase = app.AddComponent<InAppPurchaseManager>();
 			EngineLoop.RunFrame();
 
