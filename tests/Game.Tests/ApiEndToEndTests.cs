@@ -32,7 +32,7 @@ public class ApiEndToEndTests : IDisposable
 		{
 			overlay.GetType().GetField("m_ui", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(overlay, new GameObject("ui").AddComponent<SmartPointerObject>());
 		}
-		m_comm = go.AddComponent(typeof(SysRequest).Assembly.GetType("Comm.ApiCommManager"));
+		m_comm = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(SysRequest).Assembly.GetType("Comm.ApiCommManager")).Invoke(go, null);
 		EngineLoop.RunFrame();
 	}
 
