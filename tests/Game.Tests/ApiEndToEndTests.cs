@@ -12,6 +12,8 @@ using Xunit;
 public class ApiEndToEndTests : IDisposable
 {
 	readonly Server.GameServer m_server;
+	readonly string m_folder = Directory.CreateTempSubdirectory().FullName;
+	readonly string m_url;
 	readonly Component m_comm;	// Comm.ApiCommManager is internal to the game
 
 	public ApiEndToEndTests()
@@ -21,8 +23,9 @@ public class ApiEndToEndTests : IDisposable
 		probe.Start();
 		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 		probe.Stop();
-		m_server = Server.GameServer.Start(port, Path.GetTempPath());
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+		m_server = Server.GameServer.Start(port, m_folder);
+		m_url = "http://127.0.0.1:" + port + "/";
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", m_url);
 
 		// What AppBoot and AppSceneManager add for a call; the overlays get a bare SmartPointerObject for their prefab.
 		var go = new GameObject("Resource");
@@ -41,6 +44,7 @@ public class ApiEndToEndTests : IDisposable
 		EngineLoop.Reset();
 		m_server.Dispose();
 		Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
+		Directory.Delete(m_folder, true);
 	}
 
 	// Starts the call and runs frames until its callback has the status.
@@ -78,5 +82,28 @@ public class ApiEndToEndTests : IDisposable
 		// A later call still runs; the dropped one would have run before it.
 		Assert.Equal(enStatusCode.OK, Call(SysRequestInfo.Config));
 		Assert.Null(queued);
+	}
+
+	[Fact]
+	public void AnAssetArrivesInStreamedPiecesAndIsStoredWhole()
+	{
+		var data = new byte[600000];
+		new System.Random(1).NextBytes(data);
+		File.WriteAllBytes(Path.Combine(m_folder, "asset.bin"), data);
+		string stored = Path.Combine(m_folder, "stored.bin");
+		string finished = null;
+
+		var order = new AppAssetOrder.Download(m_url + "asset.bin", stored, true);
+		order.Add("tag", path => finished = path);
+		order.Send();
+		for (var until = DateTime.UtcNow.AddSeconds(20); finished == null && DateTime.UtcNow < until; Thread.Sleep(1))
+		{
+			EngineLoop.RunFrame();
+			order.Update();
+		}
+
+		Assert.Equal(stored, finished);
+		Assert.Equal(AppResource.ErrorType.None, order.ErrorType);
+		Assert.Equal(data, File.ReadAllBytes(stored));
 	}
 }
