@@ -25,8 +25,8 @@ public class ScreenTests : IDisposable
 		Environment.SetEnvironmentVariable("GAME_DATA_ROOT", m_root);
 		string db = Path.Combine(Directory.CreateDirectory(Application.streamingAssetsPath).FullName, FixedStringManager.DatabaseFileName);
 		File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db);
-		// The digest screen's texts (left empty), which its title bar shows. The string database's copy is kept for the
-		// whole run (AppPath.Private), so every test ships the same rows.
+		// The digest screen's texts (left empty), which its title bar shows; a private copy left by an earlier start would
+		// be kept, so the copy step runs from this file.
 		using (var connection = new SqliteConnection("Data Source=" + db + ";Pooling=False"))
 		{
 			connection.Open();
@@ -41,6 +41,8 @@ public class ScreenTests : IDisposable
 			}
 		}
 
+		string copy = AppPath.Private + Path.Combine(FixedStringManager.OriginalStoragePath, FixedStringManager.DatabaseFileName);
+		if (File.Exists(copy)) File.Delete(copy);
 		EngineLoop.Log = m_log;
 	}
 
@@ -147,7 +149,7 @@ public class ScreenTests : IDisposable
 			Prefab(UIDialogManager.GetButtonPath((UIDialog.Button)Enum.Parse(typeof(UIDialog.Button), button)), typeof(UIDialogButton));
 
 		var resource = new GameObject("Resource");
-		foreach (var type in new[] { typeof(App), typeof(AppView), typeof(AppResourceManager), typeof(AppSaveDataManager), typeof(App).Assembly.GetType("Comm.ApiCommManager"), typeof(FixedStringManager) })
+		foreach (var type in new[] { typeof(App), typeof(AppView), typeof(AppResourceManager), typeof(AppSaveDataManager), typeof(Comm.ApiCommManager), typeof(FixedStringManager) })
 			Add(resource, type);
 
 		var app = new GameObject("App");
