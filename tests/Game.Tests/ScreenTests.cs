@@ -133,20 +133,17 @@ public class ScreenTests : IDisposable
 	{
 		EngineLoop.RegisterAsset(App.VersionAssetName, new AppVersionData());
 		Prefab("UI/font/Font01.prefab", typeof(UIFont));
-		Prefab("Prefab/UI/Dialog/Fade.prefab", typeof(UIWidget));
 		foreach (string name in new[] { "Collider", "Loading", "Connecting" })
 			Prefab("Prefab/UI/Dialog/" + name + ".prefab", typeof(SmartPointerObject));
 		Prefab("Prefab/Effect/Cmn/Eff_Tap.prefab", typeof(AppParticleTap));
 		Prefab("Prefab/Effect/Cmn/Eff_Flick.prefab", typeof(AppParticleDrag));
 		Prefab(DownloadProgressShort.MainPath, typeof(DownloadProgressShort));
-		foreach (string window in new[] { "S_Error", "S", "M", "L", "W" })
-			Prefab("Prefab/UI/Dialog/DialogBase_" + window + ".prefab", typeof(UIDialogWindow));
-		Prefab("Prefab/UI/Dialog/DialogTitle_Icon.prefab", typeof(UIDialogTitle));
-		Prefab("Prefab/UI/Dialog/DialogTitle.prefab", typeof(UIDialogTitle));
-		foreach (string size in new[] { "S", "M", "L" })
-			Prefab("Prefab/UI/Dialog/DialogCont" + size + "_Text.prefab", typeof(UIDialogText));
-		foreach (string button in new[] { "S_Mi", "S_Po", "S_Mi_Po", "S_Ne_Po" })
-			Prefab(UIDialogManager.GetButtonPath((UIDialog.Button)Enum.Parse(typeof(UIDialog.Button), button)), typeof(UIDialogButton));
+		foreach (string window in new[] { "DialogBase_S_Error", "DialogBase_L" })
+			Prefab("Prefab/UI/Dialog/" + window + ".prefab", typeof(UIDialogWindow));
+		foreach (string title in new[] { "DialogTitle", "DialogTitle_Icon" })
+			Prefab("Prefab/UI/Dialog/" + title + ".prefab", typeof(UIDialogTitle));
+		foreach (var button in new[] { UIDialog.Button.S_Mi, UIDialog.Button.S_Po, UIDialog.Button.S_Mi_Po })
+			Prefab(UIDialogManager.GetButtonPath(button), typeof(UIDialogButton));
 
 		var resource = new GameObject("Resource");
 		foreach (var type in new[] { typeof(App), typeof(AppView), typeof(AppResourceManager), typeof(AppSaveDataManager), typeof(Comm.ApiCommManager), typeof(FixedStringManager) })
@@ -211,7 +208,7 @@ public class ScreenTests : IDisposable
 		{
 			Assert.True(frame < 3000, "not reached: " + AppSceneManager.CurrentScreen + " -> " + AppSceneManager.NextScreen);
 			EngineLoop.RunFrame();
-			System.Threading.Thread.Sleep(1);
+			Thread.Sleep(1);
 		}
 	}
 
