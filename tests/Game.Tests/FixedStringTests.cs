@@ -11,14 +11,11 @@ public class FixedStringTests
 	[Fact]
 	public void StartCopiesTheDatabaseAndSysStringReadsALoadedCategory()
 	{
-		string before = Environment.GetEnvironmentVariable("GAME_DATA_ROOT");
-		string root = Path.Combine(Path.GetTempPath(), "fixedstring-" + Guid.NewGuid().ToString("N"));
-		Environment.SetEnvironmentVariable("GAME_DATA_ROOT", root);
 		try
 		{
 			// The shipped database (schema, no rows) plus two rows of the common category whose stored text is empty.
 			string db = Path.Combine(Directory.CreateDirectory(Application.streamingAssetsPath).FullName, FixedStringManager.DatabaseFileName);
-			File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db);
+			File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db, true);
 			using (var connection = new SqliteConnection("Data Source=" + db + ";Pooling=False"))
 			{
 				connection.Open();
@@ -57,8 +54,6 @@ public class FixedStringTests
 		finally
 		{
 			EngineLoop.Reset();
-			Environment.SetEnvironmentVariable("GAME_DATA_ROOT", before);
-			Directory.Delete(root, true);
 		}
 	}
 }

@@ -16,15 +16,13 @@ public class ScreenTests : IDisposable
 {
 	const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
-	readonly string m_root = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
 	readonly StringWriter m_log = new StringWriter();
 	Server.GameServer m_server;
 
 	public ScreenTests()
 	{
-		Environment.SetEnvironmentVariable("GAME_DATA_ROOT", m_root);
 		string db = Path.Combine(Directory.CreateDirectory(Application.streamingAssetsPath).FullName, FixedStringManager.DatabaseFileName);
-		File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db);
+		File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db, true);
 		// The digest screen's texts (left empty), which its title bar shows; a private copy left by an earlier start would
 		// be kept, so the copy step runs from this file.
 		using (var connection = new SqliteConnection("Data Source=" + db + ";Pooling=False"))
@@ -52,7 +50,6 @@ public class ScreenTests : IDisposable
 		EngineLoop.Log = Console.Out;
 		if (m_server != null) m_server.Dispose();
 		Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
-		Directory.Delete(m_root, true);
 	}
 
 	/// <summary>A prefab as the editor holds it: the component, each serialized reference filled with an object of its type.</summary>
@@ -126,56 +123,18 @@ public class ScreenTests : IDisposable
 	}
 
 	/// <summary>
-	/// The boot scene's objects and App.prefab's, as the start program builds them, then the static objects the start
-	/// makes once the strings are loaded, and the screen is entered instead of the first one.
+	/// The boot scene's objects and App.prefab's, built by the start program, then the static objects the start makes
+	/// once the strings are loaded, and the screen is entered instead of the first one.
 	/// </summary>
 	void StartApp(Action enter)
 	{
-		EngineLoop.RegisterAsset(App.VersionAssetName, new AppVersionData());
-		Prefab("UI/font/Font01.prefab", typeof(UIFont));
-		foreach (string name in new[] { "Collider", "Loading", "Connecting" })
-			Prefab("Prefab/UI/Dialog/" + name + ".prefab", typeof(SmartPointerObject));
-		Prefab("Prefab/Effect/Cmn/Eff_Tap.prefab", typeof(AppParticleTap));
-		Prefab("Prefab/Effect/Cmn/Eff_Flick.prefab", typeof(AppParticleDrag));
-		Prefab(DownloadProgressShort.MainPath, typeof(DownloadProgressShort));
-		foreach (string window in new[] { "DialogBase_S_Error", "DialogBase_L" })
-			Prefab("Prefab/UI/Dialog/" + window + ".prefab", typeof(UIDialogWindow));
-		foreach (string title in new[] { "DialogTitle", "DialogTitle_Icon" })
-			Prefab("Prefab/UI/Dialog/" + title + ".prefab", typeof(UIDialogTitle));
-		foreach (var button in new[] { UIDialog.Button.S_Mi, UIDialog.Button.S_Po, UIDialog.Button.S_Mi_Po })
-			Prefab(UIDialogManager.GetButtonPath(button), typeof(UIDialogButton));
+		Player.BuildStaticPrefabs();
 
 		var resource = new GameObject("Resource");
 		foreach (var type in new[] { typeof(App), typeof(AppView), typeof(AppResourceManager), typeof(AppSaveDataManager), typeof(Comm.ApiCommManager), typeof(FixedStringManager) })
 			Add(resource, type);
 
-		var app = new GameObject("App");
-		app.SetActive(false);
-		foreach (var type in new[] { typeof(AppSceneManager), typeof(AppUIManager), typeof(AppTagManager), typeof(AppTime),
-			typeof(AppGlobalManager), typeof(AppBgmManager), typeof(AppCueSheetManager), typeof(AppAnimationSoundManager), typeof(AppAndroidBackManager) })
-			Add(app, type);
-		var root = NGUITools.AddChild(app);
-		var layers = (App.UI[])Enum.GetValues(typeof(App.UI));
-		var cameras = new UICamera[layers.Length];
-		var panels = new UIPanel[layers.Length];
-		foreach (var ui in layers)
-		{
-			var camera = NGUITools.AddChild(root);
-			camera.layer = AppUIManager.GetLayer(ui);
-			camera.AddComponent<Camera>();
-			cameras[(int)ui] = camera.AddComponent<UICamera>();
-			var panel = NGUITools.AddChild(root);
-			panel.layer = camera.layer;
-			panels[(int)ui] = panel.AddComponent<UIPanel>();
-		}
-		var panelManager = app.AddComponent<AppPanelManager>();
-		Set(panelManager, "m_root", root.AddComponent<UIRoot>());
-		Set(panelManager, "m_panels", panels);
-		Set(app.AddComponent<AppCameraManager>(), "m_cameras", cameras);
-		var fade = NGUITools.AddChild(app);
-		var appFade = app.AddComponent<AppFade>();
-		Set(appFade, "m_animator", fade.AddComponent<Animator>());
-		Set(appFade, "m_root", fade);
+		var app = Player.BuildApp();
 
 		// The string loads wait on the database until the screen is entered, so AppSceneManager.Start leaves its
 		// string wait (which would enter the first screen) to the Starter.
@@ -269,7 +228,7 @@ public class ScreenTests : IDisposable
 		free.Start();
 		int port = ((IPEndPoint)free.LocalEndpoint).Port;
 		free.Stop();
-		m_server = Server.GameServer.Start(port, m_root);
+		m_server = Server.GameServer.Start(port, Directory.CreateTempSubdirectory().FullName);
 		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
 
 		// The persistent menu DownloadLong made, and this screen's prefab.
