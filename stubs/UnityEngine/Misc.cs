@@ -44,13 +44,11 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) => false;
 	}
 
-	public enum DeviceType { Desktop = 3 }
 
 	public static class SystemInfo
 	{
 		public static string operatingSystem => Environment.OSVersion.ToString();
 		public static string deviceModel => Environment.MachineName;
-		public static DeviceType deviceType => DeviceType.Desktop;
 		public static bool supportsVibration => false;
 	}
 

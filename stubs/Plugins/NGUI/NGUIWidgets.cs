@@ -111,12 +111,6 @@ public class UIPanel : UIRect
 	public Vector2 clipOffset;
 	public Vector2 clipSoftness;
 
-	// x, y: the region's bottom-left corner.
-	public void SetRect(float x, float y, float width, float height)
-	{
-		baseClipRegion = new Vector4(x + width * 0.5f, y + height * 0.5f, width, height);
-	}
-
 	// Bottom-left, top-left, top-right, bottom-right of the clip region, in world space.
 	public Vector3[] worldCorners
 	{
