@@ -14,7 +14,7 @@ public class ApiEndToEndTests : IDisposable
 	readonly Server.GameServer m_server;
 	readonly string m_folder = Directory.CreateTempSubdirectory().FullName;
 	readonly string m_url;
-	readonly Component m_comm;	// Comm.ApiCommManager is internal to the game
+	readonly Comm.ApiCommManager m_comm;
 
 	public ApiEndToEndTests()
 	{
@@ -69,7 +69,7 @@ public class ApiEndToEndTests : IDisposable
 		Assert.Equal(1u, SysUser.Instance.player_id);
 		Assert.Equal("player", SysUser.Instance.player_name);
 		// The value ApiCommManager sends as X-Player-Id.
-		Assert.Equal("1", m_comm.GetType().GetProperty("PlayerId").GetValue(m_comm));
+		Assert.Equal("1", m_comm.PlayerId);
 	}
 
 	[Fact]

@@ -18,9 +18,9 @@ public class ChallengeUtilTests
 	[Fact]
 	public void ReceiveAllTakesTheClearedUnreceivedTasksRewards()
 	{
-		// ApiCommManager holds the user and master data SysUser and SysMaster read; it is internal, as AppBoot adds it.
+		// ApiCommManager holds the user and master data SysUser and SysMaster read, as AppBoot adds it.
 		var resource = new GameObject("Resource");
-		typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(Type.GetType("Comm.ApiCommManager, Game")).Invoke(resource, null);
+		resource.AddComponent<Comm.ApiCommManager>();
 		try
 		{
 			SysUser.Instance.u_task_daily = new[] {
