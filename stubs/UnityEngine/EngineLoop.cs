@@ -58,15 +58,6 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Runs frames until Application.Quit() or the limit; returns the frames run.</summary>
-		public static int Run(int maxFrames)
-		{
-			int n = 0;
-			for (; n < maxFrames && !IsQuitting; n++)
-				RunFrame();
-			return n;
-		}
-
 		/// <summary>Destroys every object now, clears the registered assets, resets Time, the frame count and the quit flag.</summary>
 		public static void Reset()
 		{
