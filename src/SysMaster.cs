@@ -651,9 +651,9 @@ public static class SysMaster
         for (int i = 0; i < end; i++)
         {
             var obj = infoRoot.item_event_info[i];
-            // Only item rewards are examined. The first other item whose effect is the scout letter counts
+            // Only other-item rewards are examined. The first whose effect is the scout letter counts
             // as the bonus letter, and later rows are ignored.
-            if (obj.type == (int)Sys.ItemType.ConsumeItem)
+            if (obj.type == (int)Sys.ItemType.OthersItem)
             {
                 var itemObj = GetItemObject(obj.option_id.Value);
                 // ボーナスレターの場合.
