@@ -838,7 +838,10 @@ public class StoryEngine : MonoSingleton<StoryEngine>
 	private void errorDialogAlreadyFlagged()
 	{
 		m_appErrorDialog = UIDialogManager.CreateError(
-			SysString.GetErrorNetWork(enStatusCode.AlreadyFlagged),
+			PrideRia.FixedStringManager.Instance.GetString(
+				FixedStringAppCategory.ID.D_Error,
+				(int)(FixedStringAppString.ID.E_AlreadyFlagged)
+			),
 			()=>{
 				nextScene();
 			},App.UI.Fore,
