@@ -212,7 +212,7 @@ public class AppSceneEventGacha : AppScene<AppSceneEventGacha>, IAppScene
 	{
 		AppUICollider.On();
 
-		MonoSingleton<StaticMenu>.Instance.AddBack(StaticMenu.BackButtonKind.Back);
+		MonoSingleton<StaticMenu>.Instance.AddBack();
 		PrideRia.FixedStringManager.Instance.LoadCategoryAsync(FixedStringAppCategory.ID.Event);
 
 		// The Event string category has to finish loading before the UI below is built, so this

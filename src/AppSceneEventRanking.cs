@@ -224,7 +224,7 @@ public class AppSceneEventRanking : AppScene<AppSceneEventRanking>, IAppScene
 	{
 		AppUICollider.On();
 
-		MonoSingleton<StaticMenu>.Instance.AddBack(StaticMenu.BackButtonKind.Back);
+		MonoSingleton<StaticMenu>.Instance.AddBack();
 
 		// 文字
 		var stringLoad = SysString.LoadCategory( StringCategory);

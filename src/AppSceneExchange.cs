@@ -211,7 +211,7 @@ public class AppSceneExchange : AppScene<AppSceneExchange>, IAppScene
 		StaticMenu.Instance.AddBack(0, AppScreen.ScreenType.Menu_Top);
 		// The parameterless call comes after the Menu_Top entry, so that entry is registered
 		// first.
-		StaticMenu.Instance.AddBack(StaticMenu.BackButtonKind.Back);
+		StaticMenu.Instance.AddBack();
 
 		//==========文字列管理==========
 		// 所持カテゴリのロード

@@ -263,7 +263,7 @@ public class AppSceneFriend : AppScene<AppSceneFriend>, IAppScene
 		AppUICollider.On();
 
 		// メニューバーの設定
-		MonoSingleton<StaticMenu>.Instance.AddBack(StaticMenu.BackButtonKind.Back);
+		MonoSingleton<StaticMenu>.Instance.AddBack();
 
 		// Fixed strings
 		foreach (var category in SysString.Category_AppSceneFriend)

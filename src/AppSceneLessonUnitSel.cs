@@ -246,7 +246,7 @@ public class AppSceneLessonUnitSel: AppScene< AppSceneLessonUnitSel >, IAppScene
 
 		
 		// Back handling is added after the outing back step above.
-		MonoSingleton<StaticMenu>.Instance.AddBack(StaticMenu.BackButtonKind.Back);
+		MonoSingleton<StaticMenu>.Instance.AddBack();
 
 		// 固定文字列をロードする
 		FixedStringManager.Instance.LoadCategoryAsync( FixedStringAppCategory.ID.LessonUnitSel );

@@ -96,7 +96,7 @@ public class AppSceneMenuItemList : AppScene<AppSceneMenuItemList>, IAppScene
     AppUICollider.On();
 
     // スタティック共通メニュー追加
-    MonoSingleton<StaticMenu>.Instance.AddBack(StaticMenu.BackButtonKind.Back);
+    MonoSingleton<StaticMenu>.Instance.AddBack();
     int count = stringList.Length;
     for (int i = 0; i < count; i++)
     {

@@ -134,7 +134,7 @@ public class AppSceneMenuVoice : AppScene<AppSceneMenuVoice>, IAppScene {
   #region    Init
 
   public IEnumerator Init() {
-    MonoSingleton<StaticMenu>.Instance.AddBack(StaticMenu.BackButtonKind.Back);
+    MonoSingleton<StaticMenu>.Instance.AddBack();
 
     AppUICollider.On();
 

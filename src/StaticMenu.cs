@@ -337,13 +337,13 @@ public class StaticMenu
 	{
 		this.m_titleBar.ClearDelegateList();
 	}
+	// named enum_id for AddBack; the scene gets it back in FromBack
+	public static class BackButtonKind { public const int Back = 0; }
 	/// <summary>
 	/// タイトルバーの戻るボタンで戻れるようにする
 	/// </summary>
 	/// <param name="screenType">遷移先画面タイプ ※未使用</param>
-	// named enum_id for AddBack; the scene gets it back in FromBack
-	public static class BackButtonKind { public const int Back = 0; }
-	public void AddBack( int enum_id, AppScreen.ScreenType? screenType = null )
+	public void AddBack( int enum_id = 0, AppScreen.ScreenType? screenType = null )
 	{
 		this.m_titleBar.AddBack( enum_id, screenType );
 	}
