@@ -628,7 +628,7 @@ public class AppSceneEtudeMain : AppScene<AppSceneEtudeMain>, IAppScene
         }
 
         // Maps the attribute to the folder and file code used in the sequence prefab paths. Any
-        // attribute not listed falls back to the same code as Princess.
+        // attribute not listed falls back to the same code as Comedy.
         string attr = string.Empty;
         switch (m_digestDataInfo.BasicInfo.attrType)
         {

@@ -565,7 +565,7 @@ public class FixedStringAppStringCmn
 
 	/// <summary>
 	/// Equals the 369 members above. As with the other tables, it does not bound the largest ID,
-	/// which is 11386.
+	/// which is 11827.
 	/// </summary>
 	public const int STRING_COUNT = 369;
 }

@@ -623,7 +623,7 @@ public class FixedStringAppStringMember
         Mb_Dialog_Text21                = 10707,
 
         /// <summary>
-        /// The highest ID in this enum.
+        /// The highest ID in this enum but the guessed Mb_ItemText below.
         /// </summary>
         Mb_Dialog_Text22                = 10922,
         /// <summary>限定アイテム説明文: value is a guess: no caller or data gives its row (ids from 11800 are past every known one).</summary>

@@ -987,8 +987,8 @@ public class MemberCardDataManager : MonoSingleton<MemberCardDataManager> {
 
     /// <summary>
     /// Builds the recommended enhancement materials for a base card and returns at most twenty card
-    /// ids. A material qualifies only if its character type matches the requested type: Melody for
-    /// Exp, MelodySub for Skill, either for All. Rarity must also match the requested tier (N = 1,
+    /// ids. A material qualifies only if its character type matches the requested type: ExpOthers for
+    /// Exp, SkillOthers for Skill, either for All. Rarity must also match the requested tier (N = 1,
     /// R = 2, SR = 3; None accepts any). With baseSumAttr_ true only materials of the base card's
     /// attribute are kept; with false only materials of other attributes are kept, so no call
     /// returns both.

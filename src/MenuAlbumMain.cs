@@ -65,7 +65,7 @@ public class MenuAlbumMain : MonoBehaviour {
 		{
 			Comm.Core.Api.GenericObjects.User.UCardAlbum.UCardAlbumObject cardAlbumData = SysUser.GetCardAlbumObject(usercardIdList[i]);
             
-            // Only OwnedCard counts as owned; greyed-out entries show in the album but not in the
+            // Only OwnCard counts as owned; greyed-out entries show in the album but not in the
             // owned count.
             if (cardAlbumData.get_type == (int)Sys.AlbumType.OwnCard)
 			{

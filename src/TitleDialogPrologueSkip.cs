@@ -7,7 +7,7 @@ using System.Collections;
 public class TitleDialogPrologueSkip : TitleDialog
 {
 	// プロローグの次のチュートリアル(ムービー後に設定されるもの)
-	private const int NextTutorialId = 3;
+	private const int NextTutorialId = (int)TutorialMainDef.ID.Story_Episode_2;
 
 	public static void CreateIn(Action<TitleDialogPrologueSkip> del)
 	{

@@ -1,5 +1,5 @@
-/// SysSound's cue sheet ids: the third number of Sound012_<category>_<id>. Where a fixed sheet name in the code gives it
-/// (AppAnimationSoundHelper*, EtudeChanceSoundManager) the value is that one; the others follow them (SE first, then BGM).
+// SysSound's cue sheet ids: the third number of Sound012_<category>_<id>. Where a fixed sheet name in the code gives it
+// (AppAnimationSoundHelper*, EtudeChanceSoundManager) the value is that one; the others follow them (SE first, then BGM).
 namespace Stage.Share
 {
 	public enum ID_ARBEIT				{ SE = 1, BGM = 2 }	// Sound012_001_001, Sound012_001_002
