@@ -1,9 +1,6 @@
 /// <summary>
-/// A row of a camera scroll list: told when an entry is shown in it and when it is let go.
+/// A row of a camera scroll list. Only CommonCamScrollViewItem names it; the callbacks are that class's own.
 /// </summary>
 public interface CamScrollViewItem
 {
-	void InsideCallBack(int index);
-
-	void OutsideCallBack(int index);
 }
