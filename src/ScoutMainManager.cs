@@ -5,14 +5,20 @@ using UnityEngine;
 
 /// <summary>
 /// スカウト演出の進行: AppSceneScoutMain が Init で組んだ Stage00～Stage04 のシーケンスを順に再生する。
-/// スキップボタンで残りを止め、最後にスカウトTOPへ戻る
+/// スキップボタンで残りを止め、最後のステージのまま結果としてボタンセットを出す
+/// (スカウトTOPへ戻る / もう一度 scout/play を送って AppSceneScoutMain.ReAwake で再演出)
 /// </summary>
 public class ScoutMainManager : BaseFluxManager<ScoutMainManager>
 {
+	// ボタンセット (ScoutMainUI.ctrlBtnSet) の中のボタンの名前は ScoutMain.prefab のデータだけが持ち、コードからは分からない。
+	// ここの二つは仮の名前 (戻る / もう一度)
+	const string BtnBackName = "BtnBack";
+	const string BtnRetryName = "BtnRetry";
+
 	bool m_skip;
 
 	/// <summary>
-	/// 再生前の準備: スキップボタンを受け付ける
+	/// 再生前の準備: スキップボタンを受け付け、結果のボタンセットを隠してそのボタンを結ぶ
 	/// </summary>
 	public IEnumerator ScoutStandby()
 	{
@@ -21,6 +27,10 @@ public class ScoutMainManager : BaseFluxManager<ScoutMainManager>
 		if (ui != null && ui.btnSkip != null) {
 			AppClickSoundEventClick.Get(ui.btnSkip).onClick += go => m_skip = true;
 		}
+		// ボタンセットは結果まで出さない (再演出では前の結果のものを消す)。Init のたびに呼ばれるので、ボタンは足さずに置き換える
+		ui.ctrlBtnSet.gameObject.SetActive(false);
+		AppClickSoundEventClick.Get(ui.ctrlBtnSet.transform.Find(BtnBackName).gameObject).onClick = go => AppSceneManager.Next(AppScreen.ScreenType.Scout_Top);
+		AppClickSoundEventClick.Get(ui.ctrlBtnSet.transform.Find(BtnRetryName).gameObject).onClick = go => retry();
 		yield break;
 	}
 
@@ -61,6 +71,24 @@ public class ScoutMainManager : BaseFluxManager<ScoutMainManager>
 				}
 			}
 		}
-		AppSceneManager.Next(AppScreen.ScreenType.Scout_Top);
+		// 結果: 最後のステージのまま、ボタンセットを出す (ステート名 In はほかの画面のボタンセットと同じ。これもデータが持つ名前)
+		scene.ScoutMainUI.ctrlBtnSet.gameObject.SetActive(true);
+		AnimatorHelper.Get(scene.ScoutMainUI.ctrlBtnSet).Play("In", null, null);
+	}
+
+	/// <summary>
+	/// もう一度: 同じスカウト・消費種別で scout/play を送り、新しい結果 (ReAwake が読む返答) で演出をやり直す
+	/// </summary>
+	void retry()
+	{
+		AppSceneScoutMain scene = AppScene<AppSceneScoutMain>.Instance;
+		SysRequestScout.Play(scene.ScoutId, scene.ScoutConsumeType, statusCode => {
+			if (statusCode == Comm.Api.enStatusCode.OK) {
+				scene.ItemEventInfo = Comm.ApiCommManager.Instance.DataStoreReader.ScoutPlay.body.scout;
+				scene.ReAwake();
+			} else {
+				DialogNetworkError.OpenTop(statusCode);
+			}
+		});
 	}
 }

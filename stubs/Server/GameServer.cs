@@ -147,6 +147,11 @@ namespace Server
 					body["low_revision"] = 1;
 					body["master"] = null;
 					break;
+				case "scout/play":
+					// No card master here: every draw is one card, card 1 (item type 1), that the player already has.
+					body["scout"] = new Dictionary<string, object> { { "over_flag", 0 }, { "item_event_info", new[] {
+						new Dictionary<string, object> { { "type", 1 }, { "num", 1 }, { "option_id", 1 }, { "new_flag", 0 } } } } };
+					break;
 				case "shop/androidcheck":
 					// The token the client hands to the store with the purchase; the store stand-in is never paid, so no receipt comes back to verify.
 					body["token"] = Guid.NewGuid().ToString("N");

@@ -190,6 +190,27 @@ public class ScreenTests : IDisposable
 		File.WriteAllBytes(acb, new byte[0]);
 	}
 
+	/// <summary>The server stand-in on a free port, the game pointed at it.</summary>
+	void StartServer()
+	{
+		var free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		int port = ((IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+		m_server = Server.GameServer.Start(port, Directory.CreateTempSubdirectory().FullName);
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+	}
+
+	/// <summary>The prefabs of the persistent menu (header, footer, title bar, background).</summary>
+	static void MenuPrefabs()
+	{
+		Prefab(StaticMenu.PathCommonHeader, typeof(CommonHeaderManager));
+		Prefab(StaticMenu.PathCommonHeaderMypage, typeof(CommonHeaderMypageManager));
+		Prefab(StaticMenu.PathCommonFooter, typeof(CommonFooterManager));
+		Prefab(StaticMenu.PathCommonTitleBar, typeof(CommonTitleBarManager));
+		Prefab(CommonBgManager.PathSimpleBg, typeof(BgSimple));
+	}
+
 	[Fact]
 	public void TitleStartsTheTitleScreenAndItsDialogs()
 	{
@@ -224,19 +245,10 @@ public class ScreenTests : IDisposable
 	public void DigestBuildsThePerformanceDataAndShowsTheGuests()
 	{
 		// The stand-in server answers the guest list (performance/support).
-		var free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		int port = ((IPEndPoint)free.LocalEndpoint).Port;
-		free.Stop();
-		m_server = Server.GameServer.Start(port, Directory.CreateTempSubdirectory().FullName);
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+		StartServer();
 
 		// The persistent menu DownloadLong made, and this screen's prefab.
-		Prefab(StaticMenu.PathCommonHeader, typeof(CommonHeaderManager));
-		Prefab(StaticMenu.PathCommonHeaderMypage, typeof(CommonHeaderMypageManager));
-		Prefab(StaticMenu.PathCommonFooter, typeof(CommonFooterManager));
-		Prefab(StaticMenu.PathCommonTitleBar, typeof(CommonTitleBarManager));
-		Prefab(CommonBgManager.PathSimpleBg, typeof(BgSimple));
+		MenuPrefabs();
 		Prefab(SysPath.Prefab.UI.DigestUnitSel.Path_DigestUnitSel, typeof(DigestUnitSelMain));
 		Prefab("Prefab/UI/Dialog/DialogContW_Item_GuestSel.prefab", typeof(UIDialogGuestItem));
 		Prefab("Prefab/UI/CardIcon/CardIcon.prefab", typeof(UICardIcon));
@@ -292,6 +304,87 @@ public class ScreenTests : IDisposable
 		Assert.Equal(AppScreen.ScreenType.Story_Game, AppSceneManager.NextScreen);
 		Assert.True(AppSceneStoryMain.Instance.isAuto);
 		Assert.Equal((1, 1, 4), (AppSceneStoryMain.Instance.storyType, AppSceneStoryMain.Instance.storyId, AppSceneStoryMain.Instance.storyEpisodeId));
+		NoException();
+	}
+
+	[Fact]
+	public void ScoutEndsOnItsButtonSetAndScoutsAgain()
+	{
+		// The stand-in server answers the repeat's scout/play (one card, card 1).
+		StartServer();
+
+		// The persistent menu DownloadLong made.
+		MenuPrefabs();
+		// The draw screen's prefabs: the stage, the figures and cut-ins, the effects, and its sequences (each a second long).
+		var ui = (ScoutMainUI)Prefab(AppSceneScoutMain.PathScoutMain, typeof(ScoutMainUI));
+		foreach (var name in new[] { "BtnBack", "BtnRetry" })
+			new GameObject(name).transform.parent = ui.ctrlBtnSet.transform;
+		// The panels' prefabs sit on the main UI layer, which picks their panel.
+		foreach (var panel in new Component[] { ui, Prefab(AppSceneScoutMain.PathScoutMainTapArea, typeof(ScoutMainTapArea)), Prefab(AppSceneScoutMain.PathTouchScreen, typeof(TouchScreen)) })
+			panel.gameObject.layer = AppUIManager.GetLayer(App.UI.Main);
+		Prefab(AppSceneScoutMain.ScoutAllPath, typeof(ScoutAll));
+		Prefab(AppSceneScoutMain.ScoutStagePath, typeof(ScoutStage));
+		foreach (var path in new[] { AppSceneScoutMain.ScoutCutinNPath, AppSceneScoutMain.ScoutCutinRPath, AppSceneScoutMain.ScoutCutinSRPath, AppSceneScoutMain.ScoutCutinSSRPath })
+			Prefab(path, typeof(ScoutCutIn));
+		foreach (var path in new[] { AppSceneScoutMain.SdChr01Path, AppSceneScoutMain.SdChr03Path, AppSceneScoutMain.SdChrSankakuPath })
+			Prefab(path, typeof(CharactorSdScript));
+		foreach (var path in new[] { AppSceneScoutMain.ScoutHallPath, AppSceneScoutMain.EffGlittergoldPath, AppSceneScoutMain.EffGlittersilverPath, AppSceneScoutMain.EffTornadoPath,
+			AppSceneScoutMain.LightSpot01Path, AppSceneScoutMain.LightSpot02Path, AppSceneScoutMain.EffTornadoNPath, AppSceneScoutMain.EffTornadoRPath,
+			AppSceneScoutMain.EffTornadoSRPath, AppSceneScoutMain.EffTornadoSSRPath })
+			EngineLoop.RegisterAsset(path, new GameObject(Path.GetFileNameWithoutExtension(path)));
+		foreach (var field in typeof(AppSceneScoutMain).GetFields())
+			if (field.IsLiteral && field.Name.StartsWith("Sequence") && field.Name.EndsWith("Path"))
+				((Flux.FSequence)Prefab((string)field.GetValue(null), typeof(Flux.FSequence))).Length = 60;
+		var sound = new FluxSoundScriptableObject();
+		sound.dataList = new FluxSoundScriptableData[0];
+		EngineLoop.RegisterAsset("ScriptableObject/Scout/ScoutSound.asset", sound);
+		StartApp(() =>
+		{
+			PlaceSheet(SysSound.GetBasicBgm());
+			// The asset manifest lists the draw's sound data (the one download DownloadResource waits for), downloaded.
+			string dir = AppAssetManager.PathPrivate + "resource/scriptableobject/scout/";
+			Directory.CreateDirectory(dir);
+			File.WriteAllBytes(dir + "scoutsound.asset", new byte[0]);
+			var manifest = new AppManifestData { dirs = new[] { "scriptableobject/scout" }, assets = new AppManifestData.Asset[0],
+				binarys = new[] { new AppManifestData.Info { name = "scoutsound.asset", checksum = AppAsset.GetFnv64(new byte[0]) } } };
+			typeof(AppAssetManager).GetMethod("createAssets", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(AppResourceManager.AssetManager, new object[] { manifest });
+			// Scout 1 (premium); the first draw gives card 2, the stand-in's repeat card 1.
+			SysMaster.Instance.m_scout = new[] { new Comm.Core.Api.GenericObjects.Master.MScout.MScoutObject { scout_id = 1, scout_type = (int)Sys.ScoutType.Premium, banner_url_detail = string.Empty } };
+			SysMaster.Instance.m_card = new[] {
+				new Comm.Core.Api.GenericObjects.Master.MCard.MCardObject { card_id = 1, chara_id = 1 },
+				new Comm.Core.Api.GenericObjects.Master.MCard.MCardObject { card_id = 2, chara_id = 1 } };
+			SysMaster.Instance.m_chara = new[] { new Comm.Core.Api.GenericObjects.Master.MChara.MCharaObject { chara_id = 1 } };
+			var menu = new GameObject("StaticMenu");
+			menu.AddComponent<AppTag>().Tag = "StaticMenu";
+			menu.transform.parent = AppUIManager.Instance.transform;
+			menu.AddComponent<StaticMenu>();
+			var drawn = new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject { item_event_info = new[] {
+				new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject { option_id = 2 } } };
+			AppSceneManager.Next(AppScreen.ScreenType.Scout_Game, new KeyValuePair<string, object>("scoutId", 1),
+				new KeyValuePair<string, object>("scoutConsumeType", (int)Sys.ScoutConsumeType.DiamondSingle), new KeyValuePair<string, object>("itemEventInfo", drawn));
+		});
+		Run(() => AppSceneScoutMain.Instance != null && AppSceneScoutMain.Instance.Stage04 != null);
+		var scene = AppSceneScoutMain.Instance;
+		var set = scene.ScoutMainUI.ctrlBtnSet;
+		Assert.False(set.gameObject.activeSelf);
+
+		// The stages played to their end; the screen stays on the result with the button set coming in.
+		Run(() => set.gameObject.activeSelf);
+		Assert.Equal(AppScreen.ScreenType.Scout_Game, AppSceneManager.CurrentScreen);
+		Assert.True(scene.Stage04.stageSequence.IsFinished);
+		Assert.Equal(2, scene.ScoutResultMCardObject[0].card_id);
+		Assert.True(set.GetCurrentAnimatorStateInfo(0).IsName("In"));
+
+		// Again: scout/play to the server, then ReAwake replays the stages with the card it drew (the button set away
+		// meanwhile), ending on the button set again.
+		var retry = set.transform.Find("BtnRetry").gameObject;
+		UIEventListener.Get(retry).onClick(retry);
+		Run(() => !set.gameObject.activeSelf);
+		Run(() => set.gameObject.activeSelf);
+		Assert.Equal(1, Comm.ApiCommManager.Instance.DataStoreReader.ScoutPlay.body.scout.item_event_info[0].option_id);
+		Assert.Equal(1, scene.ScoutResultMCardObject[0].card_id);
+		Assert.True(scene.Stage04.stageSequence.IsFinished);
+		Assert.Equal(AppScreen.ScreenType.Scout_Game, AppSceneManager.CurrentScreen);
 		NoException();
 	}
 }
