@@ -1,4 +1,5 @@
-// Stands in for the Unity engine: assets, Resources, AssetBundle and WWW (registered assets are found, art is a blank placeholder).
+// Stands in for the Unity engine: the assets (textures, Sprite, Shader, Material, MaterialPropertyBlock, Font, TextAsset, AnimationClip,
+// RuntimeAnimatorController), Resources, AssetBundle and their requests, and WWW (registered assets are found, art is a blank placeholder).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,9 +18,9 @@ namespace UnityEngine
 	{
 		public int width { get; internal set; } = 2;
 		public int height { get; internal set; } = 2;
-		public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-		public TextureWrapMode wrapMode { get; set; }
-		public float mipMapBias { get; set; }
+		public FilterMode filterMode { set { } }
+		public TextureWrapMode wrapMode { set { } }
+		public float mipMapBias { set { } }
 	}
 
 	public class Texture2D : Texture
@@ -88,7 +89,7 @@ namespace UnityEngine
 
 	public sealed class AnimationClip : Object
 	{
-		public float length { get; set; }
+		public float length { get; }
 	}
 
 	public class RuntimeAnimatorController : Object { }

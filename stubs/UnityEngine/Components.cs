@@ -1,4 +1,5 @@
-// Stands in for the Unity engine: the built-in components (Animator, Camera, renderers, colliders, particles); they store values, nothing is drawn.
+// Stands in for the Unity engine: the built-in components (Animator with AnimatorStateInfo and AnimatorClipInfo, Camera, renderers,
+// colliders, ParticleSystem) and Physics with RaycastHit; they store values, nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -58,32 +59,32 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float orthographicSize { get; set; } = 5f;
-		public float nearClipPlane { get; set; } = 0.3f;
-		public float farClipPlane { get; set; } = 1000f;
+		public float nearClipPlane { get; } = 0.3f;
+		public float farClipPlane { get; } = 1000f;
 		public int cullingMask { get; set; } = -1;
-		public RenderTexture targetTexture { get; set; }
+		public RenderTexture targetTexture { get; }
 
 		static float Aspect => (float)Screen.width / Screen.height;
 		public Vector3 ViewportToWorldPoint(Vector3 p) =>
-			transform.position + transform.rotation * new Vector3((p.x * 2f - 1f) * orthographicSize * Aspect, (p.y * 2f - 1f) * orthographicSize, p.z);
+			transform.position + Quaternion.Rotate(transform.rotation, new Vector3((p.x * 2f - 1f) * orthographicSize * Aspect, (p.y * 2f - 1f) * orthographicSize, p.z));
 		public Vector3 WorldToViewportPoint(Vector3 p)
 		{
-			Vector3 c = Quaternion.Inverse(transform.rotation) * (p - transform.position);
+			Vector3 c = Quaternion.Rotate(Quaternion.Inverse(transform.rotation), p - transform.position);
 			return new Vector3((c.x / (orthographicSize * Aspect) + 1f) * 0.5f, (c.y / orthographicSize + 1f) * 0.5f, c.z);
 		}
 		public Vector3 ScreenToWorldPoint(Vector3 p) => ViewportToWorldPoint(new Vector3(p.x / Screen.width, p.y / Screen.height, p.z));
-		public Ray ScreenPointToRay(Vector3 p) => new Ray(ScreenToWorldPoint(new Vector3(p.x, p.y, nearClipPlane)), transform.forward);
+		public Ray ScreenPointToRay(Vector3 p) => new Ray();
 	}
 
 	public class Renderer : Component
 	{
 		Material[] m_materials = new Material[0];
 
-		public bool enabled { get; set; } = true;
+		public bool enabled { set { } }
 		public Material sharedMaterial { get => m_materials.Length > 0 ? m_materials[0] : null; set => m_materials = new[] { value }; }
 		public Material material { get => sharedMaterial; set => sharedMaterial = value; }
-		public Material[] sharedMaterials { get => m_materials; set => m_materials = value; }
-		public Material[] materials { get => m_materials; set => m_materials = value; }
+		public Material[] sharedMaterials => m_materials;
+		public Material[] materials => m_materials;
 	}
 
 	public class MeshRenderer : Renderer { }

@@ -1,4 +1,5 @@
-// Stands in for the Unity engine: the frame loop, message methods, coroutines, Time, Application and Debug.
+// Stands in for the Unity engine: the frame loop with the message methods, coroutines (Coroutine, WaitForSeconds, WaitForEndOfFrame,
+// CustomYieldInstruction, AsyncOperation), Time, Application (RuntimePlatform, NetworkReachability) and Debug (ILogger).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,7 +21,7 @@ namespace UnityEngine
 		static bool s_quitSent;
 
 		public static TextWriter Log { get; set; } = Console.Out;
-		public static float FrameStep { get; set; } = 1f / 60f;
+		public static float FrameStep { get; } = 1f / 60f;
 		public static bool IsQuitting { get; internal set; }
 
 		/// <summary>Runs one frame: Start, FixedUpdate, Update, coroutines, LateUpdate, end-of-frame coroutines, due destroys.</summary>
@@ -215,7 +216,7 @@ namespace UnityEngine
 				return null;
 			if (!owner.m_gameObject.activeInHierarchy)
 			{
-				Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
+				Debug.LogError("StartCoroutine on '" + owner.name + "', which is not active in the hierarchy: nothing runs.");
 				return null;
 			}
 			var co = new Coroutine { m_owner = owner, m_routine = routine };
@@ -318,9 +319,9 @@ namespace UnityEngine
 	public abstract class CustomYieldInstruction : IEnumerator
 	{
 		public abstract bool keepWaiting { get; }
-		public object Current => null;
-		public bool MoveNext() => keepWaiting;
-		public virtual void Reset() { }
+		object IEnumerator.Current => null;
+		bool IEnumerator.MoveNext() => keepWaiting;
+		void IEnumerator.Reset() { }
 	}
 
 	/// <summary>Loads complete at once.</summary>
@@ -384,7 +385,7 @@ namespace UnityEngine
 		public static string temporaryCachePath => Folder("Cache");
 		public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
 		public static bool isPlaying => true;
-		public static int targetFrameRate { get; set; } = -1;
+		public static int targetFrameRate { set { } }
 		public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static void Quit() => EngineLoop.IsQuitting = true;
 		public static void OpenURL(string url) { }
@@ -404,8 +405,8 @@ namespace UnityEngine
 
 		static void Write(string kind, object message) => EngineLoop.Log?.WriteLine(kind + message);
 		public static void Log(object message) => Write("", message);
-		public static void LogError(object message) => Write("Error: ", message);
-		public static void LogException(Exception exception) => Write("Exception: ", exception);
+		internal static void LogError(object message) => Write("Error: ", message);
+		internal static void LogException(Exception exception) => Write("Exception: ", exception);
 
 		sealed class Logger : ILogger
 		{

@@ -1,4 +1,5 @@
-// Stands in for the Unity engine: the device (Screen, Input, SystemInfo, Handheld, the Java bridge), GUI and the attributes.
+// Stands in for the Unity engine: the device (Screen with ScreenOrientation and SleepTimeout, Input with Touch, TouchPhase and KeyCode,
+// SystemInfo, Handheld, TouchScreenKeyboard, the Java bridge AndroidJavaObject), GUI, SendMessageOptions and the attributes.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -19,16 +20,16 @@ namespace UnityEngine
 		public static int width => 1136;
 		public static int height => 640;
 		public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-		public static bool autorotateToPortrait { get; set; }
-		public static bool autorotateToPortraitUpsideDown { get; set; }
-		public static bool autorotateToLandscapeLeft { get; set; } = true;
-		public static bool autorotateToLandscapeRight { get; set; } = true;
-		public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
+		public static bool autorotateToPortrait { set { } }
+		public static bool autorotateToPortraitUpsideDown { set { } }
+		public static bool autorotateToLandscapeLeft { set { } }
+		public static bool autorotateToLandscapeRight { set { } }
+		public static int sleepTimeout { set { } }
 	}
 
 	public enum TouchPhase { Began, Moved, Ended = 3 }
 	public enum KeyCode { Escape = 27 }
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public enum SendMessageOptions { DontRequireReceiver }
 
 	public struct Touch
 	{
@@ -40,7 +41,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static int touchCount => 0;
-		public static Touch GetTouch(int index) => throw new ArgumentException("Index out of bounds.");
+		public static Touch GetTouch(int index) => throw new ArgumentException("No touch " + index + ": nothing is ever touched here.");
 		public static bool GetKeyDown(KeyCode key) => false;
 	}
 
@@ -124,8 +125,8 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class CreateAssetMenuAttribute : Attribute
 	{
-		public string fileName { get; set; }
-		public string menuName { get; set; }
+		public string fileName;
+		public string menuName;
 	}
 }
 

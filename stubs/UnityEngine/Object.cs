@@ -21,7 +21,6 @@ namespace UnityEngine
 		public int GetInstanceID() => m_id;
 		public override int GetHashCode() => m_id;
 		public override bool Equals(object other) => other is Object o ? this == o : other == null && !this;
-		public override string ToString() => name + " (" + GetType().FullName + ")";
 
 		public static implicit operator bool(Object o) => (object)o != null && !o.m_destroyed;
 		public static bool operator ==(Object a, Object b)
@@ -40,7 +39,7 @@ namespace UnityEngine
 		public static T Instantiate<T>(T original) where T : Object
 		{
 			if (!original)
-				throw new ArgumentException("The Object you want to instantiate is null.");
+				throw new ArgumentException("Instantiate needs an object that exists.");
 			GameObject source = original as GameObject ?? (original as Component)?.gameObject;
 			if (source == null)
 			{
@@ -199,7 +198,7 @@ namespace UnityEngine
 
 		public GameObject gameObject => m_gameObject;
 		public Transform transform => m_gameObject.m_transform;
-		public string tag { get => m_gameObject.m_tag; set => m_gameObject.m_tag = value; }
+		public string tag => m_gameObject.m_tag;
 		internal override string GetName() => m_gameObject.name;
 		internal override void SetName(string value) => m_gameObject.name = value;
 

@@ -71,21 +71,21 @@ namespace UnityEngine
 		}
 		public Quaternion rotation
 		{
-			get => m_parent == null ? m_localRotation : m_parent.rotation * m_localRotation;
-			set => m_localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value;
+			get => m_parent == null ? m_localRotation : Quaternion.Multiply(m_parent.rotation, m_localRotation);
+			set => m_localRotation = m_parent == null ? value : Quaternion.Multiply(Quaternion.Inverse(m_parent.rotation), value);
 		}
 		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
 		public Vector3 lossyScale => m_parent == null ? m_localScale : Vector3.Scale(m_parent.lossyScale, m_localScale);
-		public Vector3 forward => rotation * Vector3.forward;
+		public Vector3 forward => Quaternion.Rotate(rotation, Vector3.forward);
 
 		public Vector3 TransformPoint(Vector3 p)
 		{
-			Vector3 v = m_localPosition + m_localRotation * Vector3.Scale(m_localScale, p);
+			Vector3 v = m_localPosition + Quaternion.Rotate(m_localRotation, Vector3.Scale(m_localScale, p));
 			return m_parent == null ? v : m_parent.TransformPoint(v);
 		}
 		public Vector3 InverseTransformPoint(Vector3 p)
 		{
-			Vector3 v = Quaternion.Inverse(m_localRotation) * ((m_parent == null ? p : m_parent.InverseTransformPoint(p)) - m_localPosition);
+			Vector3 v = Quaternion.Rotate(Quaternion.Inverse(m_localRotation), (m_parent == null ? p : m_parent.InverseTransformPoint(p)) - m_localPosition);
 			return new Vector3(Div(v.x, m_localScale.x), Div(v.y, m_localScale.y), Div(v.z, m_localScale.z));
 		}
 
