@@ -1,4 +1,4 @@
-// Stands in for AppsFlyer (install and event tracking): there is no tracking service, so nothing is sent and no callback comes.
+// Stands in for AppsFlyer (install and event tracking; AppsFlyer and its AppsFlyerTrackerCallbacks behaviour): there is no tracking service, so nothing is sent and no callback comes.
 using UnityEngine;
 
 public static class AppsFlyer

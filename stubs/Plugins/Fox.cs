@@ -1,4 +1,4 @@
-// Stands in for Force Operation X (install, session and event tracking): there is no tracking service, so nothing is sent.
+// Stands in for Force Operation X (install, session and event tracking; Fox, FoxConfig, FoxEvent): there is no tracking service, so nothing is sent.
 namespace Cyz
 {
 	public static class Fox

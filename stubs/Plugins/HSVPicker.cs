@@ -1,4 +1,4 @@
-// Stands in for the HSV colour picker asset: there is no picker to drag, so its colour stays as set and its listeners are kept.
+// Stands in for the HSV colour picker asset (HSVPicker and its ColorChangedEvent): there is no picker to drag, so its colour stays as set and its listeners are kept.
 using System;
 using UnityEngine;
 

@@ -1,4 +1,4 @@
-// Stands in for Lobi (sign-in and chat): there is no Lobi service, so nobody is ever signed in and signup, profile updates and the chat do nothing.
+// Stands in for Lobi (sign-in and chat; LobiCoreBridge, LobiCoreAPIBridge, LobiChatBridge): there is no Lobi service, so nobody is ever signed in and signup, profile updates and the chat do nothing.
 namespace Kayac.Lobi.SDK
 {
 	public static class LobiCoreBridge

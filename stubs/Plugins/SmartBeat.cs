@@ -1,4 +1,4 @@
-// Stands in for SmartBeat (crash reporting): there is no report service, so breadcrumbs, the user id and extra data go nowhere.
+// Stands in for SmartBeat (crash reporting; SmartBeat and SmartBeatBehaviour): there is no report service, so breadcrumbs, the user id and extra data go nowhere.
 using UnityEngine;
 
 namespace SmartBeat

@@ -1,4 +1,4 @@
-// Stands in for UTNotifications (local notifications): a scheduled notification is kept, by its id, until it is cancelled; none is shown.
+// Stands in for UTNotifications (local notifications; its Manager): a scheduled notification is kept, by its id, until it is cancelled; none is shown.
 using System;
 using System.Collections.Generic;
 

@@ -7,8 +7,8 @@ namespace BestHTTP
 {
 	public static class HTTPManager
 	{
-		/// <summary>Kept as set; each request here opens its own connection, so nothing idles in a pool.</summary>
-		public static TimeSpan MaxConnectionIdleTime { get; set; }
+		/// <summary>Goes nowhere: each request here opens its own connection, so nothing idles in a pool.</summary>
+		public static TimeSpan MaxConnectionIdleTime { set { } }
 
 		// Touched on the frame loop thread only: Send adds, the final delivery removes.
 		private static int s_inFlight;

@@ -28,19 +28,20 @@ namespace BestHTTP
 			Callback = callback;
 		}
 
-		public Uri Uri { get; private set; }
+		public Uri Uri { get; }
 		public OnRequestFinishedDelegate Callback { get; set; }
 		public TimeSpan Timeout { get; set; } = TimeSpan.FromSeconds(60);
 		public TimeSpan ConnectTimeout { get; set; } = TimeSpan.FromSeconds(20);
 		public byte[] RawData { get; set; }
 		public bool IsCookiesEnabled { get; set; } = true;
-		// No cache, no automatic retry and no priority queue here: these are kept as set.
-		public bool DisableCache { get; set; }
-		public bool DisableRetry { get; set; }
-		public int Priority { get; set; }
+		// No cache, no automatic retry and no priority queue here: these go nowhere.
+		public bool DisableCache { set { } }
+		public bool DisableRetry { set { } }
+		public int Priority { set { } }
 		public bool UseStreaming { get; set; }
 		public int StreamFragmentSize { get; set; } = 4096;
-		public object Tag { get; set; }
+		// No caller sets a tag: it reads null.
+		public object Tag { get; }
 		public HTTPRequestStates State { get; private set; }
 		public Exception Exception { get; private set; }
 		public HTTPResponse Response { get; private set; }

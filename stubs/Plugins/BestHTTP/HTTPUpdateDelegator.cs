@@ -1,7 +1,7 @@
 // Stands in for BestHTTP's HTTPUpdateDelegator: a hidden behaviour that hands finished requests to their callbacks each frame.
 namespace BestHTTP
 {
-	public sealed class HTTPUpdateDelegator : UnityEngine.MonoBehaviour
+	internal sealed class HTTPUpdateDelegator : UnityEngine.MonoBehaviour
 	{
 		private void Update()
 		{

@@ -1,4 +1,5 @@
-// Stands in for CRI ADX2 (CriAtom, CriAtomSource, CriAtomExPlayer, CriAtomExPlayback, CriAtomExAcb): plays nothing, keeps the playback state.
+// Stands in for CRI ADX2 (CriAtom, CriAtomServer, CriWareErrorHandler, CriFsBinder, CriAtomEx, CriAtomExAcb, CriAtomExPlayback,
+// CriAtomExPlayer, CriAtomSource): plays nothing, keeps the playback state.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -46,7 +47,7 @@ public static class CriAtomEx
 		public long length;
 	}
 
-	public enum ResumeMode { AllPlayback, PausedPlayback, PreparedPlayback }
+	public enum ResumeMode { PausedPlayback }
 }
 
 /// <summary>The cue list of a loaded sheet; the sheet's data is not read, so it names no cues.</summary>
@@ -66,7 +67,7 @@ public class CriAtomExAcb
 /// <summary>A started cue: Playing until stopped (its data has no end), its time running with the engine's clock while not paused.</summary>
 public struct CriAtomExPlayback
 {
-	public enum Status { Prep, Playing, Removed }
+	public enum Status { Playing, Removed }
 
 	internal sealed class Voice
 	{

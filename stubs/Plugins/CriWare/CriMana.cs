@@ -14,19 +14,18 @@ namespace CriMana
 		public bool SetFile(CriFsBinder binder, string moviePath, SetMode setMode = SetMode.New) => true;
 
 		public void Start() { status = Status.Playing; m_paused = false; }
-		public void Stop() => status = Status.Stop;
 		public void Pause(bool sw) => m_paused = sw;
 		public bool IsPaused() => m_paused;
 		public void Loop(bool sw) => m_loop = sw;
 		public void SetVolume(float volume) { }
 
-		public void Update()
+		internal void Update()
 		{
 			if (status == Status.Playing && !m_paused && !m_loop)
 				status = Status.PlayEnd;
 		}
 
-		public void Dispose() => status = Status.Stop;
+		internal void Dispose() => status = Status.Stop;
 	}
 }
 
@@ -35,8 +34,8 @@ public class CriManaMovieMaterial : MonoBehaviour
 	public string moviePath;
 	public bool loop;
 	public bool playOnStart;
-	public Material material { get; private set; }
-	public bool isMaterialAvailable { get; private set; }
+	public Material material { get; }
+	public bool isMaterialAvailable { get; }
 	public CriMana.Player player { get; private set; }
 
 	protected virtual void Awake() => player = new CriMana.Player();

@@ -1,4 +1,5 @@
-// Stands in for Flux's sequence side (FSequence, FContainer, FTimeline): plays a sequence's events over frames by the engine's clock.
+// Stands in for Flux's sequence side (FSequence, FSequenceEvent, FContainer, FTimeline): a sequence plays its frames by the
+// engine's clock. Its containers, timelines and events are its data, which is not here: no code adds any.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -9,7 +10,6 @@ namespace Flux
 	{
 		public List<FContainer> Containers = new List<FContainer>();
 		public int Length = 600;
-		public int FrameRate = 60;
 		public float Speed = 1f;
 		public bool PlayOnStart = true;
 		public readonly FSequenceEvent OnFinishedCallback = new FSequenceEvent();
@@ -20,29 +20,11 @@ namespace Flux
 		public int CurrentFrame { get; private set; }
 		public float CurrentTime { get; private set; }
 		public float InverseFrameRate => 1f / FrameRate;
-		bool m_inited;
+		// The frame rate is the sequence's data too: 60 frames a second here.
+		const int FrameRate = 60;
 
-		IEnumerable<FEvent> Events()
-		{
-			foreach (var container in Containers)
-				foreach (var timeline in container.Timelines)
-					foreach (var ev in timeline.Events)
-						yield return ev;
-		}
-
-		/// <summary>Ties each event to this sequence and its timeline and calls its OnInit once.</summary>
-		public void Init()
-		{
-			m_inited = true;
-			foreach (var container in Containers)
-				foreach (var timeline in container.Timelines)
-					foreach (var ev in timeline.Events)
-					{
-						ev.Sequence = this;
-						ev.Timeline = timeline;
-						ev.Init();
-					}
-		}
+		/// <summary>Would ready the sequence's events: it holds none.</summary>
+		public void Init() { }
 
 		void Start()
 		{
@@ -59,15 +41,13 @@ namespace Flux
 			}
 			if (IsPlaying)
 				return;
-			if (!m_inited)
-				Init();
 			if (IsFinished)
-				Rewind(false);
+				Rewind();
 			IsFinished = false;
 			IsPlaying = true;
 		}
 
-		/// <summary>Plays on from startFrame: the next frame triggers and finishes the events it passes.</summary>
+		/// <summary>Plays on from startFrame.</summary>
 		public void Play(int startFrame)
 		{
 			Play();
@@ -83,9 +63,6 @@ namespace Flux
 				return;
 			IsPlaying = false;
 			IsPaused = true;
-			foreach (var ev in Events())
-				if (ev.IsActive)
-					ev.Pause();
 		}
 
 		public void Resume()
@@ -94,33 +71,21 @@ namespace Flux
 				return;
 			IsPaused = false;
 			IsPlaying = true;
-			foreach (var ev in Events())
-				if (ev.IsActive)
-					ev.Resume();
 		}
 
-		/// <summary>Stops every event that has triggered and goes back to frame 0.</summary>
+		/// <summary>Goes back to frame 0.</summary>
 		public void Stop()
 		{
 			IsPlaying = IsPaused = false;
-			Rewind(true);
+			Rewind();
 		}
 
-		public void ReplaceOwner(Transform oldOwner, Transform newOwner) => SetOwner(t => t.Owner == oldOwner, newOwner);
-		public void ReplaceOwnerByPath(string ownerPath, Transform newOwner) => SetOwner(t => t.OwnerPath == ownerPath, newOwner);
+		/// <summary>Would give the timelines a new object to drive: there are none.</summary>
+		public void ReplaceOwner(Transform oldOwner, Transform newOwner) { }
+		public void ReplaceOwnerByPath(string ownerPath, Transform newOwner) { }
 
-		void SetOwner(Predicate<FTimeline> match, Transform owner)
+		void Rewind()
 		{
-			foreach (var container in Containers)
-				foreach (var timeline in container.Timelines)
-					if (match(timeline))
-						timeline.Owner = owner;
-		}
-
-		void Rewind(bool stopEvents)
-		{
-			foreach (var ev in Events())
-				ev.Rewind(stopEvents);
 			CurrentFrame = 0;
 			CurrentTime = 0f;
 		}
@@ -131,9 +96,7 @@ namespace Flux
 				return;
 			CurrentTime = Mathf.Min(CurrentTime + Time.deltaTime * Speed, Length * InverseFrameRate);
 			CurrentFrame = Mathf.Min((int)(CurrentTime * FrameRate), Length);
-			foreach (var ev in Events())
-				ev.UpdateEvent(CurrentFrame);
-			if (CurrentFrame >= Length && IsPlaying)
+			if (CurrentFrame >= Length)
 			{
 				IsPlaying = false;
 				IsFinished = true;
@@ -162,11 +125,9 @@ namespace Flux
 		public List<FTimeline> Timelines = new List<FTimeline>();
 	}
 
-	/// <summary>The events of one owner object.</summary>
+	/// <summary>The events of one owner object, named by its path.</summary>
 	public class FTimeline : MonoBehaviour
 	{
-		public Transform Owner;
 		public string OwnerPath = "";
-		public List<FEvent> Events = new List<FEvent>();
 	}
 }

@@ -1,4 +1,5 @@
-// Stands in for NGUI's event side (cameras, listeners, delegates, input, sliders, drag): delegates are kept and called; there is no touch input.
+// Stands in for NGUI's event side (UICamera, UIEventListener, EventDelegate, UIInput, UISlider, UIScrollBar, UIDragCamera,
+// UIDraggableCamera): delegates are kept and called; there is no touch input.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -94,7 +95,7 @@ public class EventDelegate
 		list.RemoveAll(d => d.m_callback == callback);
 	}
 
-	public static void Execute(List<EventDelegate> list)
+	internal static void Execute(List<EventDelegate> list)
 	{
 		foreach (EventDelegate d in list.ToArray()) d.m_callback();
 	}

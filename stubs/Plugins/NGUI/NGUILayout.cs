@@ -1,14 +1,9 @@
-// Stands in for NGUI's layout (grid, table, scroll view, centring, wrapping): positions are set at once, no springs.
-using System.Collections.Generic;
+// Stands in for NGUI's layout (UIGrid, UITable, UIScrollView, UICenterOnChild, UIWrapContent): positions are set at once;
+// there are no springs (SpringPanel only lends its callback type).
 using UnityEngine;
 
 public class UIGrid : MonoBehaviour
 {
-	public enum Arrangement { Horizontal, Vertical }
-
-	public Arrangement arrangement = Arrangement.Horizontal;
-	public int maxPerLine;
-	public float cellWidth = 200f;
 	public float cellHeight = 200f;
 	public bool hideInactive;
 	public bool repositionNow;
@@ -25,30 +20,23 @@ public class UIGrid : MonoBehaviour
 		Reposition();
 	}
 
-	// One cell per child (inactive ones skipped when hideInactive), line by line from the top left.
+	// How many cells a row holds is the prefab's, which is not here; callers only read the rows' height. So each child
+	// (an inactive one skipped when hideInactive) takes a row of its own, cellHeight below the one before.
 	public void Reposition()
 	{
-		int n = 0;
+		float y = 0f;
 		for (int i = 0; i < transform.childCount; ++i)
 		{
 			Transform t = transform.GetChild(i);
 			if (hideInactive && !t.gameObject.activeSelf) continue;
-			int x = maxPerLine > 0 ? n % maxPerLine : n, y = maxPerLine > 0 ? n / maxPerLine : 0;
-			++n;
-			float z = t.localPosition.z;
-			t.localPosition = arrangement == Arrangement.Horizontal ? new Vector3(cellWidth * x, -cellHeight * y, z) : new Vector3(cellWidth * y, -cellHeight * x, z);
+			t.localPosition = new Vector3(0f, y, t.localPosition.z);
+			y -= cellHeight;
 		}
 	}
 }
 
 public class UITable : MonoBehaviour
 {
-	public enum Direction { Down, Up }
-
-	public int columns;
-	public Direction direction = Direction.Down;
-	public Vector2 padding = Vector2.zero;
-	public bool hideInactive = true;
 	public bool repositionNow;
 
 	void Start()
@@ -63,44 +51,27 @@ public class UITable : MonoBehaviour
 		Reposition();
 	}
 
-	// Children by their widgets' bounds into columns (0: one row), each column as wide and each row as high as its largest child.
+	// The table's columns are the prefab's, which is not here; callers fill tables with a number's digits and commas.
+	// So the active children stand in one row, left to right, each as wide as its widgets, their tops on the table's.
 	public void Reposition()
 	{
-		List<Transform> list = new List<Transform>();
+		float x = 0f;
 		for (int i = 0; i < transform.childCount; ++i)
 		{
 			Transform t = transform.GetChild(i);
-			if (!hideInactive || t.gameObject.activeSelf) list.Add(t);
-		}
-		if (list.Count == 0) return;
-		int cols = columns > 0 ? columns : list.Count;
-		int rows = (list.Count + cols - 1) / cols;
-		Bounds[] bounds = new Bounds[list.Count];
-		float[] xs = new float[cols + 1], ys = new float[rows + 1];
-		for (int i = 0; i < list.Count; ++i)
-		{
-			bounds[i] = NGUIMath.CalculateRelativeWidgetBounds(transform, list[i]);
-			xs[i % cols + 1] = Mathf.Max(xs[i % cols + 1], bounds[i].size.x + padding.x * 2f);
-			ys[i / cols + 1] = Mathf.Max(ys[i / cols + 1], bounds[i].size.y + padding.y * 2f);
-		}
-		for (int c = 0; c < cols; ++c) xs[c + 1] += xs[c];
-		for (int r = 0; r < rows; ++r) ys[r + 1] += ys[r];
-		for (int i = 0; i < list.Count; ++i)
-		{
-			Vector3 p = list[i].localPosition;
-			p.x += xs[i % cols] + padding.x - bounds[i].min.x;
-			p.y += direction == Direction.Down ? -ys[i / cols] - padding.y - bounds[i].max.y : ys[i / cols] + padding.y - bounds[i].min.y;
-			list[i].localPosition = p;
+			if (!t.gameObject.activeSelf) continue;
+			Bounds b = NGUIMath.CalculateRelativeWidgetBounds(transform, t);
+			t.localPosition += new Vector3(x - b.min.x, -b.max.y, 0f);
+			x += b.size.x;
 		}
 	}
 }
 
+// Which way a view scrolls is the prefab's, which is not here: a view here moves both ways.
 public class UIScrollView : MonoBehaviour
 {
-	public enum Movement { Horizontal, Vertical, Unrestricted }
-
-	public Movement movement = Movement.Horizontal;
-	public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
+	// Set by the callers that reset a view by it; for the others, the prefab's value, which is not here: Top.
+	public UIWidget.Pivot contentPivot = UIWidget.Pivot.Top;
 
 	public UIPanel panel
 	{
@@ -109,29 +80,22 @@ public class UIScrollView : MonoBehaviour
 
 	public bool shouldMoveVertically
 	{
-		get { return movement != Movement.Horizontal; }
+		get { return true; }
 	}
 
-	// Scrolls so that the content's contentPivot point meets the same point of the clip region.
+	// Scrolls so that the content's contentPivot point (the middle of its top or bottom edge) meets the clip region,
+	// which has no size here (see UIPanel).
 	public void ResetPosition()
 	{
 		UIPanel p = panel;
 		if (p == null) return;
 		Bounds b = NGUIMath.CalculateRelativeWidgetBounds(transform, transform);
-		Vector4 r = p.baseClipRegion;
-		Vector2 size = new Vector2(r.z, r.w);
-		Vector2 clipMin = new Vector2(r.x, r.y) + p.clipOffset - size * 0.5f;
-		Vector2 f = NGUIMath.GetPivotOffset(contentPivot);
-		Vector2 content = new Vector2(b.min.x + b.size.x * f.x, b.min.y + b.size.y * f.y);
-		Vector2 clip = clipMin + new Vector2(size.x * f.x, size.y * f.y);
-		MoveBy(this, clip - content);
+		MoveBy(this, p.clipOffset - new Vector2(b.center.x, contentPivot == UIWidget.Pivot.Top ? b.max.y : b.min.y));
 	}
 
 	// Moves the content by delta in the panel's space while the clip region stays where it is.
 	internal static void MoveBy(UIScrollView view, Vector2 delta)
 	{
-		if (view.movement == Movement.Horizontal) delta.y = 0f;
-		if (view.movement == Movement.Vertical) delta.x = 0f;
 		view.transform.localPosition += new Vector3(delta.x, delta.y, 0f);
 		view.panel.clipOffset -= delta;
 	}
@@ -146,13 +110,12 @@ public class UICenterOnChild : MonoBehaviour
 {
 	public delegate void OnCenterCallback(GameObject centeredObject);
 
-	public float springStrength = 8f;
+	// Kept as set: there is no spring, a jump lands at once.
+	public float springStrength;
 	public OnCenterCallback onCenter;
 	public SpringPanel.OnFinished onFinished;
 	public System.Action onStart;
 	bool m_saveLastTarget;
-
-	public GameObject centeredObject { get; private set; }
 
 	void Start()
 	{
@@ -191,15 +154,13 @@ public class UICenterOnChild : MonoBehaviour
 	// Scrolls the panel so that target lands on the world point pos, then reports the centred object.
 	public void StartJump(float strength, Transform target, Vector3 pos, bool immediate)
 	{
-		springStrength = strength;
 		UIScrollView view = NGUITools.FindInParents<UIScrollView>(gameObject);
 		if (view != null && view.panel != null)
 		{
 			Vector3 delta = view.transform.InverseTransformPoint(pos) - view.transform.InverseTransformPoint(target.position);
 			UIScrollView.MoveBy(view, delta);
 		}
-		centeredObject = target.gameObject;
-		if (onCenter != null) onCenter(centeredObject);
+		if (onCenter != null) onCenter(target.gameObject);
 		if (onFinished != null) onFinished();
 	}
 }
@@ -211,16 +172,16 @@ public class UIWrapContent : MonoBehaviour
 	public int maxIndex;
 	bool m_initPosDisable;
 
-	protected virtual void Start()
+	// Unless the caller places the children itself (the birthday drums, a column), they stand in a row, itemSize apart
+	// (the banner carousel).
+	void Start()
 	{
 		if (!m_initPosDisable)
 		{
-			bool horizontal = isHorizontal();
 			for (int i = 0; i < transform.childCount; ++i)
 			{
-				Transform t = transform.GetChild(i);
-				t.localPosition = horizontal ? new Vector3(i * itemSize, 0f, 0f) : new Vector3(0f, -i * itemSize, 0f);
-				UpdateItem(t, i);
+				transform.GetChild(i).localPosition = new Vector3(i * itemSize, 0f, 0f);
+				UpdateItem(transform.GetChild(i), i);
 			}
 		}
 		WrapContent();
@@ -239,28 +200,30 @@ public class UIWrapContent : MonoBehaviour
 		WrapContent();
 	}
 
-	// A child further than half the row from the panel's middle moves to the other end (if its index stays within minIndex..maxIndex) and is updated.
+	// The children take itemSize each. One more than half their span away from the panel's middle, across or down (a
+	// view here moves both ways), moves by whole spans to within half a span of it, unless its place there (position /
+	// itemSize) falls outside minIndex..maxIndex (the two equal: no bounds); then it is told its new place.
 	public void WrapContent()
 	{
 		UIPanel panel = NGUITools.FindInParents<UIPanel>(gameObject);
 		if (panel == null) return;
-		bool horizontal = isHorizontal();
-		Vector3[] corners = panel.worldCorners;
-		Vector3 middle = transform.InverseTransformPoint((corners[0] + corners[2]) * 0.5f);
-		float extents = itemSize * transform.childCount * 0.5f;
+		Vector3 middle = transform.InverseTransformPoint(panel.worldCorners[0]);
+		float span = itemSize * transform.childCount;
 		for (int i = 0; i < transform.childCount; ++i)
 		{
 			Transform t = transform.GetChild(i);
 			Vector3 p = t.localPosition;
-			float d = horizontal ? p.x - middle.x : p.y - middle.y;
-			float shift = d < -extents ? extents * 2f : d > extents ? -extents * 2f : 0f;
-			if (shift == 0f) continue;
-			if (horizontal) p.x += shift; else p.y += shift;
-			int index = Mathf.RoundToInt((horizontal ? p.x : p.y) / itemSize);
-			if (minIndex != maxIndex && (index < minIndex || index > maxIndex)) continue;
-			t.localPosition = p;
+			float x = p.x + span * Mathf.Round((middle.x - p.x) / span), y = p.y + span * Mathf.Round((middle.y - p.y) / span);
+			if ((x == p.x && y == p.y) || (x != p.x && !inBounds(x)) || (y != p.y && !inBounds(y))) continue;
+			t.localPosition = new Vector3(x, y, p.z);
 			UpdateItem(t, i);
 		}
+	}
+
+	bool inBounds(float position)
+	{
+		int place = Mathf.RoundToInt(position / itemSize);
+		return minIndex == maxIndex || (minIndex <= place && place <= maxIndex);
 	}
 
 	public void ResetItem(Transform item, int index)
@@ -269,10 +232,4 @@ public class UIWrapContent : MonoBehaviour
 	}
 
 	protected virtual void UpdateItem(Transform item, int index) { }
-
-	bool isHorizontal()
-	{
-		UIScrollView view = NGUITools.FindInParents<UIScrollView>(gameObject);
-		return view != null && view.movement == UIScrollView.Movement.Horizontal;
-	}
 }

@@ -67,11 +67,6 @@ public static class NGUIMath
 		return b;
 	}
 
-	internal static Vector2 GetPivotOffset(UIWidget.Pivot pivot)
-	{
-		return new Vector2((int)pivot % 3 * 0.5f, 1f - (int)pivot / 3 * 0.5f);
-	}
-
 	// Those bounds in relativeTo's space.
 	internal static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)
 	{

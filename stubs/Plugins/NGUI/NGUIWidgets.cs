@@ -1,4 +1,5 @@
-// Stands in for NGUI's widgets, panels, atlases and fonts: they keep the values set on them; nothing is drawn.
+// Stands in for NGUI's widgets, panels, atlases and fonts (UIRect, UIWidget, UILabel, UISprite, UITexture, UI2DSprite, UIPanel,
+// UIRoot, UIAnchor, UISpriteData, UIAtlas, UIFont, NGUIText): they keep the values set on them; nothing is drawn.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -11,12 +12,12 @@ public class UIRect : MonoBehaviour
 
 	public AnchorPoint topAnchor = new AnchorPoint();
 	public AnchorPoint bottomAnchor = new AnchorPoint();
-	float m_alpha = 1f;
 
+	// No caller sets a panel's alpha; a widget's is its colour's.
 	public virtual float alpha
 	{
-		get { return m_alpha; }
-		set { m_alpha = value; }
+		get { return 1f; }
+		set { }
 	}
 
 	// Own alpha times that of every rect above.
@@ -39,19 +40,20 @@ public class UIRect : MonoBehaviour
 
 public class UIWidget : UIRect
 {
-	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+	// The points a scroll view's content can be aligned by (UIScrollView.contentPivot).
+	public enum Pivot { Top, Bottom }
 	public delegate bool HitCheck(Vector3 worldPos);
 
 	public Color color = Color.white;
 	public int width = 100;
 	public int height = 100;
-	public Pivot pivot = Pivot.Center;
 	public HitCheck hitCheck;
 
-	// Where the pivot sits in the rectangle: (0, 0) bottom left, (1, 1) top right.
+	// Where the pivot sits in the rectangle, (0, 0) bottom left, (1, 1) top right: a widget's pivot is the prefab's,
+	// which is not here, so it is the centre.
 	public Vector2 pivotOffset
 	{
-		get { return NGUIMath.GetPivotOffset(pivot); }
+		get { return new Vector2(0.5f, 0.5f); }
 	}
 
 	public override float alpha
@@ -70,8 +72,7 @@ public class UIWidget : UIRect
 	{
 		BoxCollider box = GetComponent<BoxCollider>();
 		if (box == null || (!considerInactive && !gameObject.activeInHierarchy)) return;
-		Vector2 po = pivotOffset;
-		box.center = new Vector3((0.5f - po.x) * width, (0.5f - po.y) * height, box.center.z);
+		box.center = new Vector3(0f, 0f, box.center.z);
 		box.size = new Vector3(width, height, box.size.z);
 	}
 }
@@ -106,23 +107,17 @@ public class UI2DSprite : UIWidget
 
 public class UIPanel : UIRect
 {
-	// Clip region: centre x, y and width, height in the panel's own space.
-	public Vector4 baseClipRegion;
+	// The clip region's centre in the panel's own space; its size is the prefab's, which is not here.
 	public Vector2 clipOffset;
 	public Vector2 clipSoftness;
 
-	// Bottom-left, top-left, top-right, bottom-right of the clip region, in world space.
+	// Bottom-left, top-left, top-right, bottom-right of the clip region, in world space: with no size, all at its centre.
 	public Vector3[] worldCorners
 	{
 		get
 		{
-			float x = baseClipRegion.x + clipOffset.x, y = baseClipRegion.y + clipOffset.y;
-			float w = baseClipRegion.z * 0.5f, h = baseClipRegion.w * 0.5f;
-			return new Vector3[] {
-				transform.TransformPoint(new Vector3(x - w, y - h, 0f)),
-				transform.TransformPoint(new Vector3(x - w, y + h, 0f)),
-				transform.TransformPoint(new Vector3(x + w, y + h, 0f)),
-				transform.TransformPoint(new Vector3(x + w, y - h, 0f)) };
+			Vector3 c = transform.TransformPoint(new Vector3(clipOffset.x, clipOffset.y, 0f));
+			return new Vector3[] { c, c, c, c };
 		}
 	}
 }

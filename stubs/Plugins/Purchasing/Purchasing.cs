@@ -1,4 +1,5 @@
-// Stands in for Unity IAP's types: the store's listener and controller, products, the product configuration and the answers' enums.
+// Stands in for Unity IAP's types: the store's listener, controller and extensions, products and purchase events, the product
+// configuration (StandardPurchasingModule, ConfigurationBuilder, IDs, the store names) and the answers' enums.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,7 +9,7 @@ namespace UnityEngine.Purchasing
 	public enum ProductType { Consumable }
 	public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
 	public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, Unknown }
-	public enum PurchaseProcessingResult { Complete, Pending }
+	public enum PurchaseProcessingResult { Pending }
 
 	public interface IStoreListener
 	{

@@ -1,4 +1,4 @@
-// Stands in for Unity IAP's store: it knows the products it is configured with and is never paid, so every purchase fails as cancelled.
+// Stands in for Unity IAP's store (UnityPurchasing): it knows the products it is configured with and is never paid, so every purchase fails as cancelled.
 using System;
 
 namespace UnityEngine.Purchasing

@@ -1,4 +1,4 @@
-// Stands in for MsgPack-Cli's SerializationContext and its serializer repository.
+// Stands in for MsgPack-Cli's SerializationContext and its SerializerRepository.
 using System;
 using System.Collections.Generic;
 
