@@ -223,7 +223,7 @@ public class ScreenTests : IDisposable
 	[Fact]
 	public void DigestBuildsThePerformanceDataAndShowsTheGuests()
 	{
-		// The stand-in server answers the guest list (performance/support).
+		// The stand-in server answers the guest list call (performance/support) with an empty body: no guests.
 		var free = new TcpListener(IPAddress.Loopback, 0);
 		free.Start();
 		int port = ((IPEndPoint)free.LocalEndpoint).Port;
