@@ -244,7 +244,7 @@ public class ScreenTests : IDisposable
 	[Fact]
 	public void DigestBuildsThePerformanceDataAndShowsTheGuests()
 	{
-		// The stand-in server answers the guest list (performance/support).
+		// The stand-in server answers the guest list call (performance/support) with an empty body: no guests.
 		StartServer();
 
 		// The persistent menu DownloadLong made, and this screen's prefab.
