@@ -151,6 +151,10 @@ namespace Server
 					// The token the client hands to the store with the purchase; the store stand-in is never paid, so no receipt comes back to verify.
 					body["token"] = Guid.NewGuid().ToString("N");
 					break;
+				case "tipping/change":
+					// The etude chance's hand after the change: no etude is kept here, so no cards are dealt and nothing is won.
+					body["tipping_chara_icon_list"] = new int[0];
+					break;
 				case "tutorial/progress":
 					if (player != null)
 					{
