@@ -182,6 +182,17 @@ public class ScreenTests : IDisposable
 			if (t.GetField(field, Fields) is FieldInfo f) return (T)f.GetValue(target);
 	}
 
+	/// <summary>The stand-in server on a free port, which the game is pointed at.</summary>
+	void StartServer()
+	{
+		var free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		int port = ((IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+		m_server = Server.GameServer.Start(port, Directory.CreateTempSubdirectory().FullName);
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+	}
+
 	/// <summary>The sound data a download leaves: the cue sheet's .acb file.</summary>
 	static void PlaceSheet(SysSound.CueSheetInfo sheet)
 	{
@@ -224,12 +235,7 @@ public class ScreenTests : IDisposable
 	public void DigestBuildsThePerformanceDataAndShowsTheGuests()
 	{
 		// The stand-in server answers the guest list (performance/support).
-		var free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		int port = ((IPEndPoint)free.LocalEndpoint).Port;
-		free.Stop();
-		m_server = Server.GameServer.Start(port, Directory.CreateTempSubdirectory().FullName);
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+		StartServer();
 
 		// The persistent menu DownloadLong made, and this screen's prefab.
 		Prefab(StaticMenu.PathCommonHeader, typeof(CommonHeaderManager));
@@ -293,5 +299,147 @@ public class ScreenTests : IDisposable
 		Assert.True(AppSceneStoryMain.Instance.isAuto);
 		Assert.Equal((1, 1, 4), (AppSceneStoryMain.Instance.storyType, AppSceneStoryMain.Instance.storyId, AppSceneStoryMain.Instance.storyEpisodeId));
 		NoException();
+	}
+
+	[Fact]
+	public void EtudeRunsTheChanceAndShowsTheRewardsBeforeActingMain()
+	{
+		// The stand-in server answers the chance's change (tipping/change).
+		StartServer();
+
+		// The texts the screen formats (left empty): the turn titles and the event reward dialog's, and the dialogs' OK.
+		using (var connection = new SqliteConnection("Data Source=" + Path.Combine(Application.streamingAssetsPath, FixedStringManager.DatabaseFileName) + ";Pooling=False"))
+		{
+			connection.Open();
+			var insert = connection.CreateCommand();
+			insert.CommandText = "INSERT INTO strings (id, category, jpn) VALUES ($id, $category, '')";
+			var category = insert.Parameters.Add("$category", SqliteType.Text);
+			var id = insert.Parameters.Add("$id", SqliteType.Integer);
+			foreach (var text in new[] { (FixedStringAppCategory.ID.EtudeMain, 5674), (FixedStringAppCategory.ID.EtudeMain, 5675), (FixedStringAppCategory.ID.Dialog, 4400), (FixedStringAppCategory.ID.Dialog, 4401), (FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Btn_Ok) })
+			{
+				category.Value = FixedStringAppCategory.GetCategoryAsString(text.Item1);
+				id.Value = text.Item2;
+				insert.ExecuteNonQuery();
+			}
+		}
+
+		// The screen's panels sit on the main layer, which chooses their panel; the battle's sequences last a frame each.
+		foreach (var panel in new[] { (AppSceneEtudeMain.Path_EtudeMain, typeof(EtudeMain)), (AppSceneEtudeMain.Path_EtudeMain_Result, typeof(EtudeMainResult)),
+			(AppSceneEtudeMain.Path_EtudeMain_Start, typeof(UIWidget)), (AppSceneEtudeMain.Path_EtudeMain_Turn, typeof(EtudeTurn)), (AppSceneEtudeMain.Path_EtudeMain_Win, typeof(EtudeWinLose)) })
+			Prefab(panel.Item1, panel.Item2).gameObject.layer = AppUIManager.GetLayer(App.UI.Main);
+		var sequences = new List<string> { string.Format(AppSceneEtudeMain.Path_Battle_EnmChr02_Etude_Base, "Ac", 1, (int)EtudeMainFlux.ResultType.Lose), string.Format(AppSceneEtudeMain.Path_Battle_MyChr01_Etude_Base, "Ac", 1, (int)EtudeMainFlux.ResultType.Win) };
+		foreach (var field in typeof(AppSceneEtudeMain).GetFields())
+			if (field.Name.StartsWith("Path_Battle_") && !field.Name.EndsWith("_Base")) sequences.Add((string)field.GetValue(null));
+		foreach (string sequence in sequences)
+			((Flux.FSequence)Prefab(sequence, typeof(Flux.FSequence))).Length = 1;
+		Prefab(AppSceneEtudeMain.Path_All, typeof(EtudeMainAll));
+		Prefab(AppSceneEtudeMain.Path_SdChr01, typeof(CharactorSdScript));
+		Prefab(AppSceneEtudeMain.Path_SdChr02, typeof(CharactorSdScript));
+		Prefab(AppSceneEtudeMain.Path_SdChr03, typeof(CharactorSdScript));
+		// The program's data (its background and BGM), the battle's lists (empty) and the win messages (none).
+		string etude = "ScriptableObject/EtudeBattle/001.asset";
+		EngineLoop.RegisterAsset(etude, new EtudeDataSet {
+			etudeBgData = new List<EtudeBgData> { new EtudeBgData { mKey = "Bg", mPath = "Texture/Bg/Etude.png" } },
+			etudeBgmData = new List<EtudeBgmData> { new EtudeBgmData { mKey = "inGameBgm", mType = "Sound011", mCueSheet = "Sound011_002_001", mCueName = "bgm_Etude01" } } });
+		EngineLoop.RegisterAsset(AppSceneEtudeMain.Path_Asset_EmoIcon, new FluxEmoIconScriptableObject { dataList = new FluxEmoIconScriptableData[0] });
+		EngineLoop.RegisterAsset(AppSceneEtudeMain.Path_Asset_Voice, new FluxVoiceScriptableObject { dataList = new FluxVoiceScriptableData[0] });
+		EngineLoop.RegisterAsset(AppSceneEtudeMain.Path_Asset_MessageInfo, new FluxMessageInfoScriptableObject { dataList = new FluxMessageInfoScriptableData[0] });
+		EngineLoop.RegisterAsset(AppSceneEtudeMain.Path_Asset_Se, new FluxSoundScriptableObject { dataList = new FluxSoundScriptableData[0] });
+		EngineLoop.RegisterAsset(AppSceneEtudeMain.Path_Asset_WinMessage, new EtudeWinMessageDataSet { etudeWinMessageData = new List<EtudeWinMessageData>() });
+		// The chance's parts deeper than the fill above reaches: the bloom animation and the change button's colors.
+		var chance = Get<EtudeChanceMain.UI>(Prefab(EtudeChanceManager.PathMain, typeof(EtudeChanceMain)), "m_ui").dialog;
+		Set(Get<object>(Get<object>(chance.icons, "m_blooms"), "m_anim"), "m_anime", chance.btnChange.btn.btn.AddComponent<Animator>());
+		chance.btnChange.btn.labelColor.UILabelColor = new UILabelColorContainer.UILabelColors[0];
+		chance.btnChange.btn.spriteColor.WidgetColor = new Color[0];
+		Prefab(EtudeChanceMain.PathReward, typeof(EtudeChanceRewardMain));
+		Prefab(EtudeChanceMain.PathResult, typeof(EtudeChanceResultMain));
+		Prefab("Prefab/UI/Dialog/DialogContS_Reward", typeof(UIDialogRewardItem));
+		// The event reward dialog's layout for an item: its icon.
+		var reward = Get<UIDialogEventPtRewardMainChild[]>(Prefab("Prefab/UI/Event/DialogContS_NextReward.prefab", typeof(UIDialogEventPtRewardMain)), "m_child")[0];
+		Set(reward, "m_eventType", UIDialogEventPtRewardMainChild.EventPtRewardType.Normal);
+		reward.OtherObjects.Components.Add((Component)Make(typeof(CommonTextureObject), "icon", reward.gameObject, 1));
+		// The persistent menu DownloadLong made, whose header Acting_Main resets.
+		Prefab(StaticMenu.PathCommonHeader, typeof(CommonHeaderManager));
+		Prefab(StaticMenu.PathCommonHeaderMypage, typeof(CommonHeaderMypageManager));
+		Prefab(StaticMenu.PathCommonFooter, typeof(CommonFooterManager));
+		Prefab(StaticMenu.PathCommonTitleBar, typeof(CommonTitleBarManager));
+		Prefab(CommonBgManager.PathSimpleBg, typeof(BgSimple));
+		var guest = new DigestData.GuestInfo { guestType = Sys.DigestGuestType.Friend, cardId = 100 };
+		var info = new DigestData.Info();
+		StartApp(() =>
+		{
+			PlaceSheet(SysSound.GetEtudeBGm());
+			Manifest(etude, AppSceneEtudeMain.Path_Asset_EmoIcon, AppSceneEtudeMain.Path_Asset_Voice, AppSceneEtudeMain.Path_Asset_MessageInfo, AppSceneEtudeMain.Path_Asset_Se);
+			// Program 1's etude 2 of attribute 2 (action), won with 600 of 500 needed points; the lead and the friend guest play card 100.
+			SysMaster.Instance.m_program = new[] { new Comm.Core.Api.GenericObjects.Master.MProgram.MProgramObject { program_id = 1, program_type = 1 } };
+			SysMaster.Instance.m_etude_emotion = new[] { new Comm.Core.Api.GenericObjects.Master.MEtudeEmotion.MEtudeEmotionObject { etude_emotion_id = 1, attr_type = 2 } };
+			SysMaster.Instance.m_card = new[] { new Comm.Core.Api.GenericObjects.Master.MCard.MCardObject { card_id = 100, chara_id = 1 } };
+			SysMaster.Instance.m_chara = new[] { new Comm.Core.Api.GenericObjects.Master.MChara.MCharaObject { chara_id = 1, chara_type = 1 } };
+			SysMaster.Instance.m_event = new[] { new Comm.Core.Api.GenericObjects.Master.MEvent.MEventObject { event_id = 7, program_id = 1, rival_name_id = 1 } };
+			SysMaster.Instance.m_program_etude = new[] { new Comm.Core.Api.GenericObjects.Master.MProgramEtude.MProgramEtudeObject { program_id = 1, etude_id = 2 } };
+			SysUser.Instance.scene_tutorial_id = 1L << (int)TutorialData.TutorialSubDef.ScreenType.OhineriChance;	// the chance's tutorial seen
+			SysUser.Instance.u_card = new[] { new Comm.Core.Api.GenericObjects.User.UCard.UCardObject { card_no = 11, card_id = 100 } };
+			info.BasicInfo.programId = 1;
+			info.BasicInfo.id = 2;
+			info.BasicInfo.attrType = 2;
+			info.DeckInfo[0] = new DigestData.DeckInfo { deckInfo = new Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject { card_no_1 = 11, card_no_2 = 11, card_no_3 = 11, card_no_4 = 11, card_no_5 = 11 }, satisfyPoint = new[] { ProtectionSorceryDouble.Encrypt(600) }, skillLinlList = new List<SysUser.SkillParamator>() };
+			info.Etude.DeckPoint[0] = new DigestData.Etude.DeckPointEtude { addPointLead = new[] { ProtectionSorceryDouble.Encrypt(0) }, addPointGuest = new[] { ProtectionSorceryDouble.Encrypt(0) } };
+			info.Etude.Point.need = 500;
+			info.Etude.Point.max = 1000;
+			info.Etude.BasicInfo.rivalLeader = "3_1";
+			// The etude/start answer the unit screen left: tipping on, one first-clear item, one event point reward.
+			Get<Comm.DataStore>(Comm.ApiCommManager.Instance, "m_dataStore").EtudeStart = new Comm.Core.Api.Etude.Start.Response.Root { body = new Comm.Core.Api.Etude.Start.Response.Main {
+				over_act_list = new[] { 800 }, tipping_flag = 1, tipping_chara_icon_list = new int[0],
+				etude_first_clear = new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject { item_event_info = new[] { new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject { type = 1, num = 50 } } },
+				event_point_achievement = new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject { item_event_info = new[] { new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject { type = 2, num = 3, min_event_point = 1000 } } } } };
+			var menu = new GameObject("StaticMenu");
+			menu.AddComponent<AppTag>().Tag = "StaticMenu";
+			menu.transform.parent = AppUIManager.Instance.transform;
+			menu.AddComponent<StaticMenu>();
+			AppSceneManager.Next(AppScreen.ScreenType.Acting_Etude_Game, new KeyValuePair<string, object>("guestPlayerInfo", guest), new KeyValuePair<string, object>("digestInfo", info));
+		});
+
+		// After the result: the event point reward, then the first-clear item, each closed with its button.
+		var ui = AppUIManager.Instance.gameObject;
+		Run(() => ui.GetComponentInChildren<UIDialogEventPtReward>() != null && !AppUICollider.IsOn);
+		Press(ui.GetComponentInChildren<UIDialogEventPtReward>());
+		Run(() => ui.GetComponentInChildren<UIDialogReward>() != null && !AppUICollider.IsOn);
+		Press(ui.GetComponentInChildren<UIDialogReward>());
+
+		// Then the chance, through EtudeChanceManager, to its BGM: its change button asks the server for the new hand.
+		Run(() => ui.GetComponentInChildren<EtudeChanceMain>() != null && !AppUICollider.IsOn);
+		var bgm = MonoSingleton<AppCueSheetManager>.Instance.getCueSheet(SysSound.GetEtudeBGm().cueSheetName);
+		Assert.Equal(CriAtomExPlayback.Status.Playing, bgm.getCueState(AppSceneEtudeMain.BgmEtude02));
+		var change = Get<EtudeChanceMain.UI>(ui.GetComponentInChildren<EtudeChanceMain>(), "m_ui").dialog.btnChange.btn.btn;
+		UIEventListener.Get(change).onClick(change);
+
+		// Its result shown and its end reached, the screen goes back to Acting_Main on the program.
+		Run(() => AppSceneManager.NextScreen == AppScreen.ScreenType.Acting_Main);
+		Assert.NotNull(Comm.ApiCommManager.Instance.DataStoreReader.TippingChange);
+		Assert.NotNull(ui.GetComponentInChildren<EtudeChanceResultMain>());
+		Assert.Equal(1, Get<int?>(AppSceneActing.Instance, "m_default_program_id"));
+		NoException();
+	}
+
+	/// <summary>The manifest a start downloads, listing these files, and the files as their download leaves them (empty).</summary>
+	static void Manifest(params string[] paths)
+	{
+		var manifest = new AppManifestData { dirs = new string[paths.Length], binarys = new AppManifestData.Info[paths.Length], assets = new AppManifestData.Asset[0] };
+		for (int i = 0; i < paths.Length; i++)
+		{
+			string path = paths[i].ToLower();
+			manifest.dirs[i] = Path.GetDirectoryName(path);
+			manifest.binarys[i] = new AppManifestData.Info { name = Path.GetFileName(path), dirId = (ushort)i, checksum = AppAsset.GetFnv64(new byte[0]) };
+			Directory.CreateDirectory(Path.GetDirectoryName(AppAssetManager.PathPrivate + "resource/" + path));
+			File.WriteAllBytes(AppAssetManager.PathPrivate + "resource/" + path, new byte[0]);
+		}
+		typeof(AppAssetManager).GetMethod("createAssets", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(AppResourceManager.AssetManager, new object[] { manifest });
+	}
+
+	/// <summary>The dialog's button, as a tap on it.</summary>
+	static void Press(UIDialog dialog)
+	{
+		foreach (var button in dialog.button.GetComponentsInChildren<CommonDialogButton>(true))
+			if (button.CallBack != null) button.CallBack(button.gameObject);
 	}
 }
