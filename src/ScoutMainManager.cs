@@ -18,16 +18,17 @@ public class ScoutMainManager : BaseFluxManager<ScoutMainManager>
 	bool m_skip;
 
 	/// <summary>
-	/// 再生前の準備: スキップボタンを受け付け、結果のボタンセットを隠してそのボタンを結ぶ
+	/// 再生前の準備: スキップボタンを受け付け、結果のボタンセットを隠してそのボタンを結ぶ。
+	/// 再演出 (ReAwake) の Init でも呼ばれるので、ボタンの処理は足さずに置き換える
 	/// </summary>
 	public IEnumerator ScoutStandby()
 	{
 		m_skip = false;
 		ScoutMainUI ui = AppScene<AppSceneScoutMain>.Instance.ScoutMainUI;
 		if (ui != null && ui.btnSkip != null) {
-			AppClickSoundEventClick.Get(ui.btnSkip).onClick += go => m_skip = true;
+			AppClickSoundEventClick.Get(ui.btnSkip).onClick = go => m_skip = true;
 		}
-		// ボタンセットは結果まで出さない (再演出では前の結果のものを消す)。Init のたびに呼ばれるので、ボタンは足さずに置き換える
+		// ボタンセットは結果まで出さない (再演出では前の結果のものを消す)
 		ui.ctrlBtnSet.gameObject.SetActive(false);
 		AppClickSoundEventClick.Get(ui.ctrlBtnSet.transform.Find(BtnBackName).gameObject).onClick = go => AppSceneManager.Next(AppScreen.ScreenType.Scout_Top);
 		AppClickSoundEventClick.Get(ui.ctrlBtnSet.transform.Find(BtnRetryName).gameObject).onClick = go => retry();
