@@ -581,9 +581,9 @@ public class AppSceneEtudeMain : AppScene<AppSceneEtudeMain>, IAppScene
                 .satisfyPoint[m_innerAppSceneEtudeMain.m_selectedBoostNo];
         ProtectionSorceryDouble m_pointProtectionSorceryDouble =
             new ProtectionSorceryDouble(pointAddProccessSorcery);
-        // The value goes through Summon, then its text form, then long.Parse. That text must be a
-        // plain whole number, or long.Parse throws FormatException.
-        var str = m_pointProtectionSorceryDouble.Summon().ToString();
+        // The value goes through Summon, then its text form with 15 significant digits, as the
+        // engine wrote a double, which drops Summon's last-bit error, then long.Parse.
+        var str = m_pointProtectionSorceryDouble.Summon().ToString("G15");
         m_innerAppSceneEtudeMain.m_scoreGet = long.Parse(str);
 
         List<MEtudeEmotionObject> emotionObject = new List<MEtudeEmotionObject>();

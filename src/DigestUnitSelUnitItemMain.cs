@@ -546,7 +546,7 @@ public class DigestUnitSelUnitItemMain : MonoBehaviour
 			string str = "0";
 			if (AppScene<AppSceneDigest>.Instance.data.Etude.DeckPoint.ContainsKey(m_unitNo))
 			{
-				str = new ProtectionSorceryDouble(AppScene<AppSceneDigest>.Instance.data.Etude.DeckPoint[m_unitNo].addPointLead[boost]).Summon().ToString();
+				str = new ProtectionSorceryDouble(AppScene<AppSceneDigest>.Instance.data.Etude.DeckPoint[m_unitNo].addPointLead[boost]).Summon().ToString("G15");
 			}
 
 			m_adlibLead.SetPtLabel( str );
@@ -560,7 +560,7 @@ public class DigestUnitSelUnitItemMain : MonoBehaviour
 			string str = "0";
 			if (AppScene<AppSceneDigest>.Instance.data.Etude.DeckPoint.ContainsKey(m_unitNo))
 			{
-				str = new ProtectionSorceryDouble(AppScene<AppSceneDigest>.Instance.data.Etude.DeckPoint[m_unitNo].addPointGuest[boost]).Summon().ToString();
+				str = new ProtectionSorceryDouble(AppScene<AppSceneDigest>.Instance.data.Etude.DeckPoint[m_unitNo].addPointGuest[boost]).Summon().ToString("G15");
 			}
 
 			m_adlibguest.SetPtLabel( str );

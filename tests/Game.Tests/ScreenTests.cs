@@ -448,7 +448,7 @@ public class ScreenTests : IDisposable
 		{
 			PlaceSheet(SysSound.GetEtudeBGm());
 			Manifest(etude, AppSceneEtudeMain.Path_Asset_EmoIcon, AppSceneEtudeMain.Path_Asset_Voice, AppSceneEtudeMain.Path_Asset_MessageInfo, AppSceneEtudeMain.Path_Asset_Se);
-			// Program 1's etude 2 of attribute 2 (action), won with 600 of 500 needed points; the lead and the friend guest play card 100.
+			// Program 1's etude 2 of attribute 2 (action), won with 900 of 500 needed points (a value Summon does not give back exactly); the lead and the friend guest play card 100.
 			SysMaster.Instance.m_program = new[] { new Comm.Core.Api.GenericObjects.Master.MProgram.MProgramObject { program_id = 1, program_type = 1 } };
 			SysMaster.Instance.m_etude_emotion = new[] { new Comm.Core.Api.GenericObjects.Master.MEtudeEmotion.MEtudeEmotionObject { etude_emotion_id = 1, attr_type = 2 } };
 			SysMaster.Instance.m_card = new[] { new Comm.Core.Api.GenericObjects.Master.MCard.MCardObject { card_id = 100, chara_id = 1 } };
@@ -460,7 +460,7 @@ public class ScreenTests : IDisposable
 			info.BasicInfo.programId = 1;
 			info.BasicInfo.id = 2;
 			info.BasicInfo.attrType = 2;
-			info.DeckInfo[0] = new DigestData.DeckInfo { deckInfo = new Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject { card_no_1 = 11, card_no_2 = 11, card_no_3 = 11, card_no_4 = 11, card_no_5 = 11 }, satisfyPoint = new[] { ProtectionSorceryDouble.Encrypt(600) }, skillLinlList = new List<SysUser.SkillParamator>() };
+			info.DeckInfo[0] = new DigestData.DeckInfo { deckInfo = new Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject { card_no_1 = 11, card_no_2 = 11, card_no_3 = 11, card_no_4 = 11, card_no_5 = 11 }, satisfyPoint = new[] { ProtectionSorceryDouble.Encrypt(900) }, skillLinlList = new List<SysUser.SkillParamator>() };
 			info.Etude.DeckPoint[0] = new DigestData.Etude.DeckPointEtude { addPointLead = new[] { ProtectionSorceryDouble.Encrypt(0) }, addPointGuest = new[] { ProtectionSorceryDouble.Encrypt(0) } };
 			info.Etude.Point.need = 500;
 			info.Etude.Point.max = 1000;
