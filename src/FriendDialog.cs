@@ -40,7 +40,7 @@ public class FriendDialog : LoadingRequestDialog
             // The component is added at runtime, then del fills in title and text before the
             // dialog is shown with In.
             var ui = dialog.ui.AddComponent<DialogError>();
-            ui.SetDialogClose(dialog, null);
+            ui.SetDialogClose(dialog);
             del(ui);
             dialog.In();
         }
@@ -71,7 +71,7 @@ public class FriendDialog : LoadingRequestDialog
 
             var dialog = request.Dialog;
             var ui = dialog.ui.AddComponent<DialogCommon>();
-            ui.SetDialogClose(dialog, null);
+            ui.SetDialogClose(dialog);
             del(ui);
             dialog.In();
         }

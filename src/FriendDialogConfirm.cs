@@ -47,7 +47,7 @@ public class FriendDialogConfirm : LoadingRequestDialog
         var ui      = dialog.ui.GetComponent<FriendDialogConfirm>();
         ui.Init();
         // Init must run before del so the card view is ready when the caller calls Setup.
-        ui.SetDialogYesNo(dialog, null);
+        ui.SetDialogYesNo(dialog);
         del(ui);
         dialog.In();
     }

@@ -25,7 +25,7 @@ public class FriendDialogInput : FriendDialog {
 		yield return null;
 		UIDialog dialog = request.Dialog;
 		FriendDialogInput ui = dialog.ui.GetComponent<FriendDialogInput>();
-		ui.SetDialogOkCancel( dialog, null );
+		ui.SetDialogOkCancel( dialog );
 		del.Invoke( ui );
 		dialog.In();
 	}

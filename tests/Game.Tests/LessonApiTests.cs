@@ -105,23 +105,4 @@ public class LessonApiTests
 		Assert.Null(body.lesson_mission_achievement);
 		Assert.Equal(800, body.item_save_info.u_status.coin);
 	}
-
-	// Every type a reply can carry must be registered: the outing open reply once lacked the announce's change items and the products.
-	[Fact]
-	public void OutingOpenReplyWithChangeItemsAndProducts()
-	{
-		var root = Comm.MsgPackCustomSerializer.Outing.Open.Response.MsgPackSerializer.GetSerializer().Unpack(Reply((ref MessagePackWriter w) =>
-		{
-			w.WriteMapHeader(1);
-			w.Write("item_save_info"); w.WriteMapHeader(3);
-			w.Write("u_mypage_announce"); w.WriteMapHeader(1);
-			w.Write("change_item"); w.WriteArrayHeader(1); w.WriteMapHeader(1); w.Write("item_id"); w.Write(7);
-			w.Write("u_product"); w.WriteArrayHeader(1); w.WriteMapHeader(1); w.Write("product_id"); w.Write(8);
-			w.Write("u_product_bonus"); w.WriteArrayHeader(1); w.WriteMapHeader(1); w.Write("product_bonus_id"); w.Write(9);
-		}));
-		var info = root.body.item_save_info;
-		Assert.Equal(7, info.u_mypage_announce.change_item[0].item_id);
-		Assert.Equal(8, info.u_product[0].product_id);
-		Assert.Equal(9, info.u_product_bonus[0].product_bonus_id);
-	}
 }

@@ -20,8 +20,8 @@ namespace Comm.MsgPackCustomSerializer.Cardstorage.List.Response
 		{
 			// Context local to this call; these overrides do not affect other message types.
 			MsgPack.Serialization.SerializationContext context = new MsgPack.Serialization.SerializationContext();
-			// The card record comes first, then Main before Root because Root contains Main.
-			context.Serializers.RegisterOverride (new MsgPack.Serialization.GeneratedSerializers.Comm_Core_Api_GenericObjects_User_UCard_UCardObjectSerializer (context));
+			// Main is registered before Root because Root contains Main. Unlike the album
+			// response, no shared user record serializers are added.
 			context.Serializers.RegisterOverride (new MsgPack.Serialization.GeneratedSerializers.Comm_Core_Api_Cardstorage_List_Response_MainSerializer (context));
 			context.Serializers.RegisterOverride (new MsgPack.Serialization.GeneratedSerializers.Comm_Core_Api_Cardstorage_List_Response_RootSerializer (context));
 
