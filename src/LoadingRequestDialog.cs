@@ -100,7 +100,7 @@ public class LoadingRequestDialog : LoadingRequestObject
     {
         SetDialogSingle(dialog, finishDel, UIDialogManager.GetButtonLabel(label));
     }
-    protected void SetDialogClose(UIDialog dialog, Action finishDel)
+    protected void SetDialogClose(UIDialog dialog, Action finishDel = null)
     {
         SetDialogSingle(dialog, finishDel, UIDialog.ButtonLabel.Close);
     }
@@ -134,11 +134,11 @@ public class LoadingRequestDialog : LoadingRequestObject
     {
         SetDialogDouble(dialog, finishDel, UIDialogManager.GetButtonLabel(cancel), UIDialogManager.GetButtonLabel(ok));
     }
-    protected void SetDialogOkCancel(UIDialog dialog, Action finishDel)
+    protected void SetDialogOkCancel(UIDialog dialog, Action finishDel = null)
     {
         SetDialogDouble(dialog, finishDel, UIDialog.ButtonLabel.Cancel, UIDialog.ButtonLabel.Ok);
     }
-    protected void SetDialogYesNo(UIDialog dialog, Action finishDel)
+    protected void SetDialogYesNo(UIDialog dialog, Action finishDel = null)
     {
         SetDialogDouble(dialog, finishDel, UIDialog.ButtonLabel.No, UIDialog.ButtonLabel.Yes);
     }
