@@ -25,13 +25,14 @@ public class ScoutMainManager : BaseFluxManager<ScoutMainManager>
 	{
 		m_skip = false;
 		ScoutMainUI ui = AppScene<AppSceneScoutMain>.Instance.ScoutMainUI;
-		if (ui != null && ui.btnSkip != null) {
-			AppClickSoundEventClick.Get(ui.btnSkip).onClick = go => m_skip = true;
+		// 置き換えるとクリック音の処理も消えるので、FriendMain と同じく処理の中で鳴らす
+		if (ui.btnSkip != null) {
+			UIEventListener.Get(ui.btnSkip).onClick = go => { m_skip = true; MonoSingleton<AppBasicCueSheet>.Instance.ClickPlay(); };
 		}
 		// ボタンセットは結果まで出さない (再演出では前の結果のものを消す)
 		ui.ctrlBtnSet.gameObject.SetActive(false);
-		AppClickSoundEventClick.Get(ui.ctrlBtnSet.transform.Find(BtnBackName).gameObject).onClick = go => AppSceneManager.Next(AppScreen.ScreenType.Scout_Top);
-		AppClickSoundEventClick.Get(ui.ctrlBtnSet.transform.Find(BtnRetryName).gameObject).onClick = go => retry();
+		UIEventListener.Get(ui.ctrlBtnSet.transform.Find(BtnBackName).gameObject).onClick = go => { AppSceneManager.Next(AppScreen.ScreenType.Scout_Top); MonoSingleton<AppBasicCueSheet>.Instance.ClickPlay(); };
+		UIEventListener.Get(ui.ctrlBtnSet.transform.Find(BtnRetryName).gameObject).onClick = go => { retry(); MonoSingleton<AppBasicCueSheet>.Instance.ClickPlay(); };
 		yield break;
 	}
 
