@@ -51,7 +51,7 @@ public class UIScrollViewCamera : UIScrollViewCameraBase
 	IEnumerator startAsync(Action finishDel)
 	{
 		m_offset = startOffset;
-		while (bindNext())
+		while (bindNext(viewSize))
 		{
 			if (!m_isFast) yield return null;
 		}
@@ -130,22 +130,23 @@ public class UIScrollViewCamera : UIScrollViewCameraBase
 			base.updateView();
 			return;
 		}
+		float view = viewSize;
 		foreach (UIScrollViewItem row in m_items)
 		{
-			if (row.IsInside && (row.Index >= m_count || !isInView(m_virtualItems[row.Index]))) release(row, true);
+			if (row.IsInside && (row.Index >= m_count || !isInView(m_virtualItems[row.Index], view))) release(row, true);
 		}
-		while (bindNext()) { }
+		while (bindNext(view)) { }
 	}
 
 	/// <summary>
 	/// Binds one entry in view that has no row yet, to a free row or a new copy of the template;
-	/// false when there is none.
+	/// false when there is none. view is the view's length (viewSize).
 	/// </summary>
-	bool bindNext()
+	bool bindNext(float view)
 	{
-		for (int i = 0; i < m_count && m_virtualItems[i].Offset < m_offset + viewSize; ++i)
+		for (int i = 0; i < m_count && m_virtualItems[i].Offset < m_offset + view; ++i)
 		{
-			if (!isInView(m_virtualItems[i]) || m_items.Exists(r => r.IsInside && r.Index == i)) continue;
+			if (!isInView(m_virtualItems[i], view) || m_items.Exists(r => r.IsInside && r.Index == i)) continue;
 			UIScrollViewItem row = m_items.Find(r => !r.IsInside);
 			if (row == null)
 			{

@@ -177,9 +177,12 @@ public class UIScrollViewCameraBase : MonoBehaviour
 		item.transform.localPosition = pos;
 	}
 
-	protected bool isInView(VirtualItem v)
+	/// <summary>
+	/// view is the view's length (viewSize), read once by the caller for a whole pass.
+	/// </summary>
+	protected bool isInView(VirtualItem v, float view)
 	{
-		return v.Offset < m_offset + viewSize && m_offset < v.Offset + v.Size;
+		return v.Offset < m_offset + view && m_offset < v.Offset + v.Size;
 	}
 
 	/// <summary>
@@ -194,8 +197,9 @@ public class UIScrollViewCameraBase : MonoBehaviour
 		if (m_scrollBar != null)
 		{
 			Vector3 unit = m_isSideScroll ? Vector3.right : Vector3.up;
-			m_scrollBar.Refresh(new Bounds(Vector3.zero, unit * contentSize), new Bounds(Vector3.zero, unit * viewSize), m_isSideScroll);
-			float max = contentSize - viewSize;
+			float view = viewSize;
+			m_scrollBar.Refresh(new Bounds(Vector3.zero, unit * contentSize), new Bounds(Vector3.zero, unit * view), m_isSideScroll);
+			float max = contentSize - view;
 			m_scrollBar.BarValue = max > 0f ? m_offset / max : 0f;
 		}
 	}
@@ -226,9 +230,10 @@ public class UIScrollViewCameraBase : MonoBehaviour
 	/// </summary>
 	protected virtual void updateView()
 	{
+		float view = viewSize;
 		foreach (UIScrollViewItem item in m_items)
 		{
-			bool inside = isInView(item.VirtualItem);
+			bool inside = isInView(item.VirtualItem, view);
 			if (inside != item.IsInside)
 			{
 				Action<int> del = inside ? item.insideItemCallBack : item.outsideItemCallBack;
