@@ -90,8 +90,7 @@ public class UIScrollViewCameraBase : MonoBehaviour
 	/// </summary>
 	public void Reposition()
 	{
-		resetItems();
-		setOffset(m_offset);
+		Refresh(false);
 	}
 
 	public void RepositionNow()
