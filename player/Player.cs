@@ -114,16 +114,16 @@ public static class Player
 		foreach (var field in new[] { "m_progressNow", "m_progressAll" })
 		{
 			var bar = new DownloadProgress.ProgressAll();
-			Set(bar, "m_spriteBar", Widget<UISprite>(download));
-			Set(bar, "m_labelTitle", Widget<UILabel>(download));
-			Set(bar, "m_labelParcent", Widget<UILabel>(download));
+			Set(bar, "m_spriteBar", NGUITools.AddChild<UISprite>(download.gameObject));
+			Set(bar, "m_labelTitle", NGUITools.AddChild<UILabel>(download.gameObject));
+			Set(bar, "m_labelParcent", NGUITools.AddChild<UILabel>(download.gameObject));
 			Set(download, field, bar);
 		}
 		var speed = new DownloadProgress.Speed();
 		for (int i = 1; i <= 5; i++)
 		{
 			var item = new DownloadProgress.Speed.SpeedItem();
-			Set(item, "m_sprite", Widget<UISprite>(download));
+			Set(item, "m_sprite", NGUITools.AddChild<UISprite>(download.gameObject));
 			Set(speed, "m_item" + i, item);
 		}
 		Set(download, "m_speed", speed);
@@ -144,17 +144,17 @@ public static class Player
 		{
 			var title = Prefab<UIDialogTitle>("Prefab/UI/Dialog/" + name);
 			title.label = title.gameObject.AddComponent<UILabel>();
-			title.icon = NGUITools.AddChild(title.gameObject).AddComponent<UISprite>();
+			title.icon = NGUITools.AddChild<UISprite>(title.gameObject);
 		}
 		var text = Prefab<UIDialogText>("Prefab/UI/Dialog/DialogContS_Text");
-		text.label = Widget<UILabel>(text);
+		text.label = NGUITools.AddChild<UILabel>(text.gameObject);
 		foreach (UIDialog.Button type in Enum.GetValues(typeof(UIDialog.Button)))
 		{
 			var bar = Prefab<UIDialogButton>(UIDialogManagerBase.GetButtonPath(type));
 			var buttons = new List<CommonDialogButton>();
 			foreach (CommonDialogButton.Position position in Enum.GetValues(typeof(CommonDialogButton.Position)))
 			{
-				var button = NGUITools.AddChild(bar.gameObject).AddComponent<CommonDialogButton>();
+				var button = NGUITools.AddChild<CommonDialogButton>(bar.gameObject);
 				Set(button, "m_position", position);
 				Set(button, "m_root", button.gameObject);
 				Set(button, "m_collider", button.gameObject.AddComponent<BoxCollider>());
@@ -170,12 +170,6 @@ public static class Player
 		var go = new GameObject(Path.GetFileName(path));
 		EngineLoop.RegisterAsset(path, go);
 		return go.GetComponent<T>() ?? go.AddComponent<T>();
-	}
-
-	/// <summary>A widget on a new child of the component's object.</summary>
-	static T Widget<T>(Component owner) where T : Component
-	{
-		return NGUITools.AddChild(owner.gameObject).AddComponent<T>();
 	}
 
 	/// <summary>Sets a serialized field as the scene or prefab data would.</summary>
