@@ -37,7 +37,7 @@ public static class Player
 	}
 
 	/// <summary>The App prefab and the boot scene: AppBoot with the six objects its serialized fields hold.</summary>
-	public static AppBoot Build()
+	static void Build()
 	{
 		EngineLoop.RegisterAsset("UI/App/App.prefab", BuildApp());
 		BuildStaticPrefabs();
@@ -45,7 +45,6 @@ public static class Player
 		var boot = new GameObject("AppBoot").AddComponent<AppBoot>();
 		foreach (var field in new[] { "m_ui", "m_freemium", "m_storageError", "m_accessError", "m_stringCopyError", "m_fatal" })
 			Set(boot, field, new GameObject(field.Substring(2)));
-		return boot;
 	}
 
 	/// <summary>The components of App.prefab that no code adds, with one camera and one panel per App.UI layer.</summary>
