@@ -1,4 +1,4 @@
-// Stands in for the HSV colour picker asset (HSVPicker and its ColorChangedEvent): there is no picker to drag, so its colour stays as set and its listeners are kept.
+// Stands in for the HSV colour picker asset (HSVPicker and its ColorChangedEvent): there is no picker to drag, so its colour stays as set and no listener is called.
 using System;
 using UnityEngine;
 
@@ -10,6 +10,5 @@ public class HSVPicker : MonoBehaviour
 
 public class ColorChangedEvent
 {
-	event Action<Color> m_listeners;
-	public void AddListener(Action<Color> call) => m_listeners += call;
+	public void AddListener(Action<Color> call) { }
 }

@@ -72,7 +72,6 @@ public struct CriAtomExPlayback
 	internal sealed class Voice
 	{
 		public bool removed, paused;
-		public float volume;
 		public long startMs;
 		public float playedSince, played;
 
@@ -108,26 +107,21 @@ public struct CriAtomExPlayback
 public class CriAtomExPlayer
 {
 	internal readonly List<CriAtomExPlayback> m_playbacks = new List<CriAtomExPlayback>();
-	float m_volume = 1f;
 	long m_startTime;
 
-	public void SetVolume(float volume) => m_volume = volume;
+	public void SetVolume(float volume) { }
 	public void SetStartTime(long startTimeMs) => m_startTime = startTimeMs;
 	public void Loop(bool sw) { }
 	public void SetVoicePriority(int priority) { }
 	public void SetEnvelopeAttackTime(float ms) { }
 	public void SetEnvelopeReleaseTime(float ms) { }
 
-	public void Update(CriAtomExPlayback playback)
-	{
-		if (playback.m_voice != null)
-			playback.m_voice.volume = m_volume;
-	}
+	public void Update(CriAtomExPlayback playback) { }
 
 	internal CriAtomExPlayback Start()
 	{
 		m_playbacks.RemoveAll(p => p.GetStatus() == CriAtomExPlayback.Status.Removed);
-		var playback = new CriAtomExPlayback { m_voice = new CriAtomExPlayback.Voice { volume = m_volume, startMs = m_startTime, playedSince = Time.unscaledTime } };
+		var playback = new CriAtomExPlayback { m_voice = new CriAtomExPlayback.Voice { startMs = m_startTime, playedSince = Time.unscaledTime } };
 		m_playbacks.Add(playback);
 		return playback;
 	}

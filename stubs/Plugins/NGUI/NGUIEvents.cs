@@ -113,7 +113,6 @@ public class UIInput : MonoBehaviour
 	public List<EventDelegate> onSubmit = new List<EventDelegate>();
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 	string m_value = "";
-	bool m_selected;
 
 	// A new value is cut to characterLimit, shown on the label and reported to onChange.
 	public string value
@@ -130,10 +129,7 @@ public class UIInput : MonoBehaviour
 		}
 	}
 
-	public void PushSelect(bool select)
-	{
-		m_selected = select;
-	}
+	public void PushSelect(bool select) { }
 }
 
 public class UISlider : MonoBehaviour

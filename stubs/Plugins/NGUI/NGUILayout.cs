@@ -115,7 +115,6 @@ public class UICenterOnChild : MonoBehaviour
 	public OnCenterCallback onCenter;
 	public SpringPanel.OnFinished onFinished;
 	public System.Action onStart;
-	bool m_saveLastTarget;
 
 	void Start()
 	{
@@ -123,10 +122,7 @@ public class UICenterOnChild : MonoBehaviour
 		Recenter();
 	}
 
-	public void SetSaveLastTarget(bool save)
-	{
-		m_saveLastTarget = save;
-	}
+	public void SetSaveLastTarget(bool save) { }
 
 	// Centres the active child nearest to the middle of the panel.
 	public void Recenter()
