@@ -1,6 +1,7 @@
 // Stands in for the Unity engine: the device (Screen with ScreenOrientation and SleepTimeout, Input with Touch, TouchPhase and KeyCode,
 // SystemInfo, Handheld, TouchScreenKeyboard, the Java bridge AndroidJavaObject), GUI, SendMessageOptions and the attributes.
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
 
@@ -74,16 +75,23 @@ namespace UnityEngine
 	/// (the stand-in for that plug-in, found among the loaded assemblies and those they reference), its methods called by name.</summary>
 	public class AndroidJavaObject
 	{
+		// The class found for each Java class name: the game makes a new object per call, some each frame.
+		// Concurrent: AppPath's static fields, which make one, are set up on whichever thread first reads them.
+		static readonly ConcurrentDictionary<string, Type> s_types = new ConcurrentDictionary<string, Type>();
 		readonly object m_object;
 
 		public AndroidJavaObject(string className, params object[] args)
 		{
+			m_object = Activator.CreateInstance(s_types.GetOrAdd(className, Find), args);
+		}
+
+		static Type Find(string className)
+		{
 			var name = className.Substring(className.LastIndexOf('.') + 1);
 			var loaded = AppDomain.CurrentDomain.GetAssemblies();
-			var type = loaded.Select(a => a.GetType(name)).FirstOrDefault(t => t != null)
+			return loaded.Select(a => a.GetType(name)).FirstOrDefault(t => t != null)
 				?? loaded.SelectMany(a => a.GetReferencedAssemblies()).Select(Assembly.Load).Select(a => a.GetType(name)).FirstOrDefault(t => t != null)
 				?? throw new TypeLoadException("No stand-in for the Java class " + className);
-			m_object = Activator.CreateInstance(type, args);
 		}
 
 		public void Call(string methodName, params object[] args) => Call<object>(methodName, args);
