@@ -14,12 +14,12 @@ namespace UnityEngine
 
 		internal Transform() { }
 
-		public Transform parent { get => m_parent; set => SetParent(value, true); }
+		public Transform parent { get => m_parent; set => SetParent(value); }
 		public Transform root => m_parent == null ? this : m_parent.root;
 		public int childCount => m_children.Count;
 		public Transform GetChild(int index) => m_children[index];
 
-		internal void SetParent(Transform p, bool worldPositionStays)
+		internal void SetParent(Transform p)
 		{
 			if (ReferenceEquals(p, m_parent))
 				return;
@@ -29,13 +29,10 @@ namespace UnityEngine
 			Detach();
 			m_parent = p;
 			(p == null ? s_roots : p.m_children).Add(this);
-			if (worldPositionStays)
-			{
-				position = pos;
-				rotation = rot;
-				Vector3 ps = p == null ? Vector3.one : p.lossyScale;
-				m_localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
-			}
+			position = pos;
+			rotation = rot;
+			Vector3 ps = p == null ? Vector3.one : p.lossyScale;
+			m_localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
 			EngineLoop.ActiveChanged(m_gameObject, before);
 		}
 		internal void Detach() => (m_parent == null ? s_roots : m_parent.m_children).Remove(this);
