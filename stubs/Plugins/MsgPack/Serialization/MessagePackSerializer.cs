@@ -1,4 +1,5 @@
 // Stands in for MsgPack-Cli's MessagePackSerializer<T> and MessagePackSerializer.Get<T>.
+using System;
 using System.IO;
 
 namespace MsgPack.Serialization
@@ -45,7 +46,7 @@ namespace MsgPack.Serialization
 		{
 			var mem = new MemoryStream();
 			stream.CopyTo(mem);
-			return new Unpacker(mem.ToArray()).ReadItem(this);
+			return new Unpacker(mem.GetBuffer().AsMemory(0, (int)mem.Length)).ReadItem(this);
 		}
 	}
 
