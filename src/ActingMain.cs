@@ -1,6 +1,5 @@
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master;
-using MProgram = Comm.Core.Api.GenericObjects.Master.MProgram;
 
 //--------------------------------------------------------------------------------
 // インスタンスオジェクト←ActingMain

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master;
-using MProgram = Comm.Core.Api.GenericObjects.Master.MProgram;
 
 public class ActingModeSelect : CommonAnimatorObject
 {

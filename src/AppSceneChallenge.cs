@@ -3,10 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master;
 using UnityEngine;
-using MTaskDaily = Comm.Core.Api.GenericObjects.Master.MTaskDaily;
-using MTaskLimited = Comm.Core.Api.GenericObjects.Master.MTaskLimited;
-using MTaskLimitedTerm = Comm.Core.Api.GenericObjects.Master.MTaskLimitedTerm;
-using MTaskWeekly = Comm.Core.Api.GenericObjects.Master.MTaskWeekly;
 
 /// <summary>
 /// Challenge scene covering daily, weekly and limited-time tasks; all downloaded assets are tagged

@@ -4,7 +4,6 @@ using UnityEngine;
 using Comm.Core.Api.GenericObjects;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
-using MTaskRookie = Comm.Core.Api.GenericObjects.Master.MTaskRookie;
 
 public class AppSceneChallengeRookie : AppScene<AppSceneChallengeRookie>, IAppScene
 {

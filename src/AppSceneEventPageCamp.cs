@@ -4,10 +4,6 @@ using UnityEngine;
 using static Sys;
 using Comm.Core.Api.GenericObjects.User.UProgramPerformance;
 using Comm.Core.Api.GenericObjects.Master;
-using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
-using MEventPointReward = Comm.Core.Api.GenericObjects.Master.MEventPointReward;
-using MProgram = Comm.Core.Api.GenericObjects.Master.MProgram;
-using MStoryEventEpisode = Comm.Core.Api.GenericObjects.Master.MStoryEventEpisode;
 
 /// <summary>
 /// キャンペーン中

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api.GenericObjects.User;
-using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
 using EventType = Sys.EventType;
 
 public class AppSceneEventRanking : AppScene<AppSceneEventRanking>, IAppScene

@@ -9,10 +9,6 @@ using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 
 using static AppScreen;
-using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
-using MProgram = Comm.Core.Api.GenericObjects.Master.MProgram;
-using MProgramLesson = Comm.Core.Api.GenericObjects.Master.MProgramLesson;
-using MProgramLessonSpot = Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot;
 
 /// <summary>
 /// シーンクラス

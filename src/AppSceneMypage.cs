@@ -8,8 +8,6 @@ using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.User.UMypageAnnounce;
 using System.IO;
 using PrideRia;
-using MBlog = Comm.Core.Api.GenericObjects.Master.MBlog;
-using MChara = Comm.Core.Api.GenericObjects.Master.MChara;
 
 /// <summary>
 /// マイページ

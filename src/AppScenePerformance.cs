@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
-using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
-using MProgram = Comm.Core.Api.GenericObjects.Master.MProgram;
 
 /// <summary>
 /// Scene entry for the live show: FromNext captures arguments, DownloadResource builds the data

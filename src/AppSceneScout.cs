@@ -5,7 +5,6 @@ using Comm.Core.Api.GenericObjects.Master;
 using PrideRia;
 
 using Comm.Core.Api.GenericObjects.User;
-using MScout = Comm.Core.Api.GenericObjects.Master.MScout;
 /// <summary>
 /// Scene controller for the draw screens: queues downloads under one tag, loads string categories
 /// and prefabs, then hands control to ScoutMain on the root instance.

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Others;
 using Flux;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 /// <summary>
 /// Application scene: Scout main.

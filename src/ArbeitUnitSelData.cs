@@ -5,13 +5,6 @@ using PrideRia;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
-using MCampaign = Comm.Core.Api.GenericObjects.Master.MCampaign;
-using MChara = Comm.Core.Api.GenericObjects.Master.MChara;
-using MWorkspot = Comm.Core.Api.GenericObjects.Master.MWorkspot;
-using UChara = Comm.Core.Api.GenericObjects.User.UChara;
-using UWorkspot = Comm.Core.Api.GenericObjects.User.UWorkspot;
-using UWorkspotChara = Comm.Core.Api.GenericObjects.User.UWorkspotChara;
 /// <summary>
 /// Builds the screen's data from the user and master tables: spots grouped by area, campaign texts
 /// and pair relation texts.

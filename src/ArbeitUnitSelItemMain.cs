@@ -2,7 +2,6 @@ using Comm.Core.Api.GenericObjects.Others;
 using PrideRia;
 using System;
 using UnityEngine;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 public class ArbeitUnitSelItemMain : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using Comm.Core.Api.GenericObjects.Others;
 using static Sys;
 using UnityEngine;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 public class ChallengeDialogInfo : ChallengeItemInfoBase
 {

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
-using UTaskDaily = Comm.Core.Api.GenericObjects.User.UTaskDaily;
-using UTaskLimited = Comm.Core.Api.GenericObjects.User.UTaskLimited;
-using UTaskWeekly = Comm.Core.Api.GenericObjects.User.UTaskWeekly;
 
 /// <summary>
 /// Header panel of a challenge tab: text at the bottom, the speech balloon, the cleared/total count

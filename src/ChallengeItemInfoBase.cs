@@ -3,13 +3,6 @@ using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Others;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
-using MTaskDaily = Comm.Core.Api.GenericObjects.Master.MTaskDaily;
-using MTaskLimited = Comm.Core.Api.GenericObjects.Master.MTaskLimited;
-using MTaskWeekly = Comm.Core.Api.GenericObjects.Master.MTaskWeekly;
-using UTaskDaily = Comm.Core.Api.GenericObjects.User.UTaskDaily;
-using UTaskLimited = Comm.Core.Api.GenericObjects.User.UTaskLimited;
-using UTaskWeekly = Comm.Core.Api.GenericObjects.User.UTaskWeekly;
 
 
 /// <summary>

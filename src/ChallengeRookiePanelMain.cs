@@ -3,9 +3,6 @@ using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects;
 using Comm.Core.Api.GenericObjects.Others;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
-using MTaskRookie = Comm.Core.Api.GenericObjects.Master.MTaskRookie;
-using UTaskRookie = Comm.Core.Api.GenericObjects.User.UTaskRookie;
 
 /// <summary>
 /// 敏腕Pタブパネルメイン

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ItemEventInfoObject = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject;
 
 /// <summary>
 /// チャレンジ(デイリー/ウィークリー/期間限定)の共通処理

@@ -5,9 +5,6 @@ using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Others;
 
 using PrideRia;
-using MCard = Comm.Core.Api.GenericObjects.Master.MCard;
-using MChara = Comm.Core.Api.GenericObjects.Master.MChara;
-using UScoutHistory = Comm.Core.Api.GenericObjects.User.UScoutHistory;
 
 /// <summary>
 /// One row of the past-draw history list: card name, draw name, date and card icon.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Comm.Core.Api;
-using GenericObjects = Comm.Core.Api.GenericObjects;
 
 /// <summary>
 /// Shows one item's icon, description and owned count; only consume, others and training item types

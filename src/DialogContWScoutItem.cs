@@ -3,8 +3,6 @@ using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master;
 
 using PrideRia;
-using MCard = Comm.Core.Api.GenericObjects.Master.MCard;
-using MChara = Comm.Core.Api.GenericObjects.Master.MChara;
 
 /// <summary>
 /// One card row in the pick lists for choice and revival draws; the collider on col turns the row's

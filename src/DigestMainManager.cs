@@ -6,8 +6,6 @@ using Flux;
 using Comm.Api;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api.GenericObjects.User;
-using UEvent = Comm.Core.Api.GenericObjects.User.UEvent;
-using UEventTrainingCard = Comm.Core.Api.GenericObjects.User.UEventTrainingCard;
 
 /// <summary>
 /// MonoBehaviour Component. メイン演出

@@ -5,9 +5,6 @@ using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api;
 using PrideRia;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
-using MEventKameponSheet = Comm.Core.Api.GenericObjects.Master.MEventKameponSheet;
-using UEventKameponSheet = Comm.Core.Api.GenericObjects.User.UEventKameponSheet;
 
 /// <summary>
 /// One row in a box's prize list; fills the icon, name, amount and a remaining/max count for one

@@ -4,8 +4,6 @@ using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api;
-using MEventKamepon = Comm.Core.Api.GenericObjects.Master.MEventKamepon;
-using UEventKamepon = Comm.Core.Api.GenericObjects.User.UEventKamepon;
 
 /// <summary>
 /// Controls the event draw screen: box tabs, prize lists, draw costs, remaining draw count and the

@@ -3,7 +3,6 @@ using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 /// <summary>
 /// Shows the items won from a draw in up to ten fixed slots, filled one by one from the last draw

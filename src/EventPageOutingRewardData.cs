@@ -4,7 +4,6 @@ using Comm.Core.Api.GenericObjects.Master.MEventPointReward;
 using Comm.Core.Api.GenericObjects.Master.MStoryEventEpisode;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 using Comm.Core.Api.GenericObjects.User.UEventOutingSpot;
-using ItemEventInfo = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
 
 #region クラス
 /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api.GenericObjects.User;
-using RankingList = Comm.Core.Api.GenericObjects.Others.RankingList;
 
 /// <summary>
 /// One ranked player's row, built from the ranking response, plus the images it needs.

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Comm.Core.Api.Mypage.Eventranking.Response;
 using Comm.Core.Api.GenericObjects.User;
-using UEvent = Comm.Core.Api.GenericObjects.User.UEvent;
 
 /// <summary>
 /// ランキング情報の管理

@@ -12,7 +12,6 @@ using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.User;
 using PrideRia;
-using UProgramLesson = Comm.Core.Api.GenericObjects.User.UProgramLesson;
 
 /**
  * @class LessonDialogMissionInfo

@@ -5,13 +5,6 @@ using System.Collections.Generic;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Master;
 using PrideRia;
-using MEvent = Comm.Core.Api.GenericObjects.Master.MEvent;
-using MEventBoostCard = Comm.Core.Api.GenericObjects.Master.MEventBoostCard;
-using MProgramLesson = Comm.Core.Api.GenericObjects.Master.MProgramLesson;
-using MProgramLessonSpot = Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot;
-using UCard = Comm.Core.Api.GenericObjects.User.UCard;
-using UDeckLesson = Comm.Core.Api.GenericObjects.User.UDeckLesson;
-using UProgramLesson = Comm.Core.Api.GenericObjects.User.UProgramLesson;
 
 /// <summary>
 /// Team-select screen for a lesson stage. It keeps the five-card lesson teams, lets the player make

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.User;
-using UDeckFavorite = Comm.Core.Api.GenericObjects.User.UDeckFavorite;
-using UDeckLesson = Comm.Core.Api.GenericObjects.User.UDeckLesson;
-using UDeckPerformance = Comm.Core.Api.GenericObjects.User.UDeckPerformance;
 
 
 public class MemberUnitItem : MonoBehaviour

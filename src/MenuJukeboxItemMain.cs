@@ -2,7 +2,6 @@ using System;
 using Comm.Core.Api.GenericObjects.Master;
 using PrideRia;
 using UnityEngine;
-using MMusic = Comm.Core.Api.GenericObjects.Master.MMusic;
 
 /// <summary>
 /// One row of the list. It is reused by the scroll view, so OnAwake resets every displayed field

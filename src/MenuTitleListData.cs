@@ -2,7 +2,6 @@ using Comm.Api;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
 using System.Collections.Generic;
-using MTitle = Comm.Core.Api.GenericObjects.Master.MTitle;
 
 /// <summary>メニュー称号リスト情報クラス.</summary>
 public class MenuTitleListData

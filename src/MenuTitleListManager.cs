@@ -3,7 +3,6 @@ using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api.Title;
 using System;
 using TitleReward = Comm.Core.Api.Title.Reward;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 /// <summary>メニュー称号リストのリクエスト等をまとめるマネージャークラス.</summary>
 public class MenuTitleListManager : MonoSingleton<MenuTitleListManager>

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using PrideRia;
 using Comm.Core.Api.GenericObjects.Master;
-using MChara = Comm.Core.Api.GenericObjects.Master.MChara;
 
 /// <summary>
 /// Speech balloon with the selected character's first name and a voice line.

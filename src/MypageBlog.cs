@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using PrideRia;
 using Comm.Core.Api.GenericObjects.Master;
-using MBlog = Comm.Core.Api.GenericObjects.Master.MBlog;
 
 /// <summary>
 /// Blog dialog on the home screen, showing the newest blog entry with its icon, deadline, title,

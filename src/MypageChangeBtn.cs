@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using PrideRia;
 using Comm.Core.Api.GenericObjects.Master;
-using MVoice = Comm.Core.Api.GenericObjects.Master.MVoice;
 
 /// <summary>
 /// Button that moves to the next character who has voice lines.

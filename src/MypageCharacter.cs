@@ -3,7 +3,6 @@ using System;
 using PrideRia;
 using Comm.Core.Api.GenericObjects.Master;
 using static App;
-using MChara = Comm.Core.Api.GenericObjects.Master.MChara;
 
 /// <summary>
 /// Character picture on the home screen. Tapping it triggers the balloon action.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PrideRia;
 using Comm.Core.Api.GenericObjects.Master;
-using MCard = Comm.Core.Api.GenericObjects.Master.MCard;
 
 /// <summary>
 /// おでかけスキル準備

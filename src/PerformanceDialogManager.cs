@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 public class PerformanceDialogManager
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Comm;
 using Comm.Core;
 using Comm.Core.Api.GenericObjects.Master;
-using MCard = Comm.Core.Api.GenericObjects.Master.MCard;
 
 
 [AttributeUsage(AttributeTargets.Field)]

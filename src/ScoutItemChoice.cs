@@ -7,8 +7,6 @@ using Comm.Api;
 using Comm;
 using Comm.Core.Api.GenericObjects.User;
 using Comm.Core.Api.GenericObjects.Others;
-using MScout = Comm.Core.Api.GenericObjects.Master.MScout;
-using UItem = Comm.Core.Api.GenericObjects.User.UItem;
 
 /// <summary>
 /// Panel for a choice draw: buy with paid currency through btn01, or use a ticket to pick a card

@@ -4,8 +4,6 @@ using Comm;
 using Comm.Core.Api.GenericObjects.Master;
 using Comm.Core.Api.GenericObjects.Others;
 using PrideRia;
-using MScout = Comm.Core.Api.GenericObjects.Master.MScout;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 /// <summary>
 /// Panel for a paid repeated draw, with an optional one-time bonus item in the confirmation.

@@ -2,7 +2,6 @@ using System;
 using Comm.Core.Api.GenericObjects.Master;
 using PrideRia;
 using UnityEngine;
-using MCampaign = Comm.Core.Api.GenericObjects.Master.MCampaign;
 
 /// <summary>
 /// ショップメイン単体を管理

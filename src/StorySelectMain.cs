@@ -8,7 +8,6 @@ using Comm.Core.Api;
 using Comm.Core.Api.GenericObjects;
 using Comm.Core.Api.GenericObjects.Others;
 using PrideRia;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 /// <summary>
 /// Each m_*Flag marks that the matching panel has been generated once; generatePanel sets it and

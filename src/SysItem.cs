@@ -2,7 +2,6 @@ using Comm;
 using Comm.Core;
 using Comm.Core.Api.GenericObjects.Others;
 using Comm.Core.Api.GenericObjects.User;
-using ItemEventInfoRoot = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 
 public static partial class Sys
 {

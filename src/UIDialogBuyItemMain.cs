@@ -1,7 +1,6 @@
 using UnityEngine;
 using Comm.Api;
 using Comm.Core.Api;
-using GenericObjects = Comm.Core.Api.GenericObjects;
 
 /// <summary>
 /// One shop row for a premium currency product, with an optional limited bonus badge.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Comm.Core.Api;
-using GenericObjects = Comm.Core.Api.GenericObjects;
 
 /// <summary>
 /// Card detail dialog: status and profile tabs, zoomable art, character preview and lock toggle.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Comm.Core.Api;
-using GenericObjects = Comm.Core.Api.GenericObjects;
 
 /// <summary>
 /// Card name header: class icon, section, name, season badge and the lock toggle.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Comm.Core.Api;
-using GenericObjects = Comm.Core.Api.GenericObjects;
 
 public class UIDialogCardDetailProfile : MonoBehaviour
 {

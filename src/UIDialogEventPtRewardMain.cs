@@ -2,7 +2,6 @@ using UnityEngine;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using PrideRia;
-using ItemEventInfo = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
 
 /// <summary>
 /// Reward panel that keeps exactly one child layout active, chosen by reward type.

@@ -5,8 +5,6 @@ using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ItemEventInfo = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
-using MPlayerRank = Comm.Core.Api.GenericObjects.Master.MPlayerRank;
 
 /// <summary>
 /// Rank-up popup: plays the rank animation, then steps through a queue of notices, rewards and an

@@ -7,7 +7,6 @@ using Comm.Core.Api.GenericObjects.Master.MEvent;
 using Comm.Core.Api.GenericObjects.Others.RankingBorderInfo;
 using Comm.Core.Api.GenericObjects.Master.MItem;
 using System.Collections;
-using ItemEventInfo = Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
 
 /// <summary>
 /// Result dialog for a small event: plays in, counts points up from the old total to the new one,
