@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using Comm.Api;
@@ -11,21 +9,14 @@ using Xunit;
 // SysRequest calls through ApiCommManager and the BestHTTP stand-in to the server stand-in, driven by the engine's frames.
 public class ApiEndToEndTests : IDisposable
 {
-	readonly Server.GameServer m_server;
+	readonly TestServer m_server;
 	readonly string m_folder = Directory.CreateTempSubdirectory().FullName;
-	readonly string m_url;
 	readonly Comm.ApiCommManager m_comm;
 
 	public ApiEndToEndTests()
 	{
 		EngineLoop.Reset();
-		var probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		m_server = Server.GameServer.Start(port, m_folder);
-		m_url = "http://127.0.0.1:" + port + "/";
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", m_url);
+		m_server = new TestServer(m_folder);
 
 		// What AppBoot and AppSceneManager add for a call; the overlays get a bare SmartPointerObject for their prefab.
 		var go = new GameObject("Resource");
@@ -43,7 +34,6 @@ public class ApiEndToEndTests : IDisposable
 	{
 		EngineLoop.Reset();
 		m_server.Dispose();
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
 		Directory.Delete(m_folder, true);
 	}
 
@@ -93,7 +83,7 @@ public class ApiEndToEndTests : IDisposable
 		string stored = Path.Combine(m_folder, "stored.bin");
 		string finished = null;
 
-		var order = new AppAssetOrder.Download(m_url + "asset.bin", stored, true);
+		var order = new AppAssetOrder.Download(m_server.Url + "asset.bin", stored, true);
 		order.Add("tag", path => finished = path);
 		order.Send();
 		for (var until = DateTime.UtcNow.AddSeconds(20); finished == null && DateTime.UtcNow < until; Thread.Sleep(1))

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using Xunit;
 
@@ -22,5 +24,29 @@ static class TestData
 			File.Copy(file, copy);
 		}
 		Environment.SetEnvironmentVariable("GAME_DATA_ROOT", root);
+	}
+}
+
+/// <summary>The server stand-in on a free port, serving the folder's files, the game pointed at it until disposed.</summary>
+sealed class TestServer : IDisposable
+{
+	readonly Server.GameServer m_server;
+	public readonly string Url;
+
+	public TestServer(string folder)
+	{
+		var probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		m_server = Server.GameServer.Start(port, folder);
+		Url = "http://127.0.0.1:" + port + "/";
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", Url);
+	}
+
+	public void Dispose()
+	{
+		m_server.Dispose();
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
 	}
 }

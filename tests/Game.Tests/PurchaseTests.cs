@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using Comm.Core.Api.GenericObjects.Master.MProduct;
@@ -19,12 +17,7 @@ public class PurchaseTests
 	public void AnUnpaidPurchaseShowsTheErrorAndGrantsNothing()
 	{
 		EngineLoop.Reset();
-		var probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		using var server = Server.GameServer.Start(port, Path.GetTempPath());
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+		using var server = new TestServer(Path.GetTempPath());
 		try
 		{
 			// What AppBoot and AppSceneManager add for a purchase; the overlays get a bare SmartPointerObject for their
@@ -79,7 +72,6 @@ public class PurchaseTests
 		finally
 		{
 			EngineLoop.Reset();
-			Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
 		}
 	}
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using Microsoft.Data.Sqlite;
@@ -17,7 +15,7 @@ public class ScreenTests : IDisposable
 	const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
 	readonly StringWriter m_log = new StringWriter();
-	Server.GameServer m_server;
+	TestServer m_server;
 
 	public ScreenTests()
 	{
@@ -49,7 +47,6 @@ public class ScreenTests : IDisposable
 		EngineLoop.Reset();
 		EngineLoop.Log = Console.Out;
 		if (m_server != null) m_server.Dispose();
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
 	}
 
 	/// <summary>A prefab as the editor holds it: the component, each serialized reference filled with an object of its type.</summary>
@@ -193,12 +190,7 @@ public class ScreenTests : IDisposable
 	/// <summary>The server stand-in on a free port, the game pointed at it.</summary>
 	void StartServer()
 	{
-		var free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		int port = ((IPEndPoint)free.LocalEndpoint).Port;
-		free.Stop();
-		m_server = Server.GameServer.Start(port, Directory.CreateTempSubdirectory().FullName);
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+		m_server = new TestServer(Directory.CreateTempSubdirectory().FullName);
 	}
 
 	/// <summary>The prefabs of the persistent menu (header, footer, title bar, background).</summary>

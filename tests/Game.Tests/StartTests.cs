@@ -1,7 +1,4 @@
-using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using Comm.Api;
 using UnityEngine;
 using Xunit;
@@ -12,15 +9,10 @@ public class StartTests
 	[Fact]
 	public void TheBootHandsOverToTheAppAndTheFirstScreenCallsTheServer()
 	{
-		var probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
 		string folder = Directory.CreateTempSubdirectory().FullName;
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
 		try
 		{
-			using (Server.GameServer.Start(port, folder))
+			using (new TestServer(folder))
 			{
 				EngineLoop.Reset();
 				Player.Main(new[] { "300" });
@@ -40,7 +32,6 @@ public class StartTests
 		finally
 		{
 			EngineLoop.Reset();
-			Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
 			Directory.Delete(folder, true);
 		}
 	}
