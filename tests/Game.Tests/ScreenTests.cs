@@ -203,6 +203,15 @@ public class ScreenTests : IDisposable
 		Prefab(CommonBgManager.PathSimpleBg, typeof(BgSimple));
 	}
 
+	/// <summary>The persistent menu's object under the UI, as DownloadLong leaves it.</summary>
+	static void StaticMenuObject()
+	{
+		var menu = new GameObject("StaticMenu");
+		menu.AddComponent<AppTag>().Tag = "StaticMenu";
+		menu.transform.parent = AppUIManager.Instance.transform;
+		menu.AddComponent<StaticMenu>();
+	}
+
 	[Fact]
 	public void TitleStartsTheTitleScreenAndItsDialogs()
 	{
@@ -255,10 +264,7 @@ public class ScreenTests : IDisposable
 			for (int i = 0; i < 6; i++) decks[i] = new Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject { deck_no = i + 1, card_no_1 = 11 + i };
 			SysUser.Instance.u_deck_performance = decks;
 			SysUser.Instance.u_status = new Comm.Core.Api.GenericObjects.User.UStatus.UStatusObject { coin = 50 };
-			var menu = new GameObject("StaticMenu");
-			menu.AddComponent<AppTag>().Tag = "StaticMenu";
-			menu.transform.parent = AppUIManager.Instance.transform;
-			menu.AddComponent<StaticMenu>();
+			StaticMenuObject();
 			ActingUtil.Next_Acting_Digest_Top(1, 2);
 		});
 		Run(() => AppSceneManager.CurrentScreen == AppScreen.ScreenType.Acting_Digest_Top && !AppUICollider.IsOn);
@@ -341,10 +347,7 @@ public class ScreenTests : IDisposable
 				new Comm.Core.Api.GenericObjects.Master.MCard.MCardObject { card_id = 1, chara_id = 1 },
 				new Comm.Core.Api.GenericObjects.Master.MCard.MCardObject { card_id = 2, chara_id = 1 } };
 			SysMaster.Instance.m_chara = new[] { new Comm.Core.Api.GenericObjects.Master.MChara.MCharaObject { chara_id = 1 } };
-			var menu = new GameObject("StaticMenu");
-			menu.AddComponent<AppTag>().Tag = "StaticMenu";
-			menu.transform.parent = AppUIManager.Instance.transform;
-			menu.AddComponent<StaticMenu>();
+			StaticMenuObject();
 			var drawn = new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject { item_event_info = new[] {
 				new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject { option_id = 2 } } };
 			AppSceneManager.Next(AppScreen.ScreenType.Scout_Game, new KeyValuePair<string, object>("scoutId", 1),
@@ -462,10 +465,7 @@ public class ScreenTests : IDisposable
 				over_act_list = new[] { 800 }, tipping_flag = 1, tipping_chara_icon_list = new int[0],
 				etude_first_clear = new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject { item_event_info = new[] { new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject { type = 1, num = 50 } } },
 				event_point_achievement = new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject { item_event_info = new[] { new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject { type = 2, num = 3, min_event_point = 1000 } } } } };
-			var menu = new GameObject("StaticMenu");
-			menu.AddComponent<AppTag>().Tag = "StaticMenu";
-			menu.transform.parent = AppUIManager.Instance.transform;
-			menu.AddComponent<StaticMenu>();
+			StaticMenuObject();
 			AppSceneManager.Next(AppScreen.ScreenType.Acting_Etude_Game, new KeyValuePair<string, object>("guestPlayerInfo", guest), new KeyValuePair<string, object>("digestInfo", info));
 		});
 
