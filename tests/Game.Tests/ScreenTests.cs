@@ -179,14 +179,6 @@ public class ScreenTests : IDisposable
 			if (t.GetField(field, Fields) is FieldInfo f) return (T)f.GetValue(target);
 	}
 
-	/// <summary>The sound data a download leaves: the cue sheet's .acb file.</summary>
-	static void PlaceSheet(SysSound.CueSheetInfo sheet)
-	{
-		string acb = AppAssetManager.PathPrivate + "resource/sound/" + sheet.cueSheetPath.ToLower() + ".acb";
-		Directory.CreateDirectory(Path.GetDirectoryName(acb));
-		File.WriteAllBytes(acb, new byte[0]);
-	}
-
 	/// <summary>The server stand-in on a free port, the game pointed at it.</summary>
 	void StartServer()
 	{
@@ -219,7 +211,7 @@ public class ScreenTests : IDisposable
 		Prefab(SysPath.Prefab.UI.Title.Path_DialogContL_Handover, typeof(TitleHandoverMain));
 		StartApp(() =>
 		{
-			PlaceSheet(SysSound.GetBasicBgm());
+			SoundTests.PlaceSheet(SysSound.GetBasicBgm().cueSheetPath);
 			SysUser.Instance.main_tutorial_clear_flag = 1;
 			AppSceneManager.Next(AppScreen.ScreenType.Title_Top);
 		});
@@ -338,7 +330,7 @@ public class ScreenTests : IDisposable
 		EngineLoop.RegisterAsset("ScriptableObject/Scout/ScoutSound.asset", sound);
 		StartApp(() =>
 		{
-			PlaceSheet(SysSound.GetBasicBgm());
+			SoundTests.PlaceSheet(SysSound.GetBasicBgm().cueSheetPath);
 			// The asset manifest lists the draw's sound data (the one download DownloadResource waits for), downloaded.
 			Manifest("ScriptableObject/Scout/ScoutSound.asset");
 			// Scout 1 (premium); the first draw gives card 2, the stand-in's repeat card 1.
@@ -441,7 +433,7 @@ public class ScreenTests : IDisposable
 		var info = new DigestData.Info();
 		StartApp(() =>
 		{
-			PlaceSheet(SysSound.GetEtudeBGm());
+			SoundTests.PlaceSheet(SysSound.GetEtudeBGm().cueSheetPath);
 			Manifest(etude, AppSceneEtudeMain.Path_Asset_EmoIcon, AppSceneEtudeMain.Path_Asset_Voice, AppSceneEtudeMain.Path_Asset_MessageInfo, AppSceneEtudeMain.Path_Asset_Se);
 			// Program 1's etude 2 of attribute 2 (action), won with 900 of 500 needed points (a value Summon does not give back exactly); the lead and the friend guest play card 100.
 			SysMaster.Instance.m_program = new[] { new Comm.Core.Api.GenericObjects.Master.MProgram.MProgramObject { program_id = 1, program_type = 1 } };

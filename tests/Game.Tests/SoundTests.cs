@@ -5,7 +5,7 @@ using Xunit;
 public class SoundTests
 {
 	// A cue sheet loads only when its .acb is on disk (AppCueSheetManager checks), as the download leaves it.
-	static string PlaceSheet(string path)
+	internal static string PlaceSheet(string path)
 	{
 		string acb = AppAssetManager.PathPrivate + "resource/sound/" + path.ToLower() + ".acb";
 		Directory.CreateDirectory(Path.GetDirectoryName(acb));
