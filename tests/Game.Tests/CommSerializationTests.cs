@@ -7,10 +7,10 @@ using OutingOpenRoot = Comm.Core.Api.Outing.Open.Response.Root;
 
 public class CommSerializationTests
 {
-	delegate void Write(ref MessagePackWriter w);
+	internal delegate void Write(ref MessagePackWriter w);
 
 	// The bytes a server sends, written with the MessagePack package's own writer.
-	static MemoryStream Msgpack(Write write)
+	internal static MemoryStream Msgpack(Write write)
 	{
 		var buffer = new ArrayBufferWriter<byte>();
 		var w = new MessagePackWriter(buffer);

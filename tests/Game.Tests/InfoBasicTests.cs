@@ -1,5 +1,3 @@
-using System.Buffers;
-using System.IO;
 using MessagePack;
 using Xunit;
 
@@ -9,27 +7,27 @@ public class InfoBasicTests
 	public void InfoBasicReplyGivesMasterAndUser()
 	{
 		// The reply as the server sends it.
-		var buffer = new ArrayBufferWriter<byte>();
-		var w = new MessagePackWriter(buffer);
-		w.WriteMapHeader(3);
-		w.Write("status_code"); w.Write(200);
-		w.Write("execute_date"); w.Write("2024-05-01 12:00:00");
-		w.Write("body"); w.WriteMapHeader(2);
-		w.Write("master"); w.WriteMapHeader(5);
-		w.Write("basic_revision"); w.Write(31);
-		w.Write("low_revision_flag"); w.Write(1);
-		w.Write("event_revision_flag"); w.Write(0);
-		w.Write("manifesto_revision_flag"); w.Write(1);
-		w.Write("m_chara"); w.WriteArrayHeader(1); w.WriteMapHeader(1); w.Write("chara_id"); w.Write(5);
-		w.Write("user"); w.WriteMapHeader(4);
-		w.Write("player_id"); w.Write(4000000000u);
-		w.Write("player_name"); w.Write("P");
-		w.Write("title_id2"); w.WriteNil();
-		w.Write("u_card"); w.WriteArrayHeader(1); w.WriteMapHeader(2); w.Write("card_no"); w.Write(9L); w.Write("card_id"); w.Write(101);
-		w.Flush();
+		var reply = CommSerializationTests.Msgpack((ref MessagePackWriter w) =>
+		{
+			w.WriteMapHeader(3);
+			w.Write("status_code"); w.Write(200);
+			w.Write("execute_date"); w.Write("2024-05-01 12:00:00");
+			w.Write("body"); w.WriteMapHeader(2);
+			w.Write("master"); w.WriteMapHeader(5);
+			w.Write("basic_revision"); w.Write(31);
+			w.Write("low_revision_flag"); w.Write(1);
+			w.Write("event_revision_flag"); w.Write(0);
+			w.Write("manifesto_revision_flag"); w.Write(1);
+			w.Write("m_chara"); w.WriteArrayHeader(1); w.WriteMapHeader(1); w.Write("chara_id"); w.Write(5);
+			w.Write("user"); w.WriteMapHeader(4);
+			w.Write("player_id"); w.Write(4000000000u);
+			w.Write("player_name"); w.Write("P");
+			w.Write("title_id2"); w.WriteNil();
+			w.Write("u_card"); w.WriteArrayHeader(1); w.WriteMapHeader(2); w.Write("card_no"); w.Write(9L); w.Write("card_id"); w.Write(101);
+		});
 
 		// Unpacked as ApiCommManager.ParseRespBodyAsMsgPack does for InfoBasic.
-		var root = Comm.MsgPackCustomSerializer.Info.Basic.Response.MsgPackSerializer.GetSerializer().Unpack(new MemoryStream(buffer.WrittenSpan.ToArray()));
+		var root = Comm.MsgPackCustomSerializer.Info.Basic.Response.MsgPackSerializer.GetSerializer().Unpack(reply);
 
 		Assert.Equal(Comm.Api.enStatusCode.OK, (Comm.Api.enStatusCode)root.status_code);
 		var master = root.body.master;

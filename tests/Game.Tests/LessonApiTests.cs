@@ -1,4 +1,3 @@
-using System.Buffers;
 using System.IO;
 using MessagePack;
 using Xunit;
@@ -20,26 +19,13 @@ public class LessonApiTests
 		else Assert.Equal((int)value, reader.ReadInt32());
 	}
 
-	delegate void Body(ref MessagePackWriter w);
-
 	// The envelope as the server sends it, keys in its own order, with a key the client does not know.
-	static MemoryStream Reply(Body body)
+	static MemoryStream Reply(CommSerializationTests.Write body)
 	{
-		var buffer = new ArrayBufferWriter<byte>();
-		var w = new MessagePackWriter(buffer);
-		w.WriteMapHeader(9);
-		w.Write("status_code"); w.Write(200);
-		w.Write("reason_phrase"); w.Write("OK");
-		w.Write("execute_date"); w.Write("2024-05-01 12:00:00");
-		w.Write("dialog_message"); w.WriteNil();
-		w.Write("exception_file"); w.WriteNil();
-		w.Write("exception_line"); w.Write(0);
-		w.Write("error_message"); w.WriteNil();
-		w.Write("server_extra"); w.WriteMapHeader(1); w.Write("a"); w.WriteArrayHeader(2); w.Write(1); w.Write(2);
-		w.Write("body");
-		body(ref w);
-		w.Flush();
-		return new MemoryStream(buffer.WrittenMemory.ToArray());
+		return ScoutApiTests.Reply(body, (ref MessagePackWriter w) =>
+		{
+			w.Write("server_extra"); w.WriteMapHeader(1); w.Write("a"); w.WriteArrayHeader(2); w.Write(1); w.Write(2);
+		});
 	}
 
 	static void SaveInfo(ref MessagePackWriter w, int coin)

@@ -1,4 +1,3 @@
-using System.Buffers;
 using System.IO;
 using MessagePack;
 using Xunit;
@@ -6,25 +5,23 @@ using Xunit;
 // A scout draw as ApiCommManager packs the request and unpacks the reply into the DataStore, through the API's own serializers.
 public class ScoutApiTests
 {
-	delegate void Body(ref MessagePackWriter w);
-
-	// The envelope as the server sends it, keys in its own order.
-	static MemoryStream Reply(Body body)
+	// The envelope as the server sends it, keys in its own order; unknownKey writes, before the body, a key the client does not know.
+	internal static MemoryStream Reply(CommSerializationTests.Write body, CommSerializationTests.Write unknownKey = null)
 	{
-		var buffer = new ArrayBufferWriter<byte>();
-		var w = new MessagePackWriter(buffer);
-		w.WriteMapHeader(8);
-		w.Write("status_code"); w.Write(200);
-		w.Write("reason_phrase"); w.Write("OK");
-		w.Write("execute_date"); w.Write("2024-05-01 12:00:00");
-		w.Write("dialog_message"); w.WriteNil();
-		w.Write("exception_file"); w.WriteNil();
-		w.Write("exception_line"); w.Write(0);
-		w.Write("error_message"); w.WriteNil();
-		w.Write("body");
-		body(ref w);
-		w.Flush();
-		return new MemoryStream(buffer.WrittenMemory.ToArray());
+		return CommSerializationTests.Msgpack((ref MessagePackWriter w) =>
+		{
+			w.WriteMapHeader(unknownKey == null ? 8 : 9);
+			w.Write("status_code"); w.Write(200);
+			w.Write("reason_phrase"); w.Write("OK");
+			w.Write("execute_date"); w.Write("2024-05-01 12:00:00");
+			w.Write("dialog_message"); w.WriteNil();
+			w.Write("exception_file"); w.WriteNil();
+			w.Write("exception_line"); w.Write(0);
+			w.Write("error_message"); w.WriteNil();
+			if (unknownKey != null) unknownKey(ref w);
+			w.Write("body");
+			body(ref w);
+		});
 	}
 
 	static void Card(ref MessagePackWriter w, int cardId, int newFlag)
