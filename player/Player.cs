@@ -179,7 +179,7 @@ public static class Player
 	}
 
 	/// <summary>Sets a serialized field as the scene or prefab data would.</summary>
-	static void Set(object target, string field, object value)
+	public static void Set(object target, string field, object value)
 	{
 		for (var type = target.GetType(); ; type = type.BaseType)
 		{

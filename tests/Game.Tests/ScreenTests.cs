@@ -113,12 +113,6 @@ public class ScreenTests : IDisposable
 		return null;
 	}
 
-	static void Set(object target, string field, object value)
-	{
-		for (Type t = target.GetType(); ; t = t.BaseType)
-			if (t.GetField(field, Fields) is FieldInfo f) { f.SetValue(target, value); return; }
-	}
-
 	/// <summary>
 	/// The boot scene's objects and App.prefab's, built by the start program, then the static objects the start makes
 	/// once the strings are loaded, and the screen is entered instead of the first one.
@@ -417,7 +411,7 @@ public class ScreenTests : IDisposable
 		EngineLoop.RegisterAsset(AppSceneEtudeMain.Path_Asset_WinMessage, new EtudeWinMessageDataSet { etudeWinMessageData = new List<EtudeWinMessageData>() });
 		// The chance's parts deeper than the fill above reaches: the bloom animation and the change button's colors.
 		var chance = Get<EtudeChanceMain.UI>(Prefab(EtudeChanceManager.PathMain, typeof(EtudeChanceMain)), "m_ui").dialog;
-		Set(Get<object>(Get<object>(chance.icons, "m_blooms"), "m_anim"), "m_anime", chance.btnChange.btn.btn.AddComponent<Animator>());
+		Player.Set(Get<object>(Get<object>(chance.icons, "m_blooms"), "m_anim"), "m_anime", chance.btnChange.btn.btn.AddComponent<Animator>());
 		chance.btnChange.btn.labelColor.UILabelColor = new UILabelColorContainer.UILabelColors[0];
 		chance.btnChange.btn.spriteColor.WidgetColor = new Color[0];
 		Prefab(EtudeChanceMain.PathReward, typeof(EtudeChanceRewardMain));
@@ -425,7 +419,7 @@ public class ScreenTests : IDisposable
 		Prefab("Prefab/UI/Dialog/DialogContS_Reward", typeof(UIDialogRewardItem));
 		// The event reward dialog's layout for an item: its icon.
 		var reward = Get<UIDialogEventPtRewardMainChild[]>(Prefab("Prefab/UI/Event/DialogContS_NextReward.prefab", typeof(UIDialogEventPtRewardMain)), "m_child")[0];
-		Set(reward, "m_eventType", UIDialogEventPtRewardMainChild.EventPtRewardType.Normal);
+		Player.Set(reward, "m_eventType", UIDialogEventPtRewardMainChild.EventPtRewardType.Normal);
 		reward.OtherObjects.Components.Add((Component)Make(typeof(CommonTextureObject), "icon", reward.gameObject, 1));
 		// The persistent menu DownloadLong made, whose header Acting_Main resets.
 		MenuPrefabs();
