@@ -37,15 +37,22 @@ public class ApiEndToEndTests : IDisposable
 		Directory.Delete(m_folder, true);
 	}
 
+	// Runs frames, each followed by eachFrame, until done or 20 seconds have passed.
+	internal static void RunFrames(Func<bool> done, Action eachFrame = null)
+	{
+		for (var until = DateTime.UtcNow.AddSeconds(20); !done() && DateTime.UtcNow < until; Thread.Sleep(1))
+		{
+			EngineLoop.RunFrame();
+			eachFrame?.Invoke();
+		}
+	}
+
 	// Starts the call and runs frames until its callback has the status.
 	static enStatusCode Call(Action<Action<enStatusCode>> call)
 	{
 		enStatusCode? status = null;
 		call(s => status = s);
-		for (var until = DateTime.UtcNow.AddSeconds(20); status == null && DateTime.UtcNow < until; Thread.Sleep(1))
-		{
-			EngineLoop.RunFrame();
-		}
+		RunFrames(() => status != null);
 		Assert.NotNull(status);
 		return status.Value;
 	}
@@ -86,11 +93,7 @@ public class ApiEndToEndTests : IDisposable
 		var order = new AppAssetOrder.Download(m_server.Url + "asset.bin", stored, true);
 		order.Add("tag", path => finished = path);
 		order.Send();
-		for (var until = DateTime.UtcNow.AddSeconds(20); finished == null && DateTime.UtcNow < until; Thread.Sleep(1))
-		{
-			EngineLoop.RunFrame();
-			order.Update();
-		}
+		RunFrames(() => finished != null, order.Update);
 
 		Assert.Equal(stored, finished);
 		Assert.Equal(AppResource.ErrorType.None, order.ErrorType);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using Comm.Core.Api.GenericObjects.Master.MProduct;
 using PrideRia;
 using UnityEngine;
@@ -56,10 +55,7 @@ public class PurchaseTests
 			UIDialogBuyManager.TagName = "Shop";
 			purchase.DiaPurchase(101, UIDialogBuyManager.TagName);
 			Assert.True(AppUICollider.IsOn);
-			for (var until = DateTime.UtcNow.AddSeconds(20); AppUICollider.IsOn && DateTime.UtcNow < until; Thread.Sleep(1))
-			{
-				EngineLoop.RunFrame();
-			}
+			ApiEndToEndTests.RunFrames(() => !AppUICollider.IsOn);
 
 			// The store's answer took the cancel branch: its error dialog is up and the input block is released.
 			Assert.Equal("UserCancelled", typeof(InAppPurchaseManager).GetField("failurePattern", Private).GetValue(purchase));
