@@ -3,6 +3,9 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using Microsoft.Data.Sqlite;
+using PrideRia;
+using UnityEngine;
 using Xunit;
 
 // The engine stand-in keeps one world (objects, time, singletons): the tests run one after another.
@@ -24,6 +27,36 @@ static class TestData
 			File.Copy(file, copy);
 		}
 		Environment.SetEnvironmentVariable("GAME_DATA_ROOT", root);
+	}
+
+	/// <summary>
+	/// The shipped string database (schema, no rows) in StreamingAssets; a private copy left by an earlier start would be
+	/// kept, so it goes and the copy step runs from this file.
+	/// </summary>
+	internal static void ShippedStrings()
+	{
+		string db = Path.Combine(Directory.CreateDirectory(Application.streamingAssetsPath).FullName, FixedStringManager.DatabaseFileName);
+		File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db, true);
+		string copy = AppPath.Private + Path.Combine(FixedStringManager.OriginalStoragePath, FixedStringManager.DatabaseFileName);
+		if (File.Exists(copy)) File.Delete(copy);
+	}
+
+	/// <summary>Rows of the category, their stored text empty, added to the string database in StreamingAssets.</summary>
+	internal static void AddStrings(FixedStringAppCategory.ID category, params int[] ids)
+	{
+		using (var connection = new SqliteConnection("Data Source=" + Path.Combine(Application.streamingAssetsPath, FixedStringManager.DatabaseFileName) + ";Pooling=False"))
+		{
+			connection.Open();
+			var insert = connection.CreateCommand();
+			insert.CommandText = "INSERT INTO strings (id, category, jpn) VALUES ($id, $category, '')";
+			insert.Parameters.AddWithValue("$category", FixedStringAppCategory.GetCategoryAsString(category));
+			var id = insert.Parameters.Add("$id", SqliteType.Integer);
+			foreach (int value in ids)
+			{
+				id.Value = value;
+				insert.ExecuteNonQuery();
+			}
+		}
 	}
 }
 

@@ -1,7 +1,4 @@
-using System;
 using System.Collections;
-using System.IO;
-using Microsoft.Data.Sqlite;
 using PrideRia;
 using UnityEngine;
 using Xunit;
@@ -14,24 +11,8 @@ public class FixedStringTests
 		try
 		{
 			// The shipped database (schema, no rows) plus two rows of the common category whose stored text is empty.
-			string db = Path.Combine(Directory.CreateDirectory(Application.streamingAssetsPath).FullName, FixedStringManager.DatabaseFileName);
-			File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db, true);
-			using (var connection = new SqliteConnection("Data Source=" + db + ";Pooling=False"))
-			{
-				connection.Open();
-				var insert = connection.CreateCommand();
-				insert.CommandText = "INSERT INTO strings (id, category, jpn) VALUES ($id, $category, '')";
-				insert.Parameters.AddWithValue("$category", FixedStringAppCategory.GetCategoryAsString(FixedStringAppCategory.ID.Cmn));
-				var id = insert.Parameters.Add("$id", SqliteType.Integer);
-				foreach (var value in new[] { FixedStringAppStringCmn.ID.Btn_Ok, FixedStringAppStringCmn.ID.Btn_Close })
-				{
-					id.Value = (int)value;
-					insert.ExecuteNonQuery();
-				}
-			}
-			// A private copy left by an earlier start would be kept, so the copy step runs from the file above.
-			string copy = AppPath.Private + Path.Combine(FixedStringManager.OriginalStoragePath, FixedStringManager.DatabaseFileName);
-			if (File.Exists(copy)) File.Delete(copy);
+			TestData.ShippedStrings();
+			TestData.AddStrings(FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Btn_Ok, (int)FixedStringAppStringCmn.ID.Btn_Close);
 
 			// As AppBoot.Awake starts it.
 			var resource = new GameObject("Resource");

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
-using Microsoft.Data.Sqlite;
 using PrideRia;
 using UnityEngine;
 using Xunit;
@@ -19,26 +18,9 @@ public class ScreenTests : IDisposable
 
 	public ScreenTests()
 	{
-		string db = Path.Combine(Directory.CreateDirectory(Application.streamingAssetsPath).FullName, FixedStringManager.DatabaseFileName);
-		File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db, true);
-		// The digest screen's texts (left empty), which its title bar shows; a private copy left by an earlier start would
-		// be kept, so the copy step runs from this file.
-		using (var connection = new SqliteConnection("Data Source=" + db + ";Pooling=False"))
-		{
-			connection.Open();
-			var insert = connection.CreateCommand();
-			insert.CommandText = "INSERT INTO strings (id, category, jpn) VALUES ($id, $category, '')";
-			insert.Parameters.AddWithValue("$category", FixedStringAppCategory.GetCategoryAsString(FixedStringAppCategory.ID.DigestUnitSel));
-			var id = insert.Parameters.Add("$id", SqliteType.Integer);
-			foreach (int value in Enum.GetValues(typeof(FixedStringAppStringDigestUnitSel.ID)))
-			{
-				id.Value = value;
-				insert.ExecuteNonQuery();
-			}
-		}
-
-		string copy = AppPath.Private + Path.Combine(FixedStringManager.OriginalStoragePath, FixedStringManager.DatabaseFileName);
-		if (File.Exists(copy)) File.Delete(copy);
+		// The digest screen's texts (left empty), which its title bar shows.
+		TestData.ShippedStrings();
+		TestData.AddStrings(FixedStringAppCategory.ID.DigestUnitSel, (int[])Enum.GetValuesAsUnderlyingType(typeof(FixedStringAppStringDigestUnitSel.ID)));
 		EngineLoop.Log = m_log;
 	}
 
@@ -371,20 +353,9 @@ public class ScreenTests : IDisposable
 		StartServer();
 
 		// The texts the screen formats (left empty): the turn titles and the event reward dialog's, and the dialogs' OK.
-		using (var connection = new SqliteConnection("Data Source=" + Path.Combine(Application.streamingAssetsPath, FixedStringManager.DatabaseFileName) + ";Pooling=False"))
-		{
-			connection.Open();
-			var insert = connection.CreateCommand();
-			insert.CommandText = "INSERT INTO strings (id, category, jpn) VALUES ($id, $category, '')";
-			var category = insert.Parameters.Add("$category", SqliteType.Text);
-			var id = insert.Parameters.Add("$id", SqliteType.Integer);
-			foreach (var text in new[] { (FixedStringAppCategory.ID.EtudeMain, 5674), (FixedStringAppCategory.ID.EtudeMain, 5675), (FixedStringAppCategory.ID.Dialog, 4400), (FixedStringAppCategory.ID.Dialog, 4401), (FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Btn_Ok) })
-			{
-				category.Value = FixedStringAppCategory.GetCategoryAsString(text.Item1);
-				id.Value = text.Item2;
-				insert.ExecuteNonQuery();
-			}
-		}
+		TestData.AddStrings(FixedStringAppCategory.ID.EtudeMain, 5674, 5675);
+		TestData.AddStrings(FixedStringAppCategory.ID.Dialog, 4400, 4401);
+		TestData.AddStrings(FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Btn_Ok);
 
 		// The screen's panels sit on the main layer, which chooses their panel; the battle's sequences last a frame each.
 		foreach (var panel in new[] { (AppSceneEtudeMain.Path_EtudeMain, typeof(EtudeMain)), (AppSceneEtudeMain.Path_EtudeMain_Result, typeof(EtudeMainResult)),
