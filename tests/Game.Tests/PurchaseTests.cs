@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using Comm.Core.Api.GenericObjects.Master.MProduct;
 using PrideRia;
 using UnityEngine;
@@ -19,12 +16,7 @@ public class PurchaseTests
 	public void AnUnpaidPurchaseShowsTheErrorAndGrantsNothing()
 	{
 		EngineLoop.Reset();
-		var probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		using var server = Server.GameServer.Start(port, Path.GetTempPath());
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+		using var server = new TestServer(Path.GetTempPath());
 		try
 		{
 			// What AppBoot and AppSceneManager add for a purchase; the overlays get a bare SmartPointerObject for their
@@ -63,10 +55,7 @@ public class PurchaseTests
 			UIDialogBuyManager.TagName = "Shop";
 			purchase.DiaPurchase(101, UIDialogBuyManager.TagName);
 			Assert.True(AppUICollider.IsOn);
-			for (var until = DateTime.UtcNow.AddSeconds(20); AppUICollider.IsOn && DateTime.UtcNow < until; Thread.Sleep(1))
-			{
-				EngineLoop.RunFrame();
-			}
+			ApiEndToEndTests.RunFrames(() => !AppUICollider.IsOn);
 
 			// The store's answer took the cancel branch: its error dialog is up and the input block is released.
 			Assert.Equal("UserCancelled", typeof(InAppPurchaseManager).GetField("failurePattern", Private).GetValue(purchase));
@@ -79,7 +68,6 @@ public class PurchaseTests
 		finally
 		{
 			EngineLoop.Reset();
-			Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
 		}
 	}
 }

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
-using Microsoft.Data.Sqlite;
 using PrideRia;
 using UnityEngine;
 using Xunit;
@@ -17,30 +14,13 @@ public class ScreenTests : IDisposable
 	const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
 	readonly StringWriter m_log = new StringWriter();
-	Server.GameServer m_server;
+	TestServer m_server;
 
 	public ScreenTests()
 	{
-		string db = Path.Combine(Directory.CreateDirectory(Application.streamingAssetsPath).FullName, FixedStringManager.DatabaseFileName);
-		File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets", FixedStringManager.DatabaseFileName), db, true);
-		// The digest screen's texts (left empty), which its title bar shows; a private copy left by an earlier start would
-		// be kept, so the copy step runs from this file.
-		using (var connection = new SqliteConnection("Data Source=" + db + ";Pooling=False"))
-		{
-			connection.Open();
-			var insert = connection.CreateCommand();
-			insert.CommandText = "INSERT INTO strings (id, category, jpn) VALUES ($id, $category, '')";
-			insert.Parameters.AddWithValue("$category", FixedStringAppCategory.GetCategoryAsString(FixedStringAppCategory.ID.DigestUnitSel));
-			var id = insert.Parameters.Add("$id", SqliteType.Integer);
-			foreach (int value in Enum.GetValues(typeof(FixedStringAppStringDigestUnitSel.ID)))
-			{
-				id.Value = value;
-				insert.ExecuteNonQuery();
-			}
-		}
-
-		string copy = AppPath.Private + Path.Combine(FixedStringManager.OriginalStoragePath, FixedStringManager.DatabaseFileName);
-		if (File.Exists(copy)) File.Delete(copy);
+		// The digest screen's texts (left empty), which its title bar shows.
+		TestData.ShippedStrings();
+		TestData.AddStrings(FixedStringAppCategory.ID.DigestUnitSel, (int[])Enum.GetValuesAsUnderlyingType(typeof(FixedStringAppStringDigestUnitSel.ID)));
 		EngineLoop.Log = m_log;
 	}
 
@@ -49,7 +29,6 @@ public class ScreenTests : IDisposable
 		EngineLoop.Reset();
 		EngineLoop.Log = Console.Out;
 		if (m_server != null) m_server.Dispose();
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
 	}
 
 	/// <summary>A prefab as the editor holds it: the component, each serialized reference filled with an object of its type.</summary>
@@ -116,12 +95,6 @@ public class ScreenTests : IDisposable
 		return null;
 	}
 
-	static void Set(object target, string field, object value)
-	{
-		for (Type t = target.GetType(); ; t = t.BaseType)
-			if (t.GetField(field, Fields) is FieldInfo f) { f.SetValue(target, value); return; }
-	}
-
 	/// <summary>
 	/// The boot scene's objects and App.prefab's, built by the start program, then the static objects the start makes
 	/// once the strings are loaded, and the screen is entered instead of the first one.
@@ -182,23 +155,10 @@ public class ScreenTests : IDisposable
 			if (t.GetField(field, Fields) is FieldInfo f) return (T)f.GetValue(target);
 	}
 
-	/// <summary>The sound data a download leaves: the cue sheet's .acb file.</summary>
-	static void PlaceSheet(SysSound.CueSheetInfo sheet)
-	{
-		string acb = AppAssetManager.PathPrivate + "resource/sound/" + sheet.cueSheetPath.ToLower() + ".acb";
-		Directory.CreateDirectory(Path.GetDirectoryName(acb));
-		File.WriteAllBytes(acb, new byte[0]);
-	}
-
 	/// <summary>The server stand-in on a free port, the game pointed at it.</summary>
 	void StartServer()
 	{
-		var free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		int port = ((IPEndPoint)free.LocalEndpoint).Port;
-		free.Stop();
-		m_server = Server.GameServer.Start(port, Directory.CreateTempSubdirectory().FullName);
-		Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port + "/");
+		m_server = new TestServer(Directory.CreateTempSubdirectory().FullName);
 	}
 
 	/// <summary>The prefabs of the persistent menu (header, footer, title bar, background).</summary>
@@ -211,6 +171,15 @@ public class ScreenTests : IDisposable
 		Prefab(CommonBgManager.PathSimpleBg, typeof(BgSimple));
 	}
 
+	/// <summary>The persistent menu's object under the UI, as DownloadLong leaves it.</summary>
+	static void StaticMenuObject()
+	{
+		var menu = new GameObject("StaticMenu");
+		menu.AddComponent<AppTag>().Tag = "StaticMenu";
+		menu.transform.parent = AppUIManager.Instance.transform;
+		menu.AddComponent<StaticMenu>();
+	}
+
 	[Fact]
 	public void TitleStartsTheTitleScreenAndItsDialogs()
 	{
@@ -218,7 +187,7 @@ public class ScreenTests : IDisposable
 		Prefab(SysPath.Prefab.UI.Title.Path_DialogContL_Handover, typeof(TitleHandoverMain));
 		StartApp(() =>
 		{
-			PlaceSheet(SysSound.GetBasicBgm());
+			SoundTests.PlaceSheet(SysSound.GetBasicBgm().cueSheetPath);
 			SysUser.Instance.main_tutorial_clear_flag = 1;
 			AppSceneManager.Next(AppScreen.ScreenType.Title_Top);
 		});
@@ -263,10 +232,7 @@ public class ScreenTests : IDisposable
 			for (int i = 0; i < 6; i++) decks[i] = new Comm.Core.Api.GenericObjects.User.UDeckPerformance.UDeckPerformanceObject { deck_no = i + 1, card_no_1 = 11 + i };
 			SysUser.Instance.u_deck_performance = decks;
 			SysUser.Instance.u_status = new Comm.Core.Api.GenericObjects.User.UStatus.UStatusObject { coin = 50 };
-			var menu = new GameObject("StaticMenu");
-			menu.AddComponent<AppTag>().Tag = "StaticMenu";
-			menu.transform.parent = AppUIManager.Instance.transform;
-			menu.AddComponent<StaticMenu>();
+			StaticMenuObject();
 			ActingUtil.Next_Acting_Digest_Top(1, 2);
 		});
 		Run(() => AppSceneManager.CurrentScreen == AppScreen.ScreenType.Acting_Digest_Top && !AppUICollider.IsOn);
@@ -340,7 +306,7 @@ public class ScreenTests : IDisposable
 		EngineLoop.RegisterAsset("ScriptableObject/Scout/ScoutSound.asset", sound);
 		StartApp(() =>
 		{
-			PlaceSheet(SysSound.GetBasicBgm());
+			SoundTests.PlaceSheet(SysSound.GetBasicBgm().cueSheetPath);
 			// The asset manifest lists the draw's sound data (the one download DownloadResource waits for), downloaded.
 			Manifest("ScriptableObject/Scout/ScoutSound.asset");
 			// Scout 1 (premium); the first draw gives card 2, the stand-in's repeat card 1.
@@ -349,10 +315,7 @@ public class ScreenTests : IDisposable
 				new Comm.Core.Api.GenericObjects.Master.MCard.MCardObject { card_id = 1, chara_id = 1 },
 				new Comm.Core.Api.GenericObjects.Master.MCard.MCardObject { card_id = 2, chara_id = 1 } };
 			SysMaster.Instance.m_chara = new[] { new Comm.Core.Api.GenericObjects.Master.MChara.MCharaObject { chara_id = 1 } };
-			var menu = new GameObject("StaticMenu");
-			menu.AddComponent<AppTag>().Tag = "StaticMenu";
-			menu.transform.parent = AppUIManager.Instance.transform;
-			menu.AddComponent<StaticMenu>();
+			StaticMenuObject();
 			var drawn = new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject { item_event_info = new[] {
 				new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject { option_id = 2 } } };
 			AppSceneManager.Next(AppScreen.ScreenType.Scout_Game, new KeyValuePair<string, object>("scoutId", 1),
@@ -390,20 +353,9 @@ public class ScreenTests : IDisposable
 		StartServer();
 
 		// The texts the screen formats (left empty): the turn titles and the event reward dialog's, and the dialogs' OK.
-		using (var connection = new SqliteConnection("Data Source=" + Path.Combine(Application.streamingAssetsPath, FixedStringManager.DatabaseFileName) + ";Pooling=False"))
-		{
-			connection.Open();
-			var insert = connection.CreateCommand();
-			insert.CommandText = "INSERT INTO strings (id, category, jpn) VALUES ($id, $category, '')";
-			var category = insert.Parameters.Add("$category", SqliteType.Text);
-			var id = insert.Parameters.Add("$id", SqliteType.Integer);
-			foreach (var text in new[] { (FixedStringAppCategory.ID.EtudeMain, 5674), (FixedStringAppCategory.ID.EtudeMain, 5675), (FixedStringAppCategory.ID.Dialog, 4400), (FixedStringAppCategory.ID.Dialog, 4401), (FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Btn_Ok) })
-			{
-				category.Value = FixedStringAppCategory.GetCategoryAsString(text.Item1);
-				id.Value = text.Item2;
-				insert.ExecuteNonQuery();
-			}
-		}
+		TestData.AddStrings(FixedStringAppCategory.ID.EtudeMain, 5674, 5675);
+		TestData.AddStrings(FixedStringAppCategory.ID.Dialog, 4400, 4401);
+		TestData.AddStrings(FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Btn_Ok);
 
 		// The screen's panels sit on the main layer, which chooses their panel; the battle's sequences last a frame each.
 		foreach (var panel in new[] { (AppSceneEtudeMain.Path_EtudeMain, typeof(EtudeMain)), (AppSceneEtudeMain.Path_EtudeMain_Result, typeof(EtudeMainResult)),
@@ -430,7 +382,7 @@ public class ScreenTests : IDisposable
 		EngineLoop.RegisterAsset(AppSceneEtudeMain.Path_Asset_WinMessage, new EtudeWinMessageDataSet { etudeWinMessageData = new List<EtudeWinMessageData>() });
 		// The chance's parts deeper than the fill above reaches: the bloom animation and the change button's colors.
 		var chance = Get<EtudeChanceMain.UI>(Prefab(EtudeChanceManager.PathMain, typeof(EtudeChanceMain)), "m_ui").dialog;
-		Set(Get<object>(Get<object>(chance.icons, "m_blooms"), "m_anim"), "m_anime", chance.btnChange.btn.btn.AddComponent<Animator>());
+		Player.Set(Get<object>(Get<object>(chance.icons, "m_blooms"), "m_anim"), "m_anime", chance.btnChange.btn.btn.AddComponent<Animator>());
 		chance.btnChange.btn.labelColor.UILabelColor = new UILabelColorContainer.UILabelColors[0];
 		chance.btnChange.btn.spriteColor.WidgetColor = new Color[0];
 		Prefab(EtudeChanceMain.PathReward, typeof(EtudeChanceRewardMain));
@@ -438,7 +390,7 @@ public class ScreenTests : IDisposable
 		Prefab("Prefab/UI/Dialog/DialogContS_Reward", typeof(UIDialogRewardItem));
 		// The event reward dialog's layout for an item: its icon.
 		var reward = Get<UIDialogEventPtRewardMainChild[]>(Prefab("Prefab/UI/Event/DialogContS_NextReward.prefab", typeof(UIDialogEventPtRewardMain)), "m_child")[0];
-		Set(reward, "m_eventType", UIDialogEventPtRewardMainChild.EventPtRewardType.Normal);
+		Player.Set(reward, "m_eventType", UIDialogEventPtRewardMainChild.EventPtRewardType.Normal);
 		reward.OtherObjects.Components.Add((Component)Make(typeof(CommonTextureObject), "icon", reward.gameObject, 1));
 		// The persistent menu DownloadLong made, whose header Acting_Main resets.
 		MenuPrefabs();
@@ -446,7 +398,7 @@ public class ScreenTests : IDisposable
 		var info = new DigestData.Info();
 		StartApp(() =>
 		{
-			PlaceSheet(SysSound.GetEtudeBGm());
+			SoundTests.PlaceSheet(SysSound.GetEtudeBGm().cueSheetPath);
 			Manifest(etude, AppSceneEtudeMain.Path_Asset_EmoIcon, AppSceneEtudeMain.Path_Asset_Voice, AppSceneEtudeMain.Path_Asset_MessageInfo, AppSceneEtudeMain.Path_Asset_Se);
 			// Program 1's etude 2 of attribute 2 (action), won with 900 of 500 needed points (a value Summon does not give back exactly); the lead and the friend guest play card 100.
 			SysMaster.Instance.m_program = new[] { new Comm.Core.Api.GenericObjects.Master.MProgram.MProgramObject { program_id = 1, program_type = 1 } };
@@ -470,10 +422,7 @@ public class ScreenTests : IDisposable
 				over_act_list = new[] { 800 }, tipping_flag = 1, tipping_chara_icon_list = new int[0],
 				etude_first_clear = new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject { item_event_info = new[] { new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject { type = 1, num = 50 } } },
 				event_point_achievement = new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfoRootObject { item_event_info = new[] { new Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject { type = 2, num = 3, min_event_point = 1000 } } } } };
-			var menu = new GameObject("StaticMenu");
-			menu.AddComponent<AppTag>().Tag = "StaticMenu";
-			menu.transform.parent = AppUIManager.Instance.transform;
-			menu.AddComponent<StaticMenu>();
+			StaticMenuObject();
 			AppSceneManager.Next(AppScreen.ScreenType.Acting_Etude_Game, new KeyValuePair<string, object>("guestPlayerInfo", guest), new KeyValuePair<string, object>("digestInfo", info));
 		});
 
