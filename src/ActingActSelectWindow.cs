@@ -100,22 +100,35 @@ public class ActingActSelectWindow : MonoAutoHierarchy
     }
 
     /// <summary>
-    /// Scrolls to the first row not hidden by the filter; pages are 1-based, so child i is page i +
-    /// 1.
+    /// Scrolls to the first row not hidden by the filter; pages are 1-based and count only visible
+    /// rows.
     /// </summary>
     public void SetPageWeek()
     {
+        int page = 0;
         int size = m_linkItem.childCount;
         for(int i = 0; i < size; ++i)
         {
             Transform trans = m_linkItem.GetChild(i);
+            UIScrollViewScalingItem fCmp = trans.GetComponent<UIScrollViewScalingItem>();
+            if (fCmp.Hide)
+                continue;
+            ++page;
             ActingActSelectItem comp = trans.GetComponent<ActingActSelectItem>();
-            if (comp.IsFilter)
+            if (comp != null && comp.IsFilter)
                 continue;
 
-            Refresh(i + 1);
+            Refresh(page);
             return;
         }
+    }
+
+    private static int getProgramID(Transform trans)
+    {
+        ActingActSelectItem comp = trans.GetComponent<ActingActSelectItem>();
+        if (comp != null) return comp.ProgramID;
+        ActingActSelectItem2 comp2 = trans.GetComponent<ActingActSelectItem2>();
+        return comp2 != null ? comp2.ProgramID : 0;
     }
 
     public void CreateItem()
@@ -190,11 +203,11 @@ public class ActingActSelectWindow : MonoAutoHierarchy
         {
             Transform trans = m_linkItem.GetChild(i);
             UIScrollViewScalingItem fCmp = trans.GetComponent<UIScrollViewScalingItem>();
-            ActingActSelectItem aCmp= trans.GetComponent<ActingActSelectItem>();
+            int programID = getProgramID(trans);
             if (!fCmp.Hide)
             {
                 ++page;
-                if (aCmp.ProgramID == program_id)
+                if (programID == program_id)
                 {
                     return page;
                 }
@@ -237,16 +250,16 @@ public class ActingActSelectWindow : MonoAutoHierarchy
         for (int i = 0; i < size; ++i)
         {
             Transform trans = m_linkItem.GetChild(i);
-            ActingActSelectItem aCmp = trans.GetComponent<ActingActSelectItem>();
+            int programID = getProgramID(trans);
             UIScrollViewScalingItem fCmp = trans.GetComponent<UIScrollViewScalingItem>();
-            if (!program_ids.Contains(aCmp.ProgramID))
+            if (!program_ids.Contains(programID))
             {
                 fCmp.Hide = true;
                 ++num;
             }
             else
             {
-                onList.Add(aCmp.ProgramID);
+                onList.Add(programID);
                 fCmp.Hide = false;
             }
         }
