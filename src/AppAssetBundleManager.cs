@@ -189,7 +189,10 @@ public class AppAssetBundleManager
 
         Object obj = asset.Load();
         asset.Obj = resetShader(obj);
-        addObject(asset);
+        if (asset.Obj != null)
+        {
+            addObject(asset);
+        }
 
         System.Threading.Thread.Sleep(m_sleepTime);
 
@@ -443,7 +446,7 @@ public class AppAssetBundleManager
 
             game_object.SetComponentsInChildren(true, delegate (UIAtlas atlas)
             {
-                if (atlas != null && atlas.spriteMaterial.shader != null)
+                if (atlas != null && atlas.spriteMaterial != null && atlas.spriteMaterial.shader != null)
                 {
                     Shader shader = Shader.Find(atlas.spriteMaterial.shader.name);
                     if (shader != null)
