@@ -150,7 +150,8 @@ public class AppAssetJob
                 Progress = 1.0f;
 
                 // Only the first of the loaded assets is passed on.
-                m_objDel(m_bundleRequest.allAssets[0]);
+                Object[] assets = m_bundleRequest.allAssets;
+                m_objDel(assets != null && assets.Length > 0 ? assets[0] : null);
                 finish();
             }
             else
