@@ -225,7 +225,7 @@ public class AppAssetManager {
                 orderCount++;
                 order.Update();
 
-                if (!order.IsDone) {
+                if (order.IsDone) {
                     orderCount--;
                 }
             }
