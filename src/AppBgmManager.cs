@@ -167,8 +167,8 @@ public class AppBgmManager : MonoSingleton<AppBgmManager>
 				_cueSheetInfo.cueSheet = cueSheet;
 				_cueSheetInfo.cueSheet.setLoopFlg(false);
 				_cueSheetInfo.cueSheet.setFadeOutTime(fadeOutTime);
-				// The end callback does nothing, so a Basic track plays once and then stays
-				// silent.
+				// The end callback does nothing: unlike the set-list and jukebox tracks, a Basic cue
+				// is not replayed from here.
 				_cueSheetInfo.cueSheet.playBgm(_cueSheetInfo.cueName, () =>
 				{
 					return;
@@ -330,10 +330,15 @@ public class AppBgmManager : MonoSingleton<AppBgmManager>
 		if (this.m_currentjukeboxPlayNumber >= this.jukeboxPlayList.Count)
 		{
 			ResetJukeboxPlayNumter();
+			if (this.jukeboxPlayList.Count == 0)
+			{
+				this.bgmPlayStatus = BgmPlayStatus.None;
+				this.m_cueSheetInfoArray[this.m_currentCueSheetInfoNo] = new AppBgmManager.CueSheetInfo();
+				return;
+			}
 		}
 
-		// Called only with a non-empty list, because favoritePlayStart runs only when the count is
-		// above 0.
+		// The list is non-empty here, because an empty list returns above.
 		AppCueSheet cueSheet = AddCueSheet(this.jukeboxPlayList[m_currentjukeboxPlayNumber]);
 		if (cueSheet != null) {
 			this.bgmPlayStatus = BgmPlayStatus.Favorite;
