@@ -157,8 +157,7 @@ public class AppCueSheet : MonoBehaviour {
         // plays at 0.4.
         m_volume = volume * SysOption.GetOptionVolumeBgm();
         m_atomSource.player.SetVoicePriority((int)Priority.BGM);
-        // onFinish is ignored here and never called.
-        return play(cueName, null);
+        return play(cueName, onFinish);
     }
 
     /// <summary>
@@ -491,10 +490,12 @@ public class AppCueSheet : MonoBehaviour {
 		if (m_atomSource == null) {
             return null;
         }
-        m_cueNameList = new List<string>();
         CriAtomExAcb atomExAcb = CriAtom.GetAcb(m_atomSource.cueSheet);
-        // Throws if the cue sheet has not been loaded, since atomExAcb is not checked for null
-        // here.
+        // Returns null without caching if the cue sheet has not been loaded yet.
+        if (atomExAcb == null) {
+            return null;
+        }
+        m_cueNameList = new List<string>();
         CriAtomEx.CueInfo[] cueInfo = atomExAcb.GetCueInfoList();
         for (int i = 0, max = cueInfo.Length; i < max; i++) {
             string cueName = cueInfo[i].name;
