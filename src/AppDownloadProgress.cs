@@ -128,7 +128,8 @@ public class AppDownloadProgress : MonoSingleton<AppDownloadProgress>
     private void init(string tagName, System.Action finishDel, System.Action downloadDel)
     {
         // Any indicator already showing is closed before the full-screen one replaces it.
-        if (IsOn) Off();
+        if (m_long != null) unloadResource();
+        else if (IsOn) Current.Off();
         m_type = DownloadType.Long;
         m_long = DownloadProgressLong.Create(m_dataInfo, tagName);
         m_long.Init(m_dataInfo, tagName, finishDel, downloadDel);
