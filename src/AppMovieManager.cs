@@ -46,7 +46,7 @@ public class AppMovieManager : MonoSingleton<AppMovieManager>
         var _path = AppAssetManager.PathPrivate + "resource/movie/" + _f;
         _a.SetMoviePath(_path);
         _a.onStart();
-        m_playerList.Add(_a);
+        if (!m_playerList.Contains(_a)) m_playerList.Add(_a);
         return _a;
     }
 
