@@ -103,7 +103,7 @@ public class AppMoviePlayer : CriManaMovieMaterial
 
     public bool IsPause()
     {
-        if (this.player.status == CriMana.Player.Status.Stop)
+        if (this.player.IsPaused())
         {
             return true;
         }
