@@ -30,18 +30,21 @@ public class AppPreGBg
         switch (m_program.program_type)
         {
             case 1:
+                m_pathSets = new List<PreBgDataScriptableObject.PathSet>();
                 m_pathSets.Add(new PreBgDataScriptableObject.PathSet(
                                                                     Default_Key,
                                                                     Path_Img_Default));
                 break;
 
             case 2:
+                m_pathSets = new List<PreBgDataScriptableObject.PathSet>();
                 m_pathSets.Add(new PreBgDataScriptableObject.PathSet(
                                                                     Default_Key,
                                                                     Path_Img_Week));
                 break;
 
             case 3:
+                m_pathSets = new List<PreBgDataScriptableObject.PathSet>();
                 m_pathSets.Add(new PreBgDataScriptableObject.PathSet(
                                                                     Default_Key,
                                                                     Path_Img_DigestEvent));
@@ -83,6 +86,7 @@ public class AppPreGBg
                 }
                 break;
             default:
+                m_pathSets = new List<PreBgDataScriptableObject.PathSet>();
                 m_pathSets.Add(new PreBgDataScriptableObject.PathSet(
                                                                     Default_Key,
                                                                     Path_Img_Default));
@@ -148,7 +152,8 @@ public class AppPreGBg
             case 2:
             case 3:
             default:
-                // Adds to whatever earlier calls left, so repeated calls make the list grow.
+                // Replaces whatever earlier calls left with the weekly image.
+                m_pathSets = new List<PreBgDataScriptableObject.PathSet>();
                 m_pathSets.Add(new PreBgDataScriptableObject.PathSet(
                                                                     Default_Key,
                                                                     Path_Img_Week));
