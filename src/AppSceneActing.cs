@@ -115,8 +115,8 @@ public class AppSceneActing : AppScene<AppSceneActing>, IAppScene
 				}
 			}
 			// Reached only with args; if no "program_id" key was present, m_default_program_id may
-			// still be null here and .Value throws.
-			ActingUtil.SetHeaderTicket(m_default_program_id.Value);
+			// still be null here and the header ticket is not set.
+			if(m_default_program_id.HasValue) ActingUtil.SetHeaderTicket(m_default_program_id.Value);
 		}
 		else
 		{
