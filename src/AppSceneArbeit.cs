@@ -149,7 +149,9 @@ public class AppSceneArbeit : AppScene<AppSceneArbeit>, IAppScene
         }
 
         // The BGM keeps playing only when the next screen is Arbeit_Top.
-        if (AppSceneManager.NextScreen != AppScreen.ScreenType.Arbeit_Top)
+        if (AppSceneManager.NextScreen != AppScreen.ScreenType.Arbeit_Top
+            && MonoSingleton<ArbeitSoundManager>.Instance != null
+            && MonoSingleton<ArbeitSoundManager>.Instance.BGM != null)
         {
             // sp_212 以外は BGM を停止する。
             MonoSingleton<ArbeitSoundManager>.Instance.BGM.StopBGM();
