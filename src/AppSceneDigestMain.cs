@@ -221,14 +221,14 @@ public class AppSceneDigestMain : AppScene<AppSceneDigestMain>, IAppScene
                 }
 			}
 		}
-		// Each first-clear item keeps only its type and num. Its id stays 0, and DownloadResource
-		// asks SysPath.GetIcon for (type, 0).
+		// Each first-clear item keeps its type, option id (0 when it has none) and num, and
+		// DownloadResource asks SysPath.GetIcon for (type, id).
 		if (this.performanceFirstClear != null) {
 			int cnt = this.performanceFirstClear.item_event_info.Length;
 			for (var i=0; i < cnt; i++) {
 				AppSceneDigestMain.ItemInfo _itemInfo = new AppSceneDigestMain.ItemInfo ();
 				_itemInfo.itemType = this.performanceFirstClear.item_event_info [i].type;
-
+				_itemInfo.id = this.performanceFirstClear.item_event_info [i].option_id ?? 0;
 				_itemInfo.num = this.performanceFirstClear.item_event_info [i].num;
 				this.getFirstItemList.Add (_itemInfo);
 			}
