@@ -148,8 +148,8 @@ public class AppSceneEventPage : AppScene<AppSceneEventPage>, IAppScene
     };
 
     /// <summary>
-    /// These lists are only appended to while downloading a vote event and are never cleared here,
-    /// so a repeated download adds the same ids again.
+    /// These lists are cleared and refilled while downloading a vote event, so they always hold
+    /// the ids of the current event only.
     /// </summary>
     public List<int> cardIdList = new List<int>();
     public List<int> charaIdList = new List<int>();
@@ -256,6 +256,7 @@ public class AppSceneEventPage : AppScene<AppSceneEventPage>, IAppScene
         if (eventPageVoteVoice != null)
         {
             eventPageVoteVoice.Remove();
+            eventPageVoteVoice = null;
         }
         if (eventPagePetitCharaData != null)
         {
@@ -433,6 +434,8 @@ public class AppSceneEventPage : AppScene<AppSceneEventPage>, IAppScene
         downloadCommonEvent();
         // cardIdList and charaIdList stay index-aligned with the cheer place list, one entry per
         // place.
+        this.cardIdList.Clear();
+        this.charaIdList.Clear();
         int num = this.MEventCheerPlaceObjList.Count;
         for (int i = 0; i < num; i++)
         {
@@ -441,7 +444,8 @@ public class AppSceneEventPage : AppScene<AppSceneEventPage>, IAppScene
             this.cardIdList.Add(cardId);
             this.charaIdList.Add(SysMaster.GetCardObject(cardId).chara_id);
         }
-        // The voice helper is created only once and then reused on later downloads.
+        // The voice helper is created when missing; UnloadResource drops it so the next event
+        // gets a new one.
         if (eventPageVoteVoice == null)
         {
             eventPageVoteVoice = new EventPageVoteVoice(EventId);
