@@ -136,13 +136,12 @@ public class AppSceneMypage : AppScene<AppSceneMypage>, IAppScene
 	private long? getDeckFavoriteCardNo(int selectCharaNumber_)
 	{
 		long? _deckFavoriteCardNo = null;
-		// The index read here is the selectCharaNumber field, not the argument, so callers'
-		// numbers have no effect on which slot is read.
-		if (favoriteUnitArray[selectCharaNumber] != null)
+		// The index read here is the argument, so the caller's number decides which slot is read.
+		if (favoriteUnitArray[selectCharaNumber_] != null)
 		{
 			// A null slot means no favourite card for that position, and callers then get null or
 			// 0.
-			_deckFavoriteCardNo = favoriteUnitArray[selectCharaNumber];
+			_deckFavoriteCardNo = favoriteUnitArray[selectCharaNumber_];
 		}
 		return _deckFavoriteCardNo;
 	}
