@@ -76,7 +76,7 @@ public class AppSceneOutingMain : AppScene<AppSceneOutingMain> , IAppScene
 	/// </summary>
 	public System.Collections.Generic.List<ItemInfo> getItemList = new System.Collections.Generic.List<ItemInfo>();
 	/// <summary>
-	/// Filled from the first-clear rewards. id is never assigned and stays 0.
+	/// Filled from the first-clear rewards. id comes from option_id, or 0 when it has none.
 	/// </summary>
 	public System.Collections.Generic.List<ItemInfo> getFirstItemList = new System.Collections.Generic.List<ItemInfo>();
 	public int GetCoin { get; set; }
@@ -234,6 +234,7 @@ public class AppSceneOutingMain : AppScene<AppSceneOutingMain> , IAppScene
 		int chrId4 = mCard4.chara_id;
 		int chrId5 = mCard5.chara_id;
 		int chrId6 = mCard6.chara_id;
+		_charId6 = chrId6;
 
 		int bloomId1 = mCard1.bloom_group_id;
 		int bloomId2 = mCard2.bloom_group_id;
@@ -326,12 +327,13 @@ public class AppSceneOutingMain : AppScene<AppSceneOutingMain> , IAppScene
 
 		if (m_outingFirstClear != null)
 		{
-			// Every first-clear entry is kept whatever its type. The id is never filled and stays
-			// 0, so the icon path later built from it uses id 0.
+			// Every first-clear entry is kept whatever its type. The id is taken from option_id,
+			// or 0 when it has none.
 			for (int j = 0, max = m_outingFirstClear.item_event_info.Length; j < max; j++)
 			{
 				ItemInfo firstItem = new ItemInfo();
 				firstItem.itemType = m_outingFirstClear.item_event_info[j].type;
+				firstItem.id = m_outingFirstClear.item_event_info[j].option_id ?? 0;
 				firstItem.num = m_outingFirstClear.item_event_info[j].num;
 				getFirstItemList.Add(firstItem);
 			}
@@ -505,7 +507,7 @@ public class AppSceneOutingMain : AppScene<AppSceneOutingMain> , IAppScene
 
 
 
-		// Icons are fetched for every reward, including first-clear ones whose id is 0.
+		// Icons are fetched for every reward, including first-clear ones.
 		for (int i = 0, max = getItemList.Count; i < max; i++) {
 			download(SysPath.GetIcon(getItemList[i].itemType, getItemList[i].id));
 		}
