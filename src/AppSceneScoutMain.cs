@@ -1576,7 +1576,6 @@ public class AppSceneScoutMain : AppScene<AppSceneScoutMain>, IAppScene
 					yield return m_iEnumerator.Current;
 				}
 				_m_fSequenceList.Add (m_sequenceSdChr03_01);
-				_m_fSequenceList.Add (m_sequenceSdChr03_01);
 				_m_fSequenceList.Add (m_sequenceSdChr03_02);
 				_m_fSequenceList.Add (m_sequenceSdChr03_04);
 				_m_fSequenceList.Add (m_sequenceSdChr03_05);
