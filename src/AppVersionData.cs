@@ -62,6 +62,12 @@ public class AppVersionData : ScriptableObject {
 	/// アクセスに使用
 	/// </summary>
 	public Version Platform {
-		get { return this.verAndroid; }
+		get {
+#if UNITY_IOS
+			return this.verIos;
+#else
+			return this.verAndroid;
+#endif
+		}
 	}
 }
