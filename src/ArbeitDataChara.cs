@@ -354,7 +354,7 @@ public class ArbeitDataChara {
     // 値をセットする
     max = talkData.dataList.Length;
     for( int i = 0; i < max; i++ ) {
-      if( m_talkData.PairId == talkData.dataList[i].pairId ) {
+      if( m_talkData.IsExsitRelationData() && m_talkData.PairId == talkData.dataList[i].pairId ) {
         m_talkData.SetTalkData( talkData.dataList[i] );
         break;
       }
