@@ -224,6 +224,7 @@ public class ArbeitDataSpot {
   // エリア内のプレハブのパスを全取得する
   private IEnumerator assetPaths( Action<List<string>> result_ ) {
     var list = new List<string>();
+    bool done = false;
 
     string path = AppSceneArbeit.Path.GetArea( m_areaId );
     // シーケンス類
@@ -256,12 +257,12 @@ public class ArbeitDataSpot {
         }
       }
       // パス登録
+      done = true;
       result_( list );
       return;
     } );
-    // Polls until the callback has added paths. If the area yields no paths at all, this loop
-    // never ends.
-    while( list.Count < 1 ) {
+    // Polls until the download callback has run.
+    while( !done ) {
       yield return false;
     }
   }
