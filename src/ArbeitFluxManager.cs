@@ -266,7 +266,7 @@ public class ArbeitFluxManager : BaseFluxManager<ArbeitFluxManager>
         int nextIdx = idx + 1;
 
         var childObj = targetObjList_[idx];
-        if( childObj == null ) this.TestRegistFSequenceList( targetObjList_ , parentObj_, finish_ , nextIdx );
+        if( childObj == null ) return this.TestRegistFSequenceList( targetObjList_ , parentObj_, finish_ , nextIdx );
 
         if( parentObj_ != null ) childObj.transform.parent = parentObj_.transform;
         var fSequence = childObj.GetComponent<FSequence>();
