@@ -143,7 +143,7 @@ public class ArbeitInGameData
         private ArbeitDataScriptableObject m_arbeitData;
         private int m_spotId;
         private int m_sequenceId;
-        private List<SheetData> m_sheetData;
+        private List<SheetData> m_sheetData = new List<SheetData>();
 
         private void create()
         {
@@ -153,7 +153,7 @@ public class ArbeitInGameData
 
         /// <summary>
         /// Returns null when no rate entry matches the spot; createSpot then leaves m_sheetData
-        /// unset.
+        /// empty.
         /// </summary>
         private ArbeitRateData[] getRateList()
         {
@@ -549,14 +549,15 @@ public class ArbeitInGameData
                     GameObject obj;
                     // Items are shared by objectName within one call. An empty name falls back to
                     // the prefab instance name as the cache key, so the lookup by empty name may
-                    // miss. Two different names that map to the same object name make Add throw.
+                    // miss. When two entries map to the same object name, the later instance
+                    // replaces the earlier one in the cache.
                     if (pathObjCache.ContainsKey(pathData.dataList[j].objectName) == false)
                     {
                         obj = AppUIManager.CreateInstance(pathData.dataList[j].resourcePath, parent, m_tagName);
 
                         if(pathData.dataList[j].objectName.Length>0)obj.name = pathData.dataList[j].objectName;
 
-                        pathObjCache.Add(obj.name, obj);
+                        pathObjCache[obj.name] = obj;
                     }
                     else
                     {
