@@ -512,6 +512,7 @@ public class ArbeitMapMainCharactorMotion
         /// </summary>
         private IEnumerator watchAnim(Animator anim_, Action result_)
         {
+            yield return 0;
             while (anim_ != null && anim_.GetCurrentAnimatorStateInfo(0).normalizedTime < 1)
             {
                 yield return 0;
