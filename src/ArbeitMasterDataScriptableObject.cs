@@ -18,9 +18,9 @@ public class ArbeitMasterDataScriptableObject : ScriptableObject
 
         int timeLength = timeList.Length;
 
-        // The array grows only when the last slot is taken. A null slot earlier in the list is
+        // The array grows only when it is empty or the last slot is taken. A null slot earlier in the list is
         // never refilled.
-        if (timeList[timeLength - 1] != null)
+        if (timeLength == 0 || timeList[timeLength - 1] != null)
         {
             System.Array.Resize<ArbeitMasterGameTimeData>(ref timeList, timeLength + 1);
             timeList[timeLength] = data_;
