@@ -538,6 +538,7 @@ public class ArbeitUnitSelData
             // i ^ 1 picks the other slot: 0 gives 1 and 1 gives 0.
             if (!dictionary.TryGetValue(chrIds_[i ^ 1], out text))
             {
+                text = string.Empty;
                 continue;
             }
             break;
