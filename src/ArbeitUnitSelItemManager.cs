@@ -58,11 +58,10 @@ public class ArbeitUnitSelItemManager : MonoSingleton<ArbeitUnitSelItemManager> 
         // are refreshed once every 30 calls.
         if ( ( ctrlTime %= checkTime ) != 0 ) { return; }
 
-        // Indexes 0..Count-1 are probed rather than the entries enumerated; an item whose index is
-        // Count or higher is skipped for that pass.
-        for ( int i = m_spotUpdate.Count, j = 0; j < i; ++j ) {
-            System.Action action;
-            if ( m_spotUpdate.TryGetValue( j, out action ) ) {
+        // The registered entries are enumerated from a copy, so every shown item is refreshed
+        // whatever its index.
+        foreach ( var action in new List<System.Action>( m_spotUpdate.Values ) ) {
+            if ( action != null ) {
                 action.Invoke();
             }
         }
