@@ -298,6 +298,9 @@ public class CardIconAlbamManager : MonoSingleton<CardIconAlbamManager> {
 			}
 		});
 
+		for (int i = 0; i < m_vData.Length; i++) {
+			m_vData [i].tempData.greyedOut = false;
+		}
 		func (greyedOutList, (TempData) => { TempData.greyedOut = true; } );
 	}
 
@@ -451,6 +454,8 @@ public class CardIconAlbamManager : MonoSingleton<CardIconAlbamManager> {
 			// An empty handler replaces any handler left on a reused icon from a real card.
 			UIEventListener.Get (uiCardIcon.gameObject).onClick 
 			= (UnityEngine.GameObject go) => {
+			};
+			LongTapHelper.Get (uiCardIcon.gameObject).OnLongTap = () => {
 			};
 			return;
 		}
