@@ -86,9 +86,9 @@ public class CardIconManager : MonoSingleton<CardIconManager>
 			{
 				startFinishedCallBack();
 			}
-			// Clearing the callback here keeps it from firing a second time when afterCoroutine
-			// runs at the end of setup.
+			// Clearing the callback here keeps it from firing a second time on a later call.
 			startFinishedCallBack = null;
+			return;
 		}
 		m_currentLinkItem = linkItem;
 		m_u_card = u_card;
