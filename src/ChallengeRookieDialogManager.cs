@@ -19,6 +19,8 @@ public class ChallengeRookieDialogManager : MonoSingleton<ChallengeRookieDialogM
 
 	private UIDialog m_dialogReward		= null;
 	private UIDialog m_dialogRewardMany	= null;
+	private bool m_toPresentReward		= false;
+	private bool m_toPresentRewardMany	= false;
 
 	#endregion
 
@@ -30,7 +32,7 @@ public class ChallengeRookieDialogManager : MonoSingleton<ChallengeRookieDialogM
 		
 		// Set by the button callbacks and read in FinishOut after the close animation, so the jump
 		// to the gift box happens only once the dialog is gone.
-		bool toPresent = false;
+		m_toPresentReward = false;
 		if (m_dialogReward == null) {
 			m_dialogReward = UIDialogManager.Create(
 				UIDialog.Window.Small,
@@ -40,14 +42,14 @@ public class ChallengeRookieDialogManager : MonoSingleton<ChallengeRookieDialogM
 				UIDialog.Button.L_Mi_Po,
 				SysString.GetCommon(FixedStringAppStringCmn.ID.Btn_Close),
 				(go) => {
-					toPresent = false;
+					m_toPresentReward = false;
 					   m_dialogReward.Out((outAnime) => {
 						OnClose.Invoke();
 					});
 				},
 				SysString.GetCommon(FixedStringAppStringCmn.ID.ToPresent),
 				(go) => {
-					toPresent = true;
+					m_toPresentReward = true;
 						   m_dialogReward.Out((outAnime) =>{
 						OnClose.Invoke();
 					});
@@ -64,9 +66,9 @@ public class ChallengeRookieDialogManager : MonoSingleton<ChallengeRookieDialogM
 		UILabel label = m_dialogReward.ui.GetComponent<UIDialogText>().label;
 		label.text = string.Format(message, itemName, itemNum, itemUnit);
 
-		// FinishOut is replaced on every call so that it reads this call's toPresent.
+		// FinishOut reads m_toPresentReward, which the button callbacks set.
 		m_dialogReward.FinishOut = () => {
-			if (toPresent) {
+			if (m_toPresentReward) {
 				OnJump();
 			}
 		};
@@ -78,7 +80,7 @@ public class ChallengeRookieDialogManager : MonoSingleton<ChallengeRookieDialogM
 	/// </summary>
 	public void InRewardMany(Sys.RewardItem[] itemArray) {
 
-		bool toPresent = false;
+		m_toPresentRewardMany = false;
 		if (m_dialogRewardMany == null) {
 			m_dialogRewardMany = UIDialogManager.Create(
 				UIDialog.Window.Middle,
@@ -88,14 +90,14 @@ public class ChallengeRookieDialogManager : MonoSingleton<ChallengeRookieDialogM
 				UIDialog.Button.L_Mi_Po,
 				SysString.GetCommon(FixedStringAppStringCmn.ID.Btn_Close),
 				(go) => {
-					toPresent = false;
+					m_toPresentRewardMany = false;
 						   m_dialogRewardMany.Out((outAnime) => {
 						OnClose.Invoke();
 					});
 				},
 				SysString.GetCommon(FixedStringAppStringCmn.ID.ToPresent),
 				(go) => {
-					toPresent = true;
+					m_toPresentRewardMany = true;
 						   m_dialogRewardMany.Out((outAnime) => {
 						OnClose.Invoke();
 					});
@@ -111,7 +113,7 @@ public class ChallengeRookieDialogManager : MonoSingleton<ChallengeRookieDialogM
 
 		m_dialogRewardMany.FinishOut = ()=>
 		{
-			if (toPresent)
+			if (m_toPresentRewardMany)
 			{
 				OnJump();
 			}
