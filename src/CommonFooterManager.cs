@@ -156,8 +156,7 @@ public class CommonFooterManager : MonoBehaviour
 			break;
 		}
 		// Arbeit stores a count rather than a 0/1 flag. initPop passes it to setButton, which
-		// shows the pop only when the stored value is exactly 1, so a saved count of 2 or more
-		// starts hidden.
+		// shows the pop when the stored value is 1 or more.
 		if (type == CommonFooterManager.ButtonType.Arbeit)
 		{
 			AppSaveDataManager.SetInt(text, badgeNum);
@@ -536,7 +535,7 @@ public class CommonFooterManager : MonoBehaviour
 	{
 		if (button.pop != null && enable != null)
 		{
-			button.pop.SetActive(enable.GetValueOrDefault() == 1 && enable != null);
+			button.pop.SetActive(enable.GetValueOrDefault() >= 1 && enable != null);
 		}
 		if (button.popInfo == null)
 		{
