@@ -133,13 +133,13 @@ public class CommonPoint : MonoBehaviour
 			}
 			m_loopIndex++;
 			_timeCurrent = Mathf.Min(_timeCurrent + AppTime.deltaTime, _time);
-			// Counted as int, so getPoint above the int range never reaches the exit test.
-			int _updateValue = (int)Mathf.Lerp(0f, (float)getPoint, _timeCurrent / _time);
+			// Counted as long; on the last frame the value is taken as getPoint itself.
+			long _updateValue = (_timeCurrent >= _time) ? getPoint : (long)Mathf.Lerp(0f, (float)getPoint, _timeCurrent / _time);
 			long _minus = getPoint - _updateValue;
 			long _plus = nowPoint + _updateValue;
 			setPointSprite(m_numPt, _plus);
 			setPointSprite(m_numPlusPt, _minus);
-			// Ends on the frame the time reaches 1.5 s, since Lerp then gives getPoint.
+			// Ends on the frame the time reaches 1.5 s, since the value is then getPoint.
 			if (_updateValue >= getPoint)
 			{
 				m_numPlusPt.SetColorContainer(1);
