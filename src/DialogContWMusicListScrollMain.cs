@@ -39,7 +39,7 @@ public class DialogContWMusicListScrollMain : MonoBehaviour
 		
 		MonoSingleton<MenuJukeboxSoundManager>.Instance.OnAwakeRustPlay(enableRightAction, rustLeaveFunc, preJacketClickAction, disableRightAction);
 
-		// Key order is taken once here; insideCallBack maps a scroll index through this list, so
+		// Key order is taken here and again in OnFilter; insideCallBack maps a scroll index through this list, so
 		// it must match MusicList.Count.
 		m_musicKeyList = new List<int>(MonoSingleton<MenuJukeboxDataManager>.Instance.MusicList.Keys);
 
@@ -56,8 +56,9 @@ public class DialogContWMusicListScrollMain : MonoBehaviour
      */
     public void OnFilter()
     {
-	    // The count is passed again on filtering, but m_musicKeyList is not rebuilt, so the keys
-	    // stay as they were taken in OnAwake.
+	    // The count is passed again on filtering, and m_musicKeyList is rebuilt first so the keys
+	    // match the filtered list.
+	    m_musicKeyList = new List<int>(MonoSingleton<MenuJukeboxDataManager>.Instance.MusicList.Keys);
 	    m_uIScrollViewCamera.OnFilter(MonoSingleton<MenuJukeboxDataManager>.Instance.MusicList.Count, true);
     }
 
