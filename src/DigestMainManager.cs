@@ -567,6 +567,7 @@ public class DigestMainManager : BaseFluxManager<DigestMainManager>
 		m_proc.FuncUpdate = () => { return; };
 		// Marks that the presentation is over. Pause and resume handling checks this flag to stop
 		// sequences from resuming.
+		if (_sequence06ResultFlag) return;
 		_sequence06ResultFlag = true;
 
 		// スキップボタン非表示
@@ -868,7 +869,7 @@ public class DigestMainManager : BaseFluxManager<DigestMainManager>
 		// field and is never reset, so reward dialogs are shown only once per manager instance.
 		if (m_eventPtRewardIndex >= AppScene<AppSceneDigestMain>.Instance.Info.EventInfo.eventReward.item_event_info.Length)
 		{
-			finishDel_();
+			StartCoroutine(waitForSeconds(0.0f, finishDel_));
 			return;
 		}
 		
