@@ -377,7 +377,11 @@ public class DigestUnitSelCtrlUnit : MonoBehaviour
         cv.skillGuest = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(1));
         cv.skilllink = new ProtectionSorceryDouble(ProtectionSorceryDouble.Encrypt(1));
 
-        // Reset to zero before any early return, so a deck without a guest or without all five
+        if (AppSceneDigest.Instance.data.DeckInfo[unitNo_] == null)
+        {
+            return;
+        }
+        // Reset to zero before the guest and card checks return, so a deck without a guest or without all five
         // cards shows 0 at every boost level instead of the previous estimate.
         AppSceneDigest.Instance.data.DeckInfo[unitNo_].satisfyPoint = new long[6]
             {
@@ -390,10 +394,6 @@ public class DigestUnitSelCtrlUnit : MonoBehaviour
             };
         // Without a guest, nothing past here runs and the zeros remain.
         if (!AppSceneDigest.Instance.data.PlayInfo.IsGuest())
-        {
-            return;
-        }
-        if (AppSceneDigest.Instance.data.DeckInfo[unitNo_] == null)
         {
             return;
         }
