@@ -33,6 +33,7 @@ public class DigestUnitSelDialogManager : MonoSingleton<DigestUnitSelDialogManag
 
 	// SP回復
 	private UIDialogRecoverSP m_uiDialogSp;
+	private System.Action onOutSp;
 
 	// 外出開始エラー
 	private UIDialogSimple m_error_outingStart;
@@ -198,17 +199,21 @@ public class DigestUnitSelDialogManager : MonoSingleton<DigestUnitSelDialogManag
 	/// <summary>スタミナ回復ダイアログ</summary>
 	public void InRecoverSP(int useSp_num, System.Action OnIn, System.Action OnOut)
 	{
+		onOutSp = OnOut;
+
 		if (m_uiDialogSp == null)
 		{
-			// OnOut is bound only on creation, and OnIn is never used. Later calls keep the first
-			// OnOut.
-			m_uiDialogSp = UIDialogManager.CreateRecoverSP(OnOut,
+			// Created once. The close handler reads onOutSp, so it runs the latest call's OnOut.
+			m_uiDialogSp = UIDialogManager.CreateRecoverSP(() =>
+					{
+						if (onOutSp != null) onOutSp();
+					},
 					App.UI.Front, "Digest");
 		}
 
 		m_uiDialogSp.In(useSp_num, (go) =>
 		{
-			AppSceneDigest.InSubTutorialSPDialog();
+			if (OnIn != null) OnIn();
 		});
 
 		return;
