@@ -22,16 +22,22 @@ public class DigestUnitSelUnitItemMain : MonoBehaviour
 		[SerializeField]
 		private BoxCollider m_collider;
 
+		private Action m_action;
+		private bool m_registered;
+
 		/// <summary>
-		/// Handlers are added with +=, so each call stacks another handler on the same collider. A
+		/// One handler is added on the first call; each later call replaces the action it runs. A
 		/// null action is allowed and makes the click a no-op.
 		/// </summary>
 		public void SetDelegate( Action action )
 		{
+			m_action = action;
+			if( m_registered ) return;
+			m_registered = true;
 			AppClickSoundEventClick.Get( m_collider.gameObject ).onClick +=
 				delegate( GameObject go )
 				{
-					if( action != null ) action();
+					if( m_action != null ) m_action();
 				};
 		}
 	}
