@@ -81,9 +81,11 @@ public class EtudeChanceManager {
             return;
         }
         SysString.UnloadCategory( StringCategory );
-        // Assumes In already created the main view; if the event is active but In never ran,
+        // In creates the main view; if the event is active but In never ran,
         // m_main is still null here.
-        m_main.Unload();
+        if( m_main != null ) {
+            m_main.Unload();
+        }
     }
 
     /// <summary>
