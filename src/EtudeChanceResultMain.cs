@@ -413,14 +413,16 @@ public class EtudeChanceResultMain : MonoBehaviour
 
         int dropItemCount = m_ui.items.Length;
 
+        m_getItemKindCount = 0;
+
         int n = 0;
         for (int i = 0; i < dropItemCount; i++)
         {
             var ui = m_ui.items[i];
 
             n = getEnableItemIdx(n, itemList_);
-            // Slots past the item count are hidden; m_getItemKindCount is never reset, so calling
-            // SetItem twice adds both counts.
+            // Slots past the item count are hidden; m_getItemKindCount is reset on each call, so
+            // it counts only the items of the latest SetItem.
             if (i < length && n < length)
             {
                 m_getItemKindCount++;
