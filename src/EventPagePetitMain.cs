@@ -516,6 +516,10 @@ public class EventPagePetitMain : EventPageCommon
 			// Count and list are kept together; CurrentNum's wrap uses this count.
 			this.m_voiceDataListCount = voiceDataList_.Count;
             this.m_voiceDataList = voiceDataList_;
+            if (this.m_currentNum >= this.m_voiceDataListCount)
+            {
+                this.m_currentNum = 0;
+            }
 
             // The voice button is shown only if at least one entry has a non-empty cue sheet; an
             // empty list hides it.
