@@ -246,13 +246,13 @@ public class EventPageVoteMain : EventPageCommon
             {
                 // During BeforeEnd the favourite card is skipped by advancing the index and trying
                 // again. Reading this property can therefore change CurrentNum. If every entry
-                // equals the skip id, the recursion never ends.
+                // equals the skip id, the card at the current index is used.
                 if (m_voiceSection == Sys.VoteSection.BeforeEnd && m_skipCardId != null)
                 {
-                    if (m_skipCardId == AppScene<AppSceneEventPage>.Instance.cardIdList[CurrentNum])
+                    for (int i = 0; i < MaxNum; i++)
                     {
+                        if (m_skipCardId != AppScene<AppSceneEventPage>.Instance.cardIdList[CurrentNum]) break;
                         CurrentNum++;
-                        return GetCardId;
                     }
                 }
                 return AppScene<AppSceneEventPage>.Instance.cardIdList[CurrentNum];
