@@ -143,13 +143,14 @@ public class EventRankingDataManager : MonoSingleton<EventRankingDataManager>
 	}
 	public IEnumerator DownloadSearch( System.Action finish_ = null)
 	{
+		m_download.Clear();
 		int cnt = m_searchs.Count;
 		for( int i = 0; i < cnt; i++){
 			m_download.Add( m_searchs[i].Download());
 		}
 
-		// The request list is cleared only on success; after an error the old requests and the
-		// error flag remain until Clear is called.
+		// The request list is cleared on success; after an error the old requests and the error
+		// flag remain until the next DownloadSearch clears them.
 		var load = m_download.Start( () => {
 			if(finish_ != null)
 				finish_();
