@@ -73,7 +73,7 @@ public class EventRankingItemManager : MonoSingleton<EventRankingItemManager>
 
 		// The scroll view calls back with a row index and an object for each row, and the index
 		// selects the entry from Searchs.
-		ListData.camera.OnStart( AppSceneEventRanking.RankingItemPath, GetListCount(), tagName_, ( idx_,obj_) => {
+		ListData.camera.OnStart( path_, GetListCount(), tagName_, ( idx_,obj_) => {
 			setItem( idx_, obj_, tagName_);
 		}, null);
 	}
