@@ -489,7 +489,8 @@ public class EventVoteChrSelectData
 				
 				if( all.charaId == m_fcharaId )
 				{
-					return getAssetCharaForSheet( all );
+					var sheetChara = getAssetCharaForSheet( all );
+					if( sheetChara != null ){ return sheetChara; }
 				}
 			}
 		}
