@@ -57,6 +57,10 @@ namespace Flux
 			{
 				TriggerInit();
 			}
+			if (m_soundData == null)
+			{
+				return;
+			}
 
 			switch (m_data.m_action)
 			{
