@@ -116,7 +116,10 @@ namespace Flux
 		protected override void OnStop()
 		{
 			//停止時ストップ
-			m_voiceData.Stop(false);
+			if (m_voiceData != null)
+			{
+				m_voiceData.Stop(false);
+			}
 		}
 
 		/// <summary>
@@ -126,7 +129,7 @@ namespace Flux
 		{
 			// Nothing is done unless the speed differs from the last frame. A steady speed of 2
 			// stops the voice once, not every frame.
-			if (m_currentSpeed == Sequence.Speed)
+			if (m_voiceData == null || m_currentSpeed == Sequence.Speed)
 			{
 				return;
 			}
