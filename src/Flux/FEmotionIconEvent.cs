@@ -141,6 +141,7 @@ namespace Flux
 		/// </summary>
 		protected override void OnFinish()
 		{
+			if (FluxManager.Instance == null){return;}
 			switch (m_data.m_action)
 			{
 				case FEmotionIconAction.Play:
