@@ -277,6 +277,7 @@ public class FluxEmotionIconManager : MonoBehaviour {
 			if(!m_iconObjectPoolList.ContainsKey( poolKey )){
 				m_iconObjectPoolList.Add( poolKey , new List<GameObject>() );
 			}
+			m_iconObjectPoolList[poolKey].RemoveAll( o => o == null );
 			int iconCount = m_iconObjectPoolList[poolKey].Count;
 			for( int i = 0; i < iconCount; ++i ){
 				// The first pooled icon that is inactive in the hierarchy is reused. An icon under
