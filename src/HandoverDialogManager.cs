@@ -17,6 +17,8 @@ public class HandoverDialogManager : MonoSingleton<HandoverDialogManager>
 
 	private UIDialog m_dialogWebView;
 
+	private Action m_okDel;
+
 	public void InWebViewTwitter(Action finishDel)
 	{
 		// The web view dialog is built once, but the back-button callback is replaced on every
@@ -116,19 +118,20 @@ public class HandoverDialogManager : MonoSingleton<HandoverDialogManager>
 	{
 		if (this.m_dialogSimpleNePo == null)
 		{
-			// The Yes handler captures okDel from the first call only, because the dialog is built
-			// once. Later calls reuse that first okDel, and Yes does not close the dialog itself.
+			// The dialog is built once; the Yes handler runs the okDel stored by the latest call,
+			// and Yes does not close the dialog itself.
 			this.m_dialogSimpleNePo = UIDialogManager.CreateSimple_Ne_Po(UIDialog.Icon.Caution, string.Empty, string.Empty, SysString.GetCommon(FixedStringAppStringCmn.ID.Btn_No), delegate(GameObject obj)
 			{
 				this.m_dialogSimpleNePo.Out(null, null);
 			}, SysString.GetCommon(FixedStringAppStringCmn.ID.Btn_Yes), delegate(GameObject obj)
 			{
-				if (okDel != null)
+				if (this.m_okDel != null)
 				{
-					okDel();
+					this.m_okDel();
 				}
 			}, App.UI.Front, "Handover");
 		}
+		this.m_okDel = okDel;
 		this.m_dialogSimpleNePo.title.label.text = titleText;
 		this.m_dialogSimpleNePo.Text = uiText;
 		this.m_dialogSimpleNePo.FinishOut = delegate()
