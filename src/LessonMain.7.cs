@@ -35,7 +35,7 @@ public partial class LessonMain : MonoBehaviour
 				int levelup = 0;
 
 				// 割合が1以上だったら
-				while( ratio >= 1 )
+				while( ratio >= 1 && AppScene<AppSceneLesson>.Instance.unitChrSpriteDecalList[number_].chrLevel + levelup < SysMaster.GetCardMaxLevel( AppScene<AppSceneLesson>.Instance.unitChrSpriteDecalList[number_].cardID ) )
 				{
 					// まだレベルアップ演出を出していなかったら
 					if( _unitLevelUpFlag[ number_ ] == false )
@@ -82,9 +82,11 @@ public partial class LessonMain : MonoBehaviour
 				// レベルが上がっていたら
 				if( levelup != 0 )
 				{
+					// The skip counts its levels from chrLevel, so they replace any level the
+					// animated path already added.
+					_unitNextAddLevel[ number_ ] = levelup;
 					var levelInfo = FixedStringManager.Instance.GetString( FixedStringAppCategory.ID.LessonMain, 2696 );
-					// The label shows the starting level and the level reached after the skip,
-					// counted from chrLevel rather than from _unitNextAddLevel.
+					// The label shows the starting level and the level reached after the skip.
 					string level_Info = string.Format( levelInfo , AppScene<AppSceneLesson>.Instance.unitChrSpriteDecalList[number_].chrLevel , AppScene<AppSceneLesson>.Instance.unitChrSpriteDecalList[number_].chrLevel + levelup );
 					_ctrlLevelLabelLevelNum[ number_ ].GetComponent<UILabel>().text = level_Info;
 				}
@@ -132,10 +134,10 @@ public partial class LessonMain : MonoBehaviour
 						break;
 					}
 					_unitLevelUpFlag[ number_ ] = true;
+					// As in the skip branch, this sound sits inside the flag check, so it plays
+					// only once.
+					AppScene<AppSceneLesson>.Instance.lessonSeCueSheet.playSe( "se_Lesson03" );
 				}
-				// Unlike the skip branch, this sound sits outside the flag check, so it plays on
-				// every call where ratio reaches 1.
-				AppScene<AppSceneLesson>.Instance.lessonSeCueSheet.playSe( "se_Lesson03" );
 			}
 
 			// ゲージを設定する
