@@ -50,8 +50,7 @@ public partial class LessonMain : MonoBehaviour
 
                 lessonResultInfoMasterObj.labelNum  = LessonResult.instance.ctrlInfoBeltSetCtrl3MasterLabelNum;
                 // The outing layout has no character image, so imgChr01 stays null. The
-                // pre_filename1 branch further down calls through it and would throw for an outing
-                // lesson that has that field set.
+                // pre_filename1 branch further down skips the image when imgChr01 is null.
                 lessonResultInfoMasterObj.imgChr01  = null;
                 lessonResultInfoMasterObj.imgChr02  = null;
                 lessonResultInfoMasterObj.icon01    = LessonResult.instance.ctrlInfoBeltSetCtrl3MasterIcon01;
@@ -79,7 +78,7 @@ public partial class LessonMain : MonoBehaviour
         LessonResult.instance.ctrlInfoBeltSetCtrlMasterLabelTitle.GetComponent<UILabel>().text = ctrlStartLabelName.text;
 
         // 画像
-        if (masterProgramLesson.pre_filename1 != null)
+        if (masterProgramLesson.pre_filename1 != null && lessonResultInfoMasterObj.imgChr01 != null)
         {
             // Loaded with the Lesson tag, so the texture is released along with the other
             // lesson-scoped resources.
