@@ -261,7 +261,7 @@ public class LessonUnitSelMain : MonoBehaviour
 		}
 		// lpCheck greys out the start button at once and turns it back on only when LP reaches
 		// _needLp. _needLp is assigned further down, in this same frame, before the coroutine's
-		// loop first checks it again.
+		// loop first checks it.
 		StartCoroutine(lpCheck());
 
 		UProgramLesson.UProgramLessonObject user_lesson_data = SysUser.GetProgramLessonObject(AppScene<AppSceneLessonUnitSel>.Instance.programId, AppScene<AppSceneLessonUnitSel>.Instance.lessonId);
@@ -940,20 +940,20 @@ public class LessonUnitSelMain : MonoBehaviour
 
 	/// <summary>
 	/// Holds the start button greyed out and disabled while LP is below the cost. The loop checks
-	/// again every frame, so an LP recovery reopens the button without other triggers.
+	/// again every frame, so an LP recovery reopens the button, if the shown team is full, without
+	/// other triggers.
 	/// </summary>
 	IEnumerator lpCheck()
 	{
 		ctrlStageBtnStart.GetComponent<BoxCollider>().enabled = false;
 		ctrlStageBtnStartLabel.ApplyColorIndex = 1;
 		ctrlStageBtnStartBase.ApplyColorIndex = 1;
+		yield return null;
 		while(AppUser.Lp < _needLp)
 		{
 			yield return null;
 		}
-		ctrlStageBtnStart.GetComponent<BoxCollider>().enabled = true;
-		ctrlStageBtnStartLabel.ApplyColorIndex = 0;
-		ctrlStageBtnStartBase.ApplyColorIndex = 0;
+		unitEditEnable();
 		yield return null;
 	}
 
@@ -1471,6 +1471,7 @@ public class LessonUnitSelMain : MonoBehaviour
 		if(_startLessonFlag)
 		{
 			bool wait = true;
+			bool editOk = true;
 
 			//もしチーム編成に編集点があれば編成用API、なければスキップ
 			if(_unitLessonEditFlag)
@@ -1482,6 +1483,7 @@ public class LessonUnitSelMain : MonoBehaviour
 						}
 						else {
 							DialogNetworkError.OpenTop(statusCode);
+							editOk = false;
 							wait = false;
 						}
 					}
@@ -1495,6 +1497,12 @@ public class LessonUnitSelMain : MonoBehaviour
 			while(wait)
 			{
 				yield return null;
+			}
+
+			if(!editOk)
+			{
+				_startLessonFlag = false;
+				yield break;
 			}
 
 			//チュートリアル処理
