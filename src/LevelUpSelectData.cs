@@ -219,9 +219,9 @@ public class LevelUpSelectData
         for (int id = selectCount - 1; id >= 0; id--)
         {
             SelectCardData data = selectCardDataList[id];
-            // Matching on cardId alone can also hit a member pick of the same card id, since
+            // Only warehouse picks, which hold no uCardObj, are matched by cardId here, since
             // member entries store card_id too.
-            if (data.cardId == cardId_)
+            if (data.uCardObj == null && data.cardId == cardId_)
             {
                 selectCardDataList.RemoveAt(id);
                 break;
