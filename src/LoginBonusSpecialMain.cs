@@ -85,6 +85,7 @@ public class LoginBonusSpecialMain : MonoBehaviour {
 			}
 		}
 		
+		if (mag != null) {
 		// The resource number is padded to three digits, so 7 becomes LoginBns02_007.png.
 		string texturePath = string.Format ("Img/LoginBns02/LoginBns02_{0:000}.png", mag.loginbonus_limited_resource_no);
 		m_texture.mainTexture = AppResourceManager.Load<Texture>(texturePath, "LoginBonus");
@@ -94,6 +95,7 @@ public class LoginBonusSpecialMain : MonoBehaviour {
 
 		string comment = mag.serif;
 		m_labelComment.text = comment;
+		}
 
 		createItem();
 	}
