@@ -35,8 +35,8 @@ public class MemberCardDataGenerator
 		public MCharaObject mCharaData;
 
 		/// <summary>
-		/// The level and star caps are filled only by createCard; CardDataUpdate keeps the old
-		/// values.
+		/// The level and star caps are filled by createCard and refreshed by the list
+		/// CardDataUpdate of the generator.
 		/// </summary>
 		public int levelMax;
 		public int starLevelMax;
@@ -143,6 +143,10 @@ public class MemberCardDataGenerator
 			if (cardData != null)
 			{
 				cardData.CardDataUpdate(cardNum);
+				if (m_skillStarDataSet == null)
+					m_skillStarDataSet = AppResourceManager.Load<SkillStarDataSet>(PathStarAsset, "Member");
+				cardData.levelMax = SysMaster.GetCardMaxLevel(cardData.uCardData.card_id);
+				cardData.starLevelMax = gatStarSkillLevelMax(cardData.mCardData.skill_star_id);
 				grayedOutMain(cardData);
 			}
 
