@@ -515,15 +515,15 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 					},
 				App.UI.Front, "Member");
 
-			if (okDel != null)
-			{
-				m_unitNameOkDel = okDel;
-			}
-			// Keep the name shown at open time as the fallback for cancel and for an OK with no
-			// typed input.
-			m_rearUnitNameStr = unitName;	//!< ダイアログオープン時に直前の名前をストック
 			m_unitNameDialog.ui.GetComponent<MemberInputUnit>().OnStart();
 		}
+		if (okDel != null)
+		{
+			m_unitNameOkDel = okDel;
+		}
+		// Keep the name shown at open time as the fallback for cancel and for an OK with no
+		// typed input.
+		m_rearUnitNameStr = unitName;	//!< ダイアログオープン時に直前の名前をストック
 		// Run the duplicate-name check before showing the text so the OK button starts disabled
 		// when the passed name matches the stored deck name or is empty.
 		sameUnitNameCheck(unitName);
@@ -578,6 +578,7 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 	}
 
 	private UIDialog m_unitSeasonRecommend = null;
+	private UIDialog m_unitSeasonRecommendEvent = null;
 	private System.Action<MemberUnitLesson.SelectBoost, MemberUnitLesson.SelectSeason> m_unitSeasonRecommendOkDel = null;
 	private System.Action m_unitSeasonRecommendCancelDel = null;
 
@@ -593,8 +594,8 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 		boostCardList.AddRange(tmpBoostCard);
 		// 対象のユニットが種章しているイベントに絞る。
 		boostCardList = SysMaster.GetUnitTypeBoostObjList(Sys.UnitType.Lesson, boostCardList);
-		// Both layouts write to the same dialog field, so whichever layout is built first is
-		// reused on every later open.
+		// Each layout keeps its own dialog field, so each is built once and reused on later
+		// opens.
 		if (boostCardList.Count != 0)
 		{
 			unitSeasonRecommendEventDialogOpen(okDel, cancelDel);
@@ -606,12 +607,12 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 	}
 	private void unitSeasonRecommendEventDialogOpen(System.Action<MemberUnitLesson.SelectBoost, MemberUnitLesson.SelectSeason> okDel = null, System.Action cancelDel = null)
 	{
-		if (m_unitSeasonRecommend == null)
+		if (m_unitSeasonRecommendEvent == null)
 		{
-			m_unitSeasonRecommend = UIDialogManager.Create(UIDialog.Window.Large, UIDialog.Icon.None, m_unitSeasonRecommendTitle,
+			m_unitSeasonRecommendEvent = UIDialogManager.Create(UIDialog.Window.Large, UIDialog.Icon.None, m_unitSeasonRecommendTitle,
 				"Prefab/UI/Member/DialogContL_RecommendLesson", UIDialog.Button.S_Ne_Po, m_cancelStr, (obj) =>
 				{
-					m_unitSeasonRecommend.Out((obj_2) =>
+					m_unitSeasonRecommendEvent.Out((obj_2) =>
 					{
 						if (m_unitSeasonRecommendCancelDel != null)
 						{
@@ -622,14 +623,14 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 				},
 				m_okStr, (obj) =>
 				{
-					m_unitSeasonRecommend.Out((obj_2) =>
+					m_unitSeasonRecommendEvent.Out((obj_2) =>
 					{
 						// Commit the on-screen selections before reading the current boost and
 						// season buttons, so the callback sees the committed values.
-						m_unitSeasonRecommend.ui.GetComponent<MemberRecommendLessonL>().SelectButtonCommit();
+						m_unitSeasonRecommendEvent.ui.GetComponent<MemberRecommendLessonL>().SelectButtonCommit();
 						if (m_unitSeasonRecommendOkDel != null)
 						{
-							m_unitSeasonRecommendOkDel(m_unitSeasonRecommend.ui.GetComponent<MemberRecommendLessonL>().CurrentEventBoostButton, m_unitSeasonRecommend.ui.GetComponent<MemberRecommendLessonL>().CurrentSeasonButton);
+							m_unitSeasonRecommendOkDel(m_unitSeasonRecommendEvent.ui.GetComponent<MemberRecommendLessonL>().CurrentEventBoostButton, m_unitSeasonRecommendEvent.ui.GetComponent<MemberRecommendLessonL>().CurrentSeasonButton);
 							m_unitSeasonRecommendOkDel = null;
 						}
 					});
@@ -640,8 +641,8 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 		// cleared, so it runs at most once per open.
 		if (okDel != null) { m_unitSeasonRecommendOkDel = okDel; }
 		if (cancelDel != null) { m_unitSeasonRecommendCancelDel = cancelDel; }
-		m_unitSeasonRecommend.ui.GetComponent<MemberRecommendLessonL>().Init();
-		m_unitSeasonRecommend.In((obj) =>
+		m_unitSeasonRecommendEvent.ui.GetComponent<MemberRecommendLessonL>().Init();
+		m_unitSeasonRecommendEvent.In((obj) =>
 		{
 			return;
 		});
@@ -688,6 +689,7 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 	UIDialog m_unitGenreRecommend = null;
 	MemberRecommendDigest m_memberRecommendDigest = null;
 	private System.Action<MemberRecommendDigest.SelectParam, MemberRecommendDigest.SelectAttribute> m_genreRecommendDel = null;
+	private System.Action m_genreRecommendCancelDel = null;
 	public void UnitGenreRecommendDialogOpen(System.Action<MemberRecommendDigest.SelectParam, MemberRecommendDigest.SelectAttribute> okDel = null, System.Action cancelDel = null)
 	{
 		// Each open replaces the OK callback. The digest component's own OK handler receives it
@@ -697,6 +699,7 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 			m_genreRecommendDel = null;
 		}
 		m_genreRecommendDel = okDel;
+		m_genreRecommendCancelDel = cancelDel;
 		if (m_unitGenreRecommend == null)
 		{
 			m_unitGenreRecommend = UIDialogManager.Create(UIDialog.Window.Large , UIDialog.Icon.None, m_unitGenreRecommendTitle,
@@ -704,9 +707,9 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 				{
 					m_unitGenreRecommend.Out((obj_2) =>
 					{
-						if (cancelDel != null)
+						if (m_genreRecommendCancelDel != null)
 						{
-							cancelDel();
+							m_genreRecommendCancelDel();
 						}
 						m_memberRecommendDigest.OnCancelButton();
 					});
@@ -764,8 +767,10 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 
 	UIDialog m_levelUpRecommended = null;
 	MemberLevelUpRecommended m_memberLevleUpRecommended = null;
+	private System.Action<List<MemberLevelUpRecommended.RarityButtonType>, MemberLevelUpRecommended.MemberButtonType> m_levelUpRecommendedFinishDel = null;
 	public void LevelUpRecommendedDialogOpen(System.Action<List<MemberLevelUpRecommended.RarityButtonType>,MemberLevelUpRecommended.MemberButtonType> finishDel_, bool grayedOut_)
 	{
+		m_levelUpRecommendedFinishDel = finishDel_;
 		if (m_levelUpRecommended == null)
 		{
 			m_levelUpRecommended = UIDialogManager.Create(UIDialog.Window.Large, UIDialog.Icon.None, m_levelUpRecommendedTitle,
@@ -782,7 +787,7 @@ public class MemberDialogManager : MonoSingleton<MemberDialogManager>
 						// Commit the selections before reading the rarity list and member type
 						// passed to finishDel_.
 						m_memberLevleUpRecommended.SelectButtonCommit();
-						finishDel_(m_memberLevleUpRecommended.SelectRarityButtonTypeList, m_memberLevleUpRecommended.SelectMemberButtonType);
+						m_levelUpRecommendedFinishDel(m_memberLevleUpRecommended.SelectRarityButtonTypeList, m_memberLevleUpRecommended.SelectMemberButtonType);
 					});
 				},
 				App.UI.Front, "Member");
