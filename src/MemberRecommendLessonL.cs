@@ -85,7 +85,7 @@ public class MemberRecommendLessonL : MonoBehaviour
         [SerializeField, Header("Base")]
         private UISprite m_uiSprite;
 
-        private ButtonState m_currentState;
+        private ButtonState m_currentState = ButtonState.Off;
 
         /// <summary>
         /// Setting the state also redraws the sprite and label colour.
