@@ -14,6 +14,9 @@ public class MemberStagingLevelUpAnimation : MonoBehaviour
 	//タップ用の処理
 	System.Action	m_tapDel;
 
+	//スキップ済みフラグ
+	private bool	m_skipped = false;
+
 	//SkillStarDataSet
 	private SkillStarDataSet	m_skillStarDataSet = null;
 	//SkillAdlibDataSet
@@ -310,7 +313,10 @@ public class MemberStagingLevelUpAnimation : MonoBehaviour
 		// Only the road loop's completion moves the sequence on; the walk loop has no callback.
 		GetComponent<MemberStagingLevelUpLoopHelper>().Get(AnimRoad).Play("Road_Loop", Interval, (GameObject go) =>
 			{
-				animation05();
+				if( !m_skipped )
+				{
+					animation05();
+				}
 			});
 	}
 
@@ -449,6 +455,7 @@ public class MemberStagingLevelUpAnimation : MonoBehaviour
 	{
 		// Stops any running animator and forces every part into the same final state that
 		// animation07 would leave.
+		m_skipped = true;
 		AnimatorHelper.Get( AnimLevelUp ).Stop();
 		AnimatorHelper.Get( AnimDashline ).Stop();
 		AnimatorHelper.Get( AnimBg ).Stop();
