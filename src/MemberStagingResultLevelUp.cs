@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.User.UCard;
 using PrideRia;
@@ -278,13 +279,13 @@ public class MemberStagingResultLevelUp : MonoBehaviour {
 		/// </summary>
 		private double GreatExpMagnification {
 			get {
-				return double.Parse(Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.result_bonus.great);
+				return double.Parse(Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.result_bonus.great, CultureInfo.InvariantCulture);
 			}
 		}
 
 		private double NormalExpMagnification {
 			get {
-				return double.Parse(Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.result_bonus.normal);
+				return double.Parse(Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.result_bonus.normal, CultureInfo.InvariantCulture);
 			}
 		}
 
