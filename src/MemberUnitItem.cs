@@ -558,7 +558,7 @@ public class MemberUnitItem : MonoBehaviour
                 {
                     // Unlike the other slots, the first favourite slot keeps -1 rather than null
                     // when emptied, matching what UnitClear writes.
-                    if (m_cardNum[0] == -1)
+                    if (m_cardNum[0] == -1 || m_cardNum[0] == null)
                     {
                         favoriteObj.card_no_1 = -1;
                     }
