@@ -122,6 +122,7 @@ public class MemberUnitLesson : MemberUnitCommon
 
 			// If the main unit is also the continue deck, the main button stays greyed out on
 			// every unit (see mainBtnGrayedOut).
+			m_continueDeckMainFlag = false;
 			if (m_lessonMainSelectNum != -1 && LessonUnitData[m_lessonMainSelectNum].deck_no == ContinueDeckNo)
 			{
 				m_continueDeckMainFlag = true;
@@ -232,11 +233,11 @@ public class MemberUnitLesson : MemberUnitCommon
 		// The old members are captured before the deck is overwritten, so both the new and the old
 		// cards get their card data refreshed below.
 		List<long?> memberList = new List<long?>(SysUser.GetUnitArray(Sys.UnitType.Lesson, deck.deck_no));
-		deck.card_no_1 = cardNoList[0];
-		deck.card_no_2 = cardNoList[1];
-		deck.card_no_3 = cardNoList[2];
-		deck.card_no_4 = cardNoList[3];
-		deck.card_no_5 = cardNoList[4];
+		deck.card_no_1 = cardNoList[0] == -1 ? (long?)null : cardNoList[0];
+		deck.card_no_2 = cardNoList[1] == -1 ? (long?)null : cardNoList[1];
+		deck.card_no_3 = cardNoList[2] == -1 ? (long?)null : cardNoList[2];
+		deck.card_no_4 = cardNoList[3] == -1 ? (long?)null : cardNoList[3];
+		deck.card_no_5 = cardNoList[4] == -1 ? (long?)null : cardNoList[4];
 		MonoSingleton<MemberAPIManager>.Instance.LessonDeckNoSet = m_currentLessonUnitNum + 1;
 		MonoSingleton<MemberCardDataManager>.Instance.memberCardDataList.Update(cardNoList);
 		MonoSingleton<MemberCardDataManager>.Instance.memberCardDataList.Update(memberList);
