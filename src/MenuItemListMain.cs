@@ -308,10 +308,10 @@ public class MenuItemListMain : MonoBehaviour
       }
       else
       {
-        // A zero-count entry turns on all three blank texts even when other rows exist.
-        ctrlConsumptionBlankText.SetActive(true);
-        ctrlTrainingBlankText.SetActive(true);
-        ctrlOtherBlankText.SetActive(true);
+        // A zero-count entry adds no row; the blank texts are decided after the loop.
+        ctrlConsumptionBlankText.SetActive(false);
+        ctrlTrainingBlankText.SetActive(false);
+        ctrlOtherBlankText.SetActive(false);
       }
     }
 
