@@ -195,11 +195,15 @@ public class MenuTitleListDataManager : MonoSingleton<MenuTitleListDataManager>
 							continue;
 						}
 
-						// Stops at the first failed request without calling finish, leaving
-						// IsError set and the remaining requests queued.
+						// Stops at the first failed request, setting IsError and then
+						// calling finish.
 						if (request.IsError)
 						{
 							isError = true;
+							if (finish_ != null)
+							{
+								finish_();
+							}
 							yield break;
 						}
 					}
