@@ -476,9 +476,12 @@ public class MenuTitleListMainList {
   void connectSub(MenuTitleListData data_) {
     var mainId = SysUser.Instance.title_id;
     var subId  = data_.titleId;
-    // If the chosen sub is the current main, the old sub becomes the main. This assumes a sub
-    // title is set at that point.
+    // If the chosen sub is the current main, the old sub becomes the main. When no sub title is
+    // set there is none to move, so nothing is sent (the dialog greys the button then).
     if (mainId == subId) {
+      if (!SysUser.Instance.title_id2.HasValue) {
+        return;
+      }
       mainId = SysUser.Instance.title_id2.Value;
     }
 
