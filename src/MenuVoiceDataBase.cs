@@ -201,6 +201,7 @@ public class MenuVoiceDataBase {
 		public IEnumerator Start( System.Action finish_ ) {
 
 			// Polls up to 15 passes per frame before yielding, so one frame is not held too long.
+			isError = false;
 			int rest = 15;
 			int cnt = 0;
 			while( true ) {
@@ -215,6 +216,7 @@ public class MenuVoiceDataBase {
 						}
 						if( req.IsError ) {
 							isError = true;
+							m_requestList.Remove( req );
 							// The first failed request ends the run; the rest stay queued and
 							// finish_ is not called.
 							yield break;
