@@ -23,6 +23,10 @@ public class MypageBlogZoom : MonoBehaviour
 				// do nothing.
 				m_img.GetComponent<BoxCollider>().enabled = true;
 				AppUICollider.Off();
+				if (action_ != null)
+				{
+					action_();
+				}
 			}
 		);
 	}
