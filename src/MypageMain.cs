@@ -752,9 +752,11 @@ public class MypageMain : MonoAutoHierarchy {
 					createGetRewardItemDialog(_mypageAnnounce.change_item, card_id);
 					nextFlag = false;
 				} else {
+					nextFlag = false;
 					myPageStartInformation();
 				}
 			} else {
+				nextFlag = false;
 				myPageStartInformation();
 			}
 		
@@ -787,6 +789,7 @@ public class MypageMain : MonoAutoHierarchy {
 
 			//超えたら飛ばす
 			if (!check_flag) {
+				nextFlag = false;
 				myPageStartInformation();
 			}
 
@@ -962,11 +965,13 @@ public class MypageMain : MonoAutoHierarchy {
 	private void eventFinishDialog(Comm.Core.Api.GenericObjects.User.UMypageAnnounce.ChangeItem.ChangeItemObject[] ChangeItemObject_) {
 		// With change items present, the finish dialog opens only if one of them has change_type
 		// 1. Otherwise nothing opens here, and since the caller has already set nextFlag to false,
-		// the chain continues only through a dialog callback.
+		// the next notice is tried directly.
 		if (ChangeItemObject_ != null) {
 			var max = ChangeItemObject_.Length;
+			var opened = false;
 			for (int i = 0; i < max; i++) {
 				if (ChangeItemObject_[i].change_type == 1) {
+					opened = true;
 					//変換対象アイテムがある場合
 					//イベント終了画面を表示
 					MonoSingleton<MypageDialogManager>.Instance.CreateEventFinishDialogToClose(() => {
@@ -974,6 +979,9 @@ public class MypageMain : MonoAutoHierarchy {
 					});
 					break;
 				}
+			}
+			if (!opened) {
+				myPageStartInformation();
 			}
 		} else {
 			if (_mypageAnnounce.event_reward_receipt_flag == 1) {
@@ -1004,8 +1012,10 @@ public class MypageMain : MonoAutoHierarchy {
 		// with change_type 1.
 		if (ChangeItemObject_ != null) {
 			var max = ChangeItemObject_.Length;
+			var opened = false;
 			for (int i = 0; i < max; i++) {
 				if (ChangeItemObject_[i].change_type == 1) {
+					opened = true;
 					//変換対象アイテムがある場合
 					//イベント報酬獲得画面のみを表示
 					MonoSingleton<MypageDialogManager>.Instance.CreateGetRewardItemDialog(()=> {
@@ -1013,6 +1023,9 @@ public class MypageMain : MonoAutoHierarchy {
 					}, optionId_);
 					break;
 				}
+			}
+			if (!opened) {
+				myPageStartInformation();
 			}
 		} else {
 			//イベント報酬プレゼントボックス画面を表示
