@@ -262,7 +262,10 @@ public class MypageMainBanner : BannerDownloadBase
         m_mainBannerScrollViewGrid.gameObject.GetComponent<UIGrid>().Reposition();
 
         // バナーのポイントの色変更(初期が0番のため)
-        m_bannerPintList[0].GetComponent<UISprite>().spriteName = "Mp_Point_1";
+        if (m_bannerPintList != null && m_bannerPintList.Length > 0)
+        {
+            m_bannerPintList[0].GetComponent<UISprite>().spriteName = "Mp_Point_1";
+        }
         // ポイントの調整をする
         m_mainBannerGrid.Reposition();
     }
