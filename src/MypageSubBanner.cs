@@ -142,8 +142,8 @@ public class MypageSubBanner : BannerDownloadBase
                 if (!m_bannerObjList[i].transition_link.HasValue)
                 {
                     string screen_id = TransitionSearch(m_bannerObjList[i].url, "screen_id");
-                    // long.Parse throws when the URL has no numeric screen_id.
-                    transition_link = long.Parse(screen_id);
+                    // A URL with no numeric screen_id leaves transition_link at 0, so the row matches no scene.
+                    long.TryParse(screen_id, out transition_link);
                 }
                 // 遷移先が設定されている場合はそのまま使う
                 else
