@@ -422,15 +422,13 @@ public class MypageVoiceManager : MonoSingleton<MypageVoiceManager>
     public void AddCueSheet()
     {
         int count = 0;
-        int max = charaCueSheetInfoDic.Count;
-        for (int i = 0; i < max; i++)
+        foreach (int i in charaCueSheetInfoDic.Keys.OrderBy(k => k).ToList())
         {
-            // Assumes slots 0 to max-1 all exist; a gap in the favourite slots throws
-            // KeyNotFoundException.
+            // Only the filled favourite slots are visited, in ascending slot order.
             for (int j = 0, max2 = MonoSingleton<MypageVoiceManager>.Instance.charaCueSheetInfoDic[i].Count; j < max2; j++)
             {
-                // Cue sheets are flattened into consecutive keys, two per slot: slot 0 uses keys 0
-                // and 1, slot 1 uses 2 and 3.
+                // Cue sheets are flattened into consecutive keys, two per filled slot: the first
+                // filled slot uses keys 0 and 1, the next uses 2 and 3.
                 charaCueSheetDic.Add(count, AppCueSheetManager.Instance.addCueSheetList(charaCueSheetInfoDic[i][j].cueSheetName, false, charaCueSheetInfoDic[i][j].cueSheetPath));
                 count++;
             }
@@ -564,7 +562,7 @@ public class MypageVoiceManager : MonoSingleton<MypageVoiceManager>
             // Random.Range with ints excludes max, so rand is 0 to max-1.
             int rand = UnityEngine.Random.Range(0, max);
 
-            if (max > 0)
+            if (max > 0 && charaVoiceDic[charaNumber_].Any(v => v.priority != ((int)VoicePriority.Login)))
             {
                 // ログインアタック用だったら選ばれないように
                 while (charaVoiceDic[charaNumber_][rand].priority == ((int)VoicePriority.Login))
