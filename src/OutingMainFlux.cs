@@ -266,13 +266,13 @@ public class OutingMainFlux : BaseFluxManager<OutingMainFlux>
     /// <param name="textureList_"></param>
     private void setMainSdTexture(List<Texture> textureList_)
     {
-        // Loops over the character count and indexes textureList_ by it, so the texture list must
-        // have at least that many entries.
+        // Loops over the character count and indexes textureList_ by it, stopping early when the
+        // texture list has fewer entries.
         int _charaCnt = m_innerOutingMainFlux.mainCharactorObjList.Count;   // シーケンス上の競演カードSD（CharactorSD）の数
         int _cnt = textureList_.Count;                                      // 会話成功した競演カードの数
 
         // シーケンス上の競演カードSDの数で回す
-        for (int i = 0; i < _charaCnt; ++i)
+        for (int i = 0; i < _charaCnt && i < _cnt; ++i)
         {
             var _sdObj = m_innerOutingMainFlux.mainCharactorObjList[i];
             _sdObj.GetComponent<CharactorSdScript>().SetTexture(textureList_[i]);
