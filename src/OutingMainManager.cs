@@ -556,10 +556,9 @@ public class OutingMainManager : MonoBehaviour
         }
         else
         {
-            // The master lookup on the next line dereferences outingObj before the null test
-            // below, so that test does not cover it.
+            // The master lookup on the next line only runs when outingObj is present.
             var outingObj = SysUser.GetProgramOutingObject(programId, outingId);
-            var mOutingObj = SysMaster.GetProgramOutingObject(DigestDataInfo.BasicInfo.programId, outingObj.outing_id);
+            var mOutingObj = outingObj != null ? SysMaster.GetProgramOutingObject(DigestDataInfo.BasicInfo.programId, outingObj.outing_id) : null;
 
             if (outingObj != null && 
                     outingObj.showing_flag == 1 &&
@@ -751,7 +750,7 @@ public class OutingMainManager : MonoBehaviour
         if (m_eventPtRewardIndex >= DigestDataInfo.EventInfo.eventReward.item_event_info.Length)
         {
             // 配列を回し切っていたら終了
-            finishDel_();
+            StartCoroutine(waitForSeconds(0f, finishDel_));
             return;
         }
 
