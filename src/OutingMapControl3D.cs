@@ -47,8 +47,8 @@ internal class OutingMapControl3D : MonoBehaviour
             {
                 OnClickSpot(spot);
             }
-            // newestSpotData is null when no spot is open, and this line would then throw.
-            if (data.OutingSpot == newestSpotData.OutingSpot)
+            // newestSpotData is null when no spot is open, and no newest spot is linked then.
+            if (newestSpotData != null && data.OutingSpot == newestSpotData.OutingSpot)
             {
                 m_newestSpot = spot;
             }
