@@ -114,12 +114,16 @@ public class OutingMapDialogManager
     }
     
     UIDialogReward m_rewardDialog;
+    Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject m_rewardItemInfo;
+    Action m_rewardFinishDel;
     public void InRewardItemDialog(Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo.ItemEventInfoObject itemInfo, Action finishDel = null, string tagName = "OutingMap")
     {
-        // Title, item and finishDel are bound only when the dialog is first created; later calls
-        // show it with those first values.
-        if (m_rewardDialog == null)
+        // Title, item and finishDel are bound when the dialog is created; the dialog is created
+        // again whenever the item or finishDel differs from the ones it was built with.
+        if (m_rewardDialog == null || !System.Object.ReferenceEquals(m_rewardItemInfo, itemInfo) || m_rewardFinishDel != finishDel)
         {
+            m_rewardItemInfo = itemInfo;
+            m_rewardFinishDel = finishDel;
             string title = SysString.GetEvent(FixedStringAppStringEvent.ID.Ev_Dialog_Title18);
             m_rewardDialog = UIDialogManager.CreateReward(title, itemInfo.type, itemInfo.num, null, finishDel, App.UI.Front, tagName);
         }
