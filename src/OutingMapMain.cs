@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Comm.Api;
 
@@ -131,8 +132,8 @@ internal class OutingMapMain
             {
                 var uOutingOpenBody = Comm.ApiCommManager.Instance.DataStoreReader.OutingOpen.body;
                 // Returns without calling finishDel, so with no reward info the release effect
-                // does not play. An empty item array would still throw on [0].
-                if(uOutingOpenBody == null || uOutingOpenBody.outing_spot_open == null || uOutingOpenBody.outing_spot_open.item_event_info == null || uOutingOpenBody.outing_spot_open.item_event_info[0] == null)
+                // does not play. An empty item array is handled the same way.
+                if(uOutingOpenBody == null || uOutingOpenBody.outing_spot_open == null || uOutingOpenBody.outing_spot_open.item_event_info == null || !uOutingOpenBody.outing_spot_open.item_event_info.Any() || uOutingOpenBody.outing_spot_open.item_event_info[0] == null)
                 {
                     return;
                 }
