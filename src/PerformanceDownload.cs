@@ -184,8 +184,9 @@ public class PerformanceDownload
 		if (request.IsError)
 		{
 			//エラー扱い
+			AppLoading.Off();
 			error_();
-			// This path returns without calling AppLoading.Off.
+			// This path turns AppLoading off before returning.
 			yield break;
 		}
 
@@ -219,7 +220,11 @@ public class PerformanceDownload
 			System.Collections.IEnumerator sLoad = downloadResource(performanceList, finish_, error_);
 			while (sLoad.MoveNext()) yield return sLoad.Current;
 		}
-		// If the asset fails to load, neither finish_ nor error_ is called.
+		else
+		{
+			error_();
+		}
+		// If the asset fails to load, error_ is called.
 		yield return false;
 	}
 
