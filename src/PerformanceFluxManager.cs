@@ -409,12 +409,13 @@ public class PerformanceFluxManager : BaseFluxManager<PerformanceFluxManager> {
 		List<string> sheetList = new List<string>();
 		for (int i = 0; i < placeListLen; i++)
 		{
-			if (file.placeList[i].type != PerformanceDownloadType.Link_Obj) { continue; }
+			if (file.placeList[i] == null || file.placeList[i].type != PerformanceDownloadType.Link_Obj) { continue; }
 
 			PerformanceDownloadScriptableData[] dataList = file.placeList[i].dataList;
 			int dataLen = dataList.Length;
 			for (int ii = 0; ii < dataLen; ii++)
 			{
+				if (dataList[ii] == null) { continue; }
 				// objectName is used only when it has more than one character; otherwise the name
 				// comes from resourcePath without its extension.
 				if (1 < dataList[ii].objectName.Length)
@@ -511,6 +512,9 @@ public class PerformanceFluxManager : BaseFluxManager<PerformanceFluxManager> {
 	{
 		private List<Flux.FSequence> m_seqList;
 		private float m_endTotalTime;
+		private Action m_once;
+		private Action m_finish;
+		private bool m_isListened;
 
 		public FluxSeqControlShow()
 		{
@@ -531,6 +535,10 @@ public class PerformanceFluxManager : BaseFluxManager<PerformanceFluxManager> {
 
 			int len = this.m_seqList.Count;
 			this.Seq = this.m_seqList[0];
+			this.m_once = once_;
+			this.m_finish = finish_;
+			if (this.m_isListened) { return; }
+			this.m_isListened = true;
 			for (int i = 0; i < len; i++)
 			{
 				int next = i + 1;
@@ -542,7 +550,7 @@ public class PerformanceFluxManager : BaseFluxManager<PerformanceFluxManager> {
 							// Adds this sequence's length in seconds: frames × seconds per frame.
 							// For example, 120 frames at 60 fps adds 2 s.
 							this.m_endTotalTime += (seq_.Length * seq_.InverseFrameRate);
-							once_();
+							this.m_once();
 
 							this.Seq = this.m_seqList[next];
 							// The next sequence takes the finished one's speed, so fast-forward
@@ -558,7 +566,7 @@ public class PerformanceFluxManager : BaseFluxManager<PerformanceFluxManager> {
 						(Flux.FSequence seq_) =>
 						{
 							// Only the last sequence calls finish_; once_ is not called for it.
-							finish_();
+							this.m_finish();
 						}
 					);
 				}
