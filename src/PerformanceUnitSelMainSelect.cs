@@ -252,7 +252,7 @@ public class PerformanceUnitSelMainSelect
 				}
 			}
 
-			return cardNumber;
+			return (cardNumber < 1) ? PerformanceUnitSelMainSelect.NoNumber : cardNumber;
 		}
 
 		private int getCard(int? cardId_, int default_ = PerformanceUnitSelMainSelect.NoNumber)
@@ -267,8 +267,6 @@ public class PerformanceUnitSelMainSelect
 		public void Change(int idx_, int cardId_)
 		{
 			var deckObj												= GetDeck();
-			// GetDeck can return null when the user has no theater deck, and this method does not
-			// check for it.
 			if (idx_ == 0)
 			{
 				deckObj.card_id_1									= cardId_;
@@ -330,8 +328,7 @@ public class PerformanceUnitSelMainSelect
 			var deckObj												= GetDeck();
 			if (deckObj == null)
 			{
-				// The new default deck is only a local object and is not stored on the user, so
-				// GetDeck still returns null afterwards.
+				// The new default deck is stored on the user, so GetDeck returns it afterwards.
 				deckObj												= new Comm.Core.Api.GenericObjects.User.UDeckTheater.UDeckTheaterObject();
 				deckObj.deck_no										= 1;
 				deckObj.deck_name									= string.Empty;
@@ -341,6 +338,7 @@ public class PerformanceUnitSelMainSelect
 				deckObj.card_id_4									= null;
 				deckObj.card_id_5									= null;
 				deckObj.card_id_6									= null;
+				SysUser.Instance.u_deck_theater						= new Comm.Core.Api.GenericObjects.User.UDeckTheater.UDeckTheaterObject[] { deckObj };
 			}
 		}
 	}
