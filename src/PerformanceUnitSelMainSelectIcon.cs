@@ -74,6 +74,10 @@ public class PerformanceUnitSelMainSelectIcon
 
 		longHelper.OnLongTap										+= () =>
 		{
+			if (m_cardId < 1)
+			{
+				return;
+			}
 			StaticDialog.CardDetail_InAlbumCard(
 				m_cardId,
 				seasonBadge: MonoSingleton<PerformanceUnitSelManager>.Instance.GetSeasonBadge(m_cardId));
