@@ -87,6 +87,10 @@ public class PluginAndroid : MonoSingleton<PluginAndroid>
 	//webview作成、セットアップ
 	static void webViewSetting(string url , int left, int top, int right, int bottom)
 	{
+		if (m_webViewObject != null)
+		{
+			GameObject.Destroy(m_webViewObject.gameObject);
+		}
 		GameObject go = new GameObject("WebViewObject");
 		m_webViewObject = go.AddComponent<PluginWebViewObject>();
 		m_webViewObject.Init(
