@@ -450,7 +450,7 @@ public class PresentData {
 		createFirst ();
 		createBoxList ();
 
-		m_mono.StartCoroutine( downloads( finish_, null ) );
+		m_mono.StartCoroutine( downloads( finish_, () => AppLoading.Off () ) );
 	}
 
 	private void createBoxList() {
@@ -489,7 +489,7 @@ public class PresentData {
 		createFirst ();
 		createHistoryList ();
 
-		m_mono.StartCoroutine( downloads( finish_, null ) );
+		m_mono.StartCoroutine( downloads( finish_, () => AppLoading.Off () ) );
 	}
 
 	private void createHistoryList() {
@@ -574,7 +574,7 @@ public class PresentData {
 		PresentManager.Instance.ConnectBoxList ( 
 			() => {
 				// The loading indicator stays on until loadFinish runs; on a download error
-				// finish_ is not called, so it is never turned off.
+				// finish_ is not called, and the error callback turns it off instead.
 				AppLoading.On ();
 				createBox( loadFinish( success_ ) );
 			}, 
