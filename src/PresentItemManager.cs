@@ -656,8 +656,8 @@ public class PresentItemManager : MonoSingleton<PresentItemManager>
 
         //アイコンのダウンロード
         AppLoading.On();
-        // On failure the loading indicator turned on just above is not turned off on this path,
-        // and it is not turned off on the error_ path either.
+        // On failure the loading indicator turned on just above is turned off before error_ is
+        // called.
         bool isFailed = false;
         IEnumerator downloadIcon = MonoSingleton<PresentItemManager>.Instance.DownloadIcon(
             ListType.History,
@@ -673,6 +673,7 @@ public class PresentItemManager : MonoSingleton<PresentItemManager>
 
         if (isFailed)
         {
+            AppLoading.Off();
             error_();
             yield break;
         }
@@ -688,7 +689,7 @@ public class PresentItemManager : MonoSingleton<PresentItemManager>
             IEnumerator createItem = createHistoryItemList(itemPrefab_, cloneObj_, camera_, getItemClick_, tagName_);
             while (createItem.MoveNext()) yield return false;
         }
-        // This is reached only on success. The early returns above leave AppLoading on.
+        // This is reached only on success. The isFailed return above turns AppLoading off first.
         AppLoading.Off();
 
         //完了イベントの実行
@@ -1140,17 +1141,17 @@ public class PresentItemManager : MonoSingleton<PresentItemManager>
         IEnumerator wait;
         if (type_ == ListType.Present)
         {
-            wait = adapter.IconList(BoxList.body.u_box, (DownloadAdapter.IconData[] list_) => { iconList = list_; });
+            wait = adapter.IconList(BoxList.body.u_box ?? new UBoxObject[0], (DownloadAdapter.IconData[] list_) => { iconList = list_; });
         }
         else
         {
-            wait = adapter.IconList(BoxHistory.body.u_box_history, (DownloadAdapter.IconData[] list_) => { iconList = list_; });
+            wait = adapter.IconList(BoxHistory.body.u_box_history ?? new UBoxHistoryObject[0], (DownloadAdapter.IconData[] list_) => { iconList = list_; });
         }
 
         while (wait.MoveNext()) yield return wait.Current;
 
         // iconList is set only by the finish_ callback. IconList always calls it before ending, so
-        // it is non-null here. A null u_box array would throw earlier, inside IconList.
+        // it is non-null here. A null u_box array is passed to IconList as an empty one.
         int len = iconList.Length;
 
         //処理を分割する数
