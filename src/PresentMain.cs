@@ -137,6 +137,7 @@ public class PresentMain : MonoBehaviour {
         // is shown.
         if( m_boxGet == true) {
             Data.UpdateHistory(updateHistory,(int code_)=> {
+                AppUICollider.Off();
 
             });
         } else {
