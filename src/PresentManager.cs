@@ -44,10 +44,11 @@ public class PresentManager : MonoSingleton<PresentManager>
     /// </summary>
     /// <param name="success_">成功時に呼ぶデリゲート.</param>
     public void ConnectBoxGet(long[] boxNoList_, System.Action success_, System.Action<int> error_) {
-        // On a non-OK status only the network error dialog opens. Neither success_ nor error_ is
-        // called.
+        // On a non-OK status, error_ is called first and then the network error dialog opens.
+        // success_ runs only on OK.
         SysRequestBox.Get(boxNoList_, (Comm.Api.enStatusCode statusCode_) => {
             if (statusCode_ != Comm.Api.enStatusCode.OK) {
+                error_((int)statusCode_);
                 DialogNetworkError.OpenTop(statusCode_);
                 return;
             }
