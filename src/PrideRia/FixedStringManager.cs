@@ -312,51 +312,72 @@ namespace PrideRia
             //   DB読み出し
             //------------------------------------------------
             SqliteAccessor.SQLiteTable table = null;
-            // Loader threads share one connection, so queries are serialized on this lock.
-            lock(m_lockerDatabase)
+            try
             {
-                table = m_database.ExecuteQuery(sql);
+                // Loader threads share one connection, so queries are serialized on this lock.
+                lock(m_lockerDatabase)
+                {
+                    table = m_database.ExecuteQuery(sql);
+                }
+                int count = table.RecordCount;
+
+                var tableForCategory = new StringTable(count);
+
+                for (int index = 0; index < count; ++index)
+                {
+                    Dictionary<string, object> param = table.GetRecord(index);
+                    // The casts require the id column to come back as int and the text column as
+                    // string. Any other type throws.
+                    tableForCategory.Mapping((int)param["id"], (string)param["jpn"]);       // 日本語で引っ張る
+                }
+
+                // The table is added before the id is removed from the loading set. This leaves no
+                // moment where a category is in neither dictionary, so loadCategoryAsyncMain cannot
+                // start a second load for it.
+                lock (m_lockerMappedStringTable)
+                {
+                    mappedStringTable.Add(categoryId, tableForCategory);
+                    categoryLoadingThreadDict.Remove(categoryId);
+                }
             }
-            int count = table.RecordCount;
-
-            var tableForCategory = new StringTable(count);
-
-            for (int index = 0; index < count; ++index)
+            catch (ThreadAbortException)
             {
-                Dictionary<string, object> param = table.GetRecord(index);
-                // The casts require the id column to come back as int and the text column as
-                // string. Any other type throws.
-                tableForCategory.Mapping((int)param["id"], (string)param["jpn"]);       // 日本語で引っ張る
+                throw;
             }
-
-            // The table is added before the id is removed from the loading set. This leaves no
-            // moment where a category is in neither dictionary, so loadCategoryAsyncMain cannot
-            // start a second load for it.
-            mappedStringTable.Add(categoryId, tableForCategory);
-            categoryLoadingThreadDict.Remove(categoryId);
+            catch (Exception e)
+            {
+                App.LogError("FixedStringManager.LoadCategory Error, Category ID:" + categoryId + " " + e);
+                lock (m_lockerMappedStringTable)
+                {
+                    categoryLoadingThreadDict.Remove(categoryId);
+                }
+            }
         }
 
         // メインロード
         private void loadCategoryAsyncMain(FixedStringAppCategory.ID categoryId)
         {
-            // ロード中なら何もしない
-            if (categoryLoadingThreadDict.ContainsKey(categoryId))
+            lock (m_lockerMappedStringTable)
             {
-                return;
-            }
+                // ロード中なら何もしない
+                if (categoryLoadingThreadDict.ContainsKey(categoryId))
+                {
+                    return;
+                }
 
-            // ロード完了していたら何もしない
-            if (mappedStringTable.ContainsKey(categoryId))
-            {
-                return;
-            }
+                // ロード完了していたら何もしない
+                if (mappedStringTable.ContainsKey(categoryId))
+                {
+                    return;
+                }
 
-            // ロードスレッド起動
-            var th = new Thread(new ParameterizedThreadStart(LoadCategory));
-            // The thread is registered before it starts, so the Remove at the end of LoadCategory
-            // always finds its entry.
-            categoryLoadingThreadDict.Add(categoryId, th);
-            th.Start(categoryId);
+                // ロードスレッド起動
+                var th = new Thread(new ParameterizedThreadStart(LoadCategory));
+                // The thread is registered before it starts, so the Remove at the end of LoadCategory
+                // always finds its entry.
+                categoryLoadingThreadDict.Add(categoryId, th);
+                th.Start(categoryId);
+            }
         }
 
         // 起動時のDBオープン
@@ -384,7 +405,11 @@ namespace PrideRia
                 return null;
             }
 
-            StringTable table = mappedStringTable[categoryId];
+            StringTable table;
+            lock (m_lockerMappedStringTable)
+            {
+                table = mappedStringTable[categoryId];
+            }
             if (!table.IsGetString(enumString))
             {
                 string category = System.Enum.GetName(typeof(FixedStringAppCategory.ID), categoryId);
@@ -421,19 +446,25 @@ namespace PrideRia
                 return;
             }
 
-            mappedStringTable[categoryId].Clear();
-            mappedStringTable.Remove(categoryId);
+            lock (m_lockerMappedStringTable)
+            {
+                mappedStringTable[categoryId].Clear();
+                mappedStringTable.Remove(categoryId);
+            }
         }
 
         // 中身のクリア
         public void Unload()
         {
-            foreach (var st in mappedStringTable)
+            lock (m_lockerMappedStringTable)
             {
-                var s = st.Value;
-                s.Clear();
+                foreach (var st in mappedStringTable)
+                {
+                    var s = st.Value;
+                    s.Clear();
+                }
+                mappedStringTable.Clear();
             }
-            mappedStringTable.Clear();
         }
 
         // カテゴリ単位でロード済みかどうか
@@ -441,16 +472,19 @@ namespace PrideRia
         {
             bool isLoading = false;
 
-            // ロード中ならロードされていない
-            isLoading = categoryLoadingThreadDict.ContainsKey(categoryId);
-            // A category is loaded only when it has a table and no load thread is still registered
-            // for it.
-            if (isLoading)
+            lock (m_lockerMappedStringTable)
             {
-                return false;
-            }
+                // ロード中ならロードされていない
+                isLoading = categoryLoadingThreadDict.ContainsKey(categoryId);
+                // A category is loaded only when it has a table and no load thread is still registered
+                // for it.
+                if (isLoading)
+                {
+                    return false;
+                }
 
-            return mappedStringTable.ContainsKey(categoryId);
+                return mappedStringTable.ContainsKey(categoryId);
+            }
         }
     }
 }
