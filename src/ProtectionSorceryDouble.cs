@@ -253,7 +253,10 @@ public struct ProtectionSorceryDouble
 
 	void incrementExponent()
 	{
-		++m_exponent;
+		if (!isZero())
+		{
+			++m_exponent;
+		}
 	}
 	
 	void decrementExponent()
