@@ -95,7 +95,7 @@ public struct ProtectionSorceryInt
     //dVal2を取得
     public byte dVal2 {
         get {
-            return m_dval1;
+            return m_dval2;
         }
     }
 
@@ -109,7 +109,7 @@ public struct ProtectionSorceryInt
     //dVal3を取得
     public byte dVal3 {
         get {
-            return m_dval1;
+            return m_dval3;
         }
     }
 
@@ -123,7 +123,7 @@ public struct ProtectionSorceryInt
     //dVal4を取得
     public byte dVal4 {
         get {
-            return m_dval1;
+            return m_dval4;
         }
     }
 
@@ -137,7 +137,7 @@ public struct ProtectionSorceryInt
     //dVal5を取得
     public byte dVal5 {
         get {
-            return m_dval1;
+            return m_dval5;
         }
     }
 
@@ -151,7 +151,7 @@ public struct ProtectionSorceryInt
     //dVal6を取得
     public byte dVal6 {
         get {
-            return m_dval1;
+            return m_dval6;
         }
     }
 
@@ -165,7 +165,7 @@ public struct ProtectionSorceryInt
     //dVal7を取得
     public byte dVal7 {
         get {
-            return m_dval1;
+            return m_dval7;
         }
     }
 
@@ -271,6 +271,16 @@ public struct ProtectionSorceryInt
         outLowVal = (byte)(inLowVal & 0xFF);
     }
 
+    static bool LowerBorrows(ProtectionSorceryInt ps1, ProtectionSorceryInt ps2, int i)
+    {
+        for (int k = i - 1; k >= 0; --k) {
+            if (ps1[k] != ps2[k]) {
+                return ps1[k] < ps2[k];
+            }
+        }
+        return false;
+    }
+
     public static ProtectionSorceryInt Add(ProtectionSorceryInt ps1, ProtectionSorceryInt ps2)
     {
         byte result1, result2, result3, result4, result5, result6, result7, result8;
@@ -323,7 +333,11 @@ public struct ProtectionSorceryInt
             if ((ps1[i] - ps2[i]) < 0) {
                 //切り上げておく
                 if (none_comped) {
-                    result[i + 1] = (byte)(result[i + 1] - 1);
+                    for (int j = i + 1; j < SIZE; ++j) {
+                        if (ps1[j] < ps2[j]) break;
+                        result[j] = (byte)(result[j] - 1);
+                        if (ps1[j] != ps2[j]) break;
+                    }
                     none_comped = false;
                 }
 
@@ -333,7 +347,7 @@ public struct ProtectionSorceryInt
                 }
                 else {
 
-                    if ((ps1[i - 1] - ps2[i - 1]) > 0) {
+                    if (!LowerBorrows(ps1, ps2, i)) {
                         //切り上げ
                         result[i] = (byte)(result[i] + 1);
                     }
