@@ -291,7 +291,8 @@ public class ScoutItemRevival : MonoBehaviour
             // later presses reuse the cached data without a new request.
             if (revaivalData == null)
             {
-                revaivalData = new RevaivalData(m_scoutId, finish);
+                RevaivalData data = null;
+                data = new RevaivalData(m_scoutId, () => { revaivalData = data; finish(); });
             }
             else
             {
@@ -306,7 +307,8 @@ public class ScoutItemRevival : MonoBehaviour
 		    Action finish = () => revaivalChoiceScoutDialogOpen(revaivalData.CardDataListSR, m_scoutId, ButtonType.SR, isMedalPossession);
             if (revaivalData == null)
             {
-                revaivalData = new RevaivalData(m_scoutId, finish);
+                RevaivalData data = null;
+                data = new RevaivalData(m_scoutId, () => { revaivalData = data; finish(); });
             }
             else
             {
@@ -321,7 +323,8 @@ public class ScoutItemRevival : MonoBehaviour
 		    Action finish = () => revaivalChoiceScoutDialogOpen(revaivalData.CardDataListR, m_scoutId, ButtonType.R, isMedalPossession);
             if (revaivalData == null)
             {
-                revaivalData = new RevaivalData(m_scoutId, finish);
+                RevaivalData data = null;
+                data = new RevaivalData(m_scoutId, () => { revaivalData = data; finish(); });
             }
             else
             {
