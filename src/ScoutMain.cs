@@ -116,7 +116,7 @@ public class ScoutMain : MonoBehaviour {
 
 		//　選べるガチャか確認
 		sortScoutTypeListCount = sortScoutTypeList.Count;
-		// Choice entries are only marked here and removed later by index, so the list keeps its
+		// Choice entries are only marked here and removed later, so the list keeps its
 		// positions during this pass.
 		for (int i = 0; i < sortScoutTypeListCount; i++) {
 			if (sortScoutTypeList[i].scoutType == (int)Sys.ScoutType.Choice) {
@@ -125,6 +125,8 @@ public class ScoutMain : MonoBehaviour {
 				}
 			}
 		}
+
+		List<ScoutList> removeScoutList = removeList.ConvertAll(idx => sortScoutTypeList[idx]);
 
 		//　ブレイブドラゴン限定復刻ガチャかをチェック
 		sortScoutTypeListCount = sortScoutTypeList.Count;
@@ -162,10 +164,9 @@ public class ScoutMain : MonoBehaviour {
 		//　リストから表示しないガチャを削除
 		int removeCount = 0;
 		for (int i = 0; i < removeList.Count; i++) {
-			// removeList holds indices in ascending order, and each RemoveAt shifts later items
-			// left by one, so each index is reduced by the number already removed. For indices 2
-			// and 5, index 2 is removed first, then 5 - 1 = 4.
-			sortScoutTypeList.RemoveAt(removeList[i] - removeCount);
+			// Each marked Choice entry is removed by reference, so earlier removals do not
+			// change which item is removed.
+			sortScoutTypeList.Remove(removeScoutList[i]);
 			removeCount++;
 		}
 
@@ -548,7 +549,7 @@ public class ScoutMain : MonoBehaviour {
 			return false;
 		}
 		// u_scout_limitedに登録があるなら
-		int u_scout_limitedLength = SysUser.Instance.u_scout_limited.Length;
+		int u_scout_limitedLength = SysUser.Instance.u_scout_limited != null ? SysUser.Instance.u_scout_limited.Length : 0;
 
 		for (int i = 0; i < u_scout_limitedLength; i++) {
 			int limiteType = 0;
