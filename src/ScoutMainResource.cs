@@ -15,6 +15,7 @@ public class ScoutMainResource : MonoSingleton<ScoutMainResource> {
 	/// does not build a second copy.
 	/// </summary>
 	private bool generatedFirstFlag = false;
+	private bool builtFirstFlag = false;
 	private bool generatedSecondFlag = false;
 
 	/// <summary>
@@ -48,9 +49,9 @@ public class ScoutMainResource : MonoSingleton<ScoutMainResource> {
 	private const string SequenceStage0532Path = "3D/ScoutMain/Sequence/Controller/Scout_Stage_053_2.prefab";
 	private const string SequenceStage060Path = "3D/ScoutMain/Sequence/Controller/Scout_Stage_060.prefab";
 	private const string SequenceCutIn000Path = "3D/ScoutMain/Sequence/Controller/Scout_CutIn_000.prefab";
-	private const string SequenceCutIn003Path = "3D/ScoutMain/Sequence/Controller/Scout_CutIn_001.prefab";
+	private const string SequenceCutIn003Path = "3D/ScoutMain/Sequence/Controller/Scout_CutIn_003.prefab";
 	private const string SequenceCutIn002Path = "3D/ScoutMain/Sequence/Controller/Scout_CutIn_002.prefab";
-	private const string SequenceCutIn001Path = "3D/ScoutMain/Sequence/Controller/Scout_CutIn_003.prefab";
+	private const string SequenceCutIn001Path = "3D/ScoutMain/Sequence/Controller/Scout_CutIn_001.prefab";
 	private const string SequenceCutIn05001Path = "3D/ScoutMain/Sequence/Controller/Scout_CutIn_050_01.prefab";
 	private const string SequenceCutIn05002Path = "3D/ScoutMain/Sequence/Controller/Scout_CutIn_050_02.prefab";
 	private const string SequenceCutIn05003Path = "3D/ScoutMain/Sequence/Controller/Scout_CutIn_050_03.prefab";
@@ -394,7 +395,7 @@ public class ScoutMainResource : MonoSingleton<ScoutMainResource> {
 		// Raised on every call, even when nothing is built, so a caller's wait loop always sees a
 		// true-then-false change.
 		keepWaitingFirst = true;
-		// The build runs only once per instance. Later calls just toggle keepWaitingFirst.
+		// The build runs only once per instance. Later calls wait for it, then clear keepWaitingFirst.
 		if ( !generatedFirstFlag ) {
 			generatedFirstFlag = true;
 			// The order matters. scoutBase must finish first because it sets scoutAll, scoutStage
@@ -408,7 +409,9 @@ public class ScoutMainResource : MonoSingleton<ScoutMainResource> {
 			yield return StartCoroutine(stage04());
 			yield return StartCoroutine(stage05());
 			yield return StartCoroutine(stage06());
+			builtFirstFlag = true;
 		}
+		while ( !builtFirstFlag ) yield return new WaitForEndOfFrame();
 		keepWaitingFirst = false;
 		yield return true;
 	}
