@@ -11,6 +11,7 @@ public class SoundPlayerEffectSe : MonoBehaviour {
 
 	AppCueSheet[] m_cueSheet;
 
+	[System.Serializable]
 	public class CueSheetSet{
 		public string cueSheetName;
 		public string cueName;
@@ -56,7 +57,7 @@ public class SoundPlayerEffectSe : MonoBehaviour {
 
 		AppCueSheet cueSheet = mgr.getCueSheet(cueSheetName);
 
-		if (checkCueSheet()) {
+		if (checkCueSheet() && cueSheet != null) {
 			cueSheet.playSe(cueName, null);
 		}
 	}
@@ -86,7 +87,9 @@ public class SoundPlayerEffectSe : MonoBehaviour {
 		string cueName = cueSheetSet.cueName;
 		
 		AppCueSheet cueSheet = mgr.getCueSheet(cueSheetName);
-		cueSheet.stop(cueName, false);
+		if (cueSheet != null) {
+			cueSheet.stop(cueName, false);
+		}
 	}
 
 	/// <summary>
