@@ -27,6 +27,9 @@ public class SpriteAlphaTransition : SpriteTexture {
 
 	[NonSerialized]
 	Material m_material;
+
+	[NonSerialized]
+	private bool m_ownsMaterial;
 	
 	public override bool IsSetting
 	{
@@ -43,7 +46,7 @@ public class SpriteAlphaTransition : SpriteTexture {
 	/// </summary>
 	void OnDestroy() {
 		if (m_material != null) {
-			m_material.shader = null;
+			if (m_ownsMaterial) m_material.shader = null;
 			m_material = null;
 			m_spriteRenderer.sharedMaterial = null;
 		}
@@ -113,6 +116,7 @@ public class SpriteAlphaTransition : SpriteTexture {
 			string tagName = AppTag.GetParentTagName (gameObject);
 			Shader shader = AppResourceManager.Load<Shader>("Shader/SpriteAlphaTransition.shader" , tagName);
 			m_material = new Material(shader);
+			m_ownsMaterial = true;
 			m_spriteRenderer.sharedMaterial = m_material;
 		}
 		// Setters re-run so stored inspector values reach the new material.
