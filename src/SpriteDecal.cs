@@ -40,6 +40,9 @@ public class SpriteDecal : MonoBehaviour
 	private Material m_material;
 
 	[NonSerialized]
+	private bool m_ownsMaterial;
+
+	[NonSerialized]
 	private SpriteRenderer m_spriteRenderer;
 
 	[NonSerialized]
@@ -53,7 +56,10 @@ public class SpriteDecal : MonoBehaviour
 	{
 		if (m_material != null)
 		{
-			m_material.shader = null;
+			if (m_ownsMaterial)
+			{
+				m_material.shader = null;
+			}
 			m_material = null;
 			m_spriteRenderer.sharedMaterial = null;
 		}
@@ -224,6 +230,7 @@ public class SpriteDecal : MonoBehaviour
 			string parentTagName = AppTag.GetParentTagName(gameObject);
 			Shader shader = AppResourceManager.Load<Shader>("Shader/SpriteDecal.shader", parentTagName);
 			m_material = new Material(shader);
+			m_ownsMaterial = true;
 			m_spriteRenderer.sharedMaterial = m_material;
 		}
 		if (m_texture != null)
