@@ -252,6 +252,7 @@ public class SqliteAccessor {
         int res = sqlite3_prepare_v2( this.m_databaseHandle, query, query.Length, ref _stmtPtr, IntPtr.Zero );
         if ( res != (int)enResultCode.OK ) {
             IntPtr _errMsg = sqlite3_errmsg(this.m_databaseHandle);
+            App.LogError("SQLite prepare failed (" + res + "): " + Marshal.PtrToStringAnsi(_errMsg));
             // On failure a zero handle is returned instead of throwing; callers step and finalize
             // it regardless.
             return new IntPtr();
