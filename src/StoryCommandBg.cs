@@ -54,12 +54,12 @@ public class StoryCommandBg : StoryCommandBase
 				m_bgMain = m_bg.GetComponent<StoryBgMain>();
 				m_bgMain.BgPath = storyTextureData.mFileName;
 				m_engine.story3DMain.storyBgMainList.Add(m_bgMain);
-				// If either offset is given, both must parse, since an empty one makes float.Parse
-				// throw.
+				// If either offset is given, an empty one falls back to the layer's value, since an
+				// empty one makes float.Parse throw.
 				if (m_dataScenario.mArg4 != string.Empty || m_dataScenario.mArg5 != string.Empty)
 				{
-					m_x = float.Parse(m_dataScenario.mArg4);
-					m_y = float.Parse(m_dataScenario.mArg5);
+					m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : storyLayerData.mX);
+					m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : storyLayerData.mY);
 				}
 				else
 				{
