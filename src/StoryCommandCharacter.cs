@@ -139,8 +139,8 @@ public class StoryCommandCharacter : StoryCommandBase
 				}
 				if (m_dataScenario.mArg4 != string.Empty || m_dataScenario.mArg5 != string.Empty)
 				{
-					m_x = float.Parse(m_dataScenario.mArg4);
-					m_y = float.Parse(m_dataScenario.mArg5);
+					m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : value2.mX);
+					m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : value2.mY);
 				}
 				else
 				{
