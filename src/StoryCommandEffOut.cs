@@ -19,7 +19,7 @@ public class StoryCommandEffOut : StoryCommandBase {
 	public override sbyte Wait()
 	{
 		if (m_dataScenario.mPageCtrl == string.Empty) {
-			if (m_effectMain.IsAnimePlaying) {
+			if (m_effectMain != null && m_effectMain.IsAnimePlaying) {
 				return 1;
 			}
 		}
