@@ -61,6 +61,9 @@ public class StoryCommandTitle : StoryCommandBase {
 			// 第＊第＊話
 			if (m_dataScenario.mArg5.Length > 0) {
 				m_engine.storyMain.subTitleNum01UISprite.spriteName = string.Format ("SubNum01_{0:0}", m_dataScenario.mArg5);
+				m_engine.storyMain.txtDai01.SetActive(true);
+				m_engine.storyMain.txtMaku.SetActive(true);
+				m_engine.storyMain.subTitleNum01UISprite.gameObject.SetActive (true);
 			} else {
 				m_engine.storyMain.txtDai01.SetActive(false);
 				m_engine.storyMain.txtMaku.SetActive(false);
@@ -69,10 +72,14 @@ public class StoryCommandTitle : StoryCommandBase {
 
 			// mArg6 must hold at least one character here, or Substring throws; a second character
 			// fills the third digit sprite.
+			m_engine.storyMain.txtDai02.SetActive(true);
+			m_engine.storyMain.txtWa.SetActive(true);
+			m_engine.storyMain.subTitleNum02UISprite.gameObject.SetActive (true);
 			m_engine.storyMain.subTitleNum02UISprite.spriteName = string.Format ("SubNum01_{0:0}", m_dataScenario.mArg6.Substring (0, 1));
 			if (m_dataScenario.mArg6.Length == 1) {
 				m_engine.storyMain.subTitleNum03UISprite.gameObject.SetActive (false);
 			} else {
+				m_engine.storyMain.subTitleNum03UISprite.gameObject.SetActive (true);
 				m_engine.storyMain.subTitleNum03UISprite.spriteName =  string.Format ("SubNum02_{0:0}", m_dataScenario.mArg6.Substring (1, 1));
 			}
 			m_engine.storyMain.subTitleUITable.Reposition ();
