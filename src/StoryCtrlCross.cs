@@ -141,7 +141,7 @@ public class StoryCtrlCross : StoryPanel02Base
 
                 case EnumLinkItemType.Blank:
                     // 空白のアイテムの場合
-                    _hide |= (m_noneFlagCnt > 0) ? true : false;
+                    _hide |= (m_noneFlagCnt == 0) ? true : false;
                     m_noneFlagCnt = 0;
                     break;
 
