@@ -93,7 +93,7 @@ public class StoryEffectMain : MonoBehaviour
         {
             storyLayerData_.mZ = "0";
         }
-        transform.localPosition = new Vector3(float.Parse(storyLayerData_.mX), float.Parse(storyLayerData_.mY), float.Parse(storyLayerData_.mZ));
+        transform.localPosition = new Vector3(float.Parse(storyLayerData_.mX, System.Globalization.CultureInfo.InvariantCulture), float.Parse(storyLayerData_.mY, System.Globalization.CultureInfo.InvariantCulture), float.Parse(storyLayerData_.mZ, System.Globalization.CultureInfo.InvariantCulture));
     }
 
     /// <summary>
