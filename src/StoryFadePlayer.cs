@@ -154,12 +154,13 @@ public class StoryFadePlayer : MonoBehaviour
 		m_fadeType = FadeType.None;
 		// The end alpha is set again so a skipped or forced fade lands on the exact target.
 		changeAlpha( m_component, m_alpha_end );
-		if( onFinishFade != null )
-		{
-			onFinishFade();
-		}
-		// The callback is dropped after the call, so one fade runs it at most once.
+		System.Action onFinish = onFinishFade;
+		// The callback is dropped before the call, so one fade runs it at most once.
 		onFinishFade = null;
+		if( onFinish != null )
+		{
+			onFinish();
+		}
 	}
 
 	//フェード補助
