@@ -170,6 +170,7 @@ public class StoryInsteMain : MonoBehaviour
 
   public void InsteMainOff(string anime, GameObjectDelegate finishDel)
   {
+    m_instePositin = null;
     if(anime == "Off")
     {
       Off(finishDel);
