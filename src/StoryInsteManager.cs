@@ -340,6 +340,7 @@ public class StoryInsteManager : MonoBehaviour
 			// Keys are copied first so the loop works on a snapshot; only the first item with a
 			// matching key is centred.
 			List<string> insteItemKeyList = new List<string>(m_insteItemList.Keys);
+			m_insteStatus = InsteStatus.None;
 			for (int i = insteItemKeyList.Count, ii = 0; ii < i; ii++)
 			{
 				string key = insteItemKeyList[ii];
@@ -347,6 +348,7 @@ public class StoryInsteManager : MonoBehaviour
 				if (insteKey == storyInsteItem.StoryInsteItemInfo.InsteKey)
 				{
 					// センターへ動かす
+					m_insteStatus = InsteStatus.CenterOn;
 					centerOn(storyInsteItem, immediate, delegate {
 						m_insteStatus = InsteStatus.WaitInput;
 					},springStrength);
@@ -356,8 +358,7 @@ public class StoryInsteManager : MonoBehaviour
 		}
 		else
 		{
-			// Reached only with an empty key; an unmatched non-empty key leaves the state in
-			// CenterOn.
+			// Reached only with an empty key; an unmatched non-empty key also returns to idle.
 			m_insteStatus = InsteStatus.None;
 		}
 		if (InsteBackFlag)
