@@ -343,7 +343,7 @@ public class StoryMonologueManager : MonoBehaviour
             // 履歴スキップ
             //
             var			keys			= new List<string>(m_uiLabelList.Keys);
-            keys.Sort();
+            keys.Sort( ( a, b ) => monologueSlot( a ).CompareTo( monologueSlot( b ) ) );
 
             int			arySize		= keys.Count - 1;
             if( arySize >= 0 )
@@ -367,6 +367,19 @@ public class StoryMonologueManager : MonoBehaviour
 
 			MonoSingleton<StoryEngine>.Instance.storyMonologueMain.monologueTable.Reposition();
         }
+    }
+
+    //
+    private static int monologueSlot( string key_ )
+    {
+        // Slot number from a "Monologue_<slot>_..." key; 0 if the key has another form.
+        int			slot;
+        string[]	parts		= key_.Split( '_' );
+        if( parts.Length > 1 && int.TryParse( parts[1], out slot ) )
+        {
+            return ( slot );
+        }
+        return ( 0 );
     }
 
     //
