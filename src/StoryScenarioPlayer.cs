@@ -116,6 +116,7 @@ public class StoryScenarioPlayer : MonoBehaviour
     private void createCommand()
     {
         StoryEngine.Log("②コマンド作成");
+        m_commandDictionary.Clear();
 
         StoryScenarioDataList list = MonoSingleton<StoryEngine>.Instance.dataLoader.scenarioDatas;
 
