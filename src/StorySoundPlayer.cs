@@ -83,7 +83,7 @@ public class StorySoundPlayer
             // number makes float.Parse throw.
             if (scenarioData.mArg2 != string.Empty)
             {
-                m_volume = float.Parse(scenarioData.mArg2);
+                m_volume = float.Parse(scenarioData.mArg2, System.Globalization.CultureInfo.InvariantCulture);
             }
             if (scenarioData.mArg3 == "On")
             {
@@ -91,11 +91,11 @@ public class StorySoundPlayer
             }
             if (scenarioData.mArg5 != string.Empty)
             {
-                m_fadeInTime = float.Parse(scenarioData.mArg5);
+                m_fadeInTime = float.Parse(scenarioData.mArg5, System.Globalization.CultureInfo.InvariantCulture);
             }
             if (scenarioData.mArg6 != string.Empty)
             {
-                m_fadeOutTime = float.Parse(scenarioData.mArg6);
+                m_fadeOutTime = float.Parse(scenarioData.mArg6, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 	}
