@@ -33,6 +33,11 @@ public class StoryUtil : MonoBehaviour
 	/// </summary>
 	private Action<int> m_filterBtn6Action = new Action<int>((value) => { });
 
+	private Action<int> m_filterBtn3Action = new Action<int>((value) => { });
+
+	private int m_filterBtn3nValue = 1;
+	private int m_filterBtn6Value = 1;
+
 	#endregion
 
 	#region>#>FilterBtn6選択肢
@@ -550,7 +555,7 @@ public class StoryUtil : MonoBehaviour
 
 	private void inDialogFilterBtn3(int sortValue_, Dictionary<int, FilterBtn6Class> stringList_, string title_, string subTitle_, System.Action<int> sortAction_)
 	{
-		int m_filterBtn3nValue = 1;
+		m_filterBtn3nValue = 1;
 
 		// The three-button dialog is created once, and its handlers and listeners are attached
 		// only at that point. Later calls only refresh labels, enabled state and the lit button.
@@ -577,7 +582,7 @@ public class StoryUtil : MonoBehaviour
 				{
 					m_uiDialog.Out((obj_2) => {
 
-						sortAction_(m_filterBtn3nValue);
+						m_filterBtn3Action(m_filterBtn3nValue);
 					});
 
 				},
@@ -622,6 +627,8 @@ public class StoryUtil : MonoBehaviour
 
 		} //if (m_uiDialog == null)
 
+		m_filterBtn3Action = sortAction_;
+
 
 		//#:文言更新
 		FilterBtn6Class btnString_1;
@@ -654,12 +661,14 @@ public class StoryUtil : MonoBehaviour
 				break;
 
 			case 2:
+				m_filterBtn3nValue = 2;
 				m_dialogSortBtn3Item.SetFilterBtn1SpriteOn(false);
 				m_dialogSortBtn3Item.SetFilterBtn2SpriteOn(true);
 				m_dialogSortBtn3Item.SetFilterBtn3SpriteOn(false);
 				break;
 
 			case 3:
+				m_filterBtn3nValue = 3;
 				m_dialogSortBtn3Item.SetFilterBtn1SpriteOn(false);
 				m_dialogSortBtn3Item.SetFilterBtn2SpriteOn(false);
 				m_dialogSortBtn3Item.SetFilterBtn3SpriteOn(true);
@@ -673,7 +682,7 @@ public class StoryUtil : MonoBehaviour
 
 	private void inDialogFilterBtn6(int sortValue_, Dictionary<int, FilterBtn6Class> stringList_, string title_, string subTitle_, System.Action<int> sortAction_)
 	{
-		int m_filterBtn6Value = 1;
+		m_filterBtn6Value = 1;
 
 		// The six-button dialog is built once and reused. The close and OK handlers only play the
 		// out animation and never destroy it, so this check skips creation on later opens.
