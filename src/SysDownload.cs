@@ -181,10 +181,8 @@ public static class SysDownload
 		userDefaultCardIcon(tagName_);
 		userSkillAsset(tagName_);
 
-		// The guard tests the user's material cards, not the list passed in; a null material list
-		// skips the whole loop even when the storage list has entries, and a null storage list
-		// throws.
-		if(User.u_card_material == null) { return; }
+		// The guard tests the list passed in; a null storage list skips the whole loop.
+		if(storageUCardObjList_ == null) { return; }
 
 		int c = storageUCardObjList_.Count;
 		if (c == 0) return;
