@@ -901,8 +901,8 @@ public static class SysMaster
     {
         if (master.m_event == null || master.m_event.Length == 0) return null;
         // Binary search relies on m_event being ordered by program_id. The same table is searched
-        // by event_id and by event_type below, so each lookup holds only if the table is ordered
-        // by that key as well.
+        // by event_id below, so that lookup holds only if the table is ordered by that key as
+        // well.
         return Sys.GetBinarySearch(program_id, master.m_event.Length, index => master.m_event[index], obj => CommonUtil.GetValue(obj.program_id));
     }
 
@@ -930,8 +930,12 @@ public static class SysMaster
     {
         if (master.m_event == null || master.m_event.Length == 0) return null;
         // 5 is the event_type searched for here, as the summary describes. If several events share
-        // the type, whichever the binary search reaches first is returned.
-        return Sys.GetBinarySearch(5, master.m_event.Length, index => master.m_event[index], obj => obj.event_type);
+        // the type, the first one in table order is returned.
+        foreach (var obj in master.m_event)
+        {
+            if (obj.event_type == 5) return obj;
+        }
+        return null;
     }
 
     //===========================================================================
@@ -1463,8 +1467,7 @@ public static class SysMaster
     }
 
     /// <summary>
-    /// Returns the row of this event whose key matches. When no row matches, ret still holds the
-    /// last row read, so the last table row is returned, not null.
+    /// Returns the row of this event whose key matches. When no row matches, null is returned.
     /// </summary>
     static T GetSerchTargetObject<T>(int event_id, int key, int length, System.Func<int, T> getObj, System.Func<T, int> getEventID, System.Func<T, int> getKey) where T : class
     {
@@ -1483,7 +1486,7 @@ public static class SysMaster
                 return ret;
             }
         }
-        return ret;
+        return null;
     }
     //===========================================================================
     /// <summary>
