@@ -156,12 +156,13 @@ public class TouchManager : MonoSingleton<TouchManager>
     /// </summary>
     public void Reset()
     {
-        // Only the press and drag listeners are cleared here.
+        // The press, drag and flick listeners are cleared here.
         OnPress = null;
         OnDragStart = null;
         OnDrag = null;
         OnDragOver = null;
         OnDragEnd = null;
+        OnFlick = null;
     }
 
     #endregion
