@@ -319,22 +319,23 @@ public class TutorialMainManager : MonoSingleton<TutorialMainManager>
 	}
 
 	/// <summary>
-	/// Counts frame time up to FixedSecond; at 3 seconds the callback runs once, then the timer
-	/// resets and the procedure is cleared.
+	/// Counts frame time up to FixedSecond; at 3 seconds the timer resets, the procedure is
+	/// cleared and then the callback runs once.
 	/// </summary>
 	private void waitProc()
 	{
 		m_second += Time.deltaTime;
 		if ( m_second >= FixedSecond )
 		{
-			if ( onEndSpot != null )
-			{
-				onEndSpot();
-			}
+			Action callback = onEndSpot;
 			onEndSpot = null;
 
 			m_second = 0;
 			m_proc.Func = null;
+			if ( callback != null )
+			{
+				callback();
+			}
 		}
 	}
 
