@@ -57,7 +57,7 @@ public class TutorialMask : MonoBehaviour
 			}
 			else
 			{
-				Off( false );
+				data.cursor.EnableCursor( false );
 			}
 
 			if ( enable )
