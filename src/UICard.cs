@@ -431,6 +431,7 @@ public class UICard : MonoBehaviour
 		private Comm.Core.Api.GenericObjects.Master.MCard.MCardObject[] m_masterCardDataList ;
 
 		private AppResourceManager.Request m_request ;
+		private int m_textureSerial ;
 
 		public UserObject UserData
 		{
@@ -482,14 +483,18 @@ public class UICard : MonoBehaviour
 		public void SetTexture ( int cardID , bool isLoadAsync , string tagName )
 		{
 			string path = SysPath.GetCard05( cardID );
+			int serial = ++ m_textureSerial ;
 			if ( isLoadAsync )
 			{
 				System.Action<Texture> del = ( Texture texture ) =>
 				{
+					if ( serial != m_textureSerial )
+					{
+						return ;
+					}
 					imgChr . texture . mainTexture = texture;
 				};
-				// The callback writes to the texture whenever the load ends; a later request can
-				// be overtaken by an earlier one that finishes last.
+				// The callback only writes to the texture if no later request has been made since.
 				AppResourceManager.LoadAsync<Texture> ( del , path, tagName );
 			}
 			else
