@@ -114,6 +114,7 @@ public class UICardIcon : MonoAutoHierarchy
 	/// </summary>
 	private AppResourceManager.Request m_request;	// テクスチャのリクエスト
 	private string m_tagName;		// タグ名
+	private int m_loadSerial = 0;	// 最新のロード番号
 	/// <summary>
 	/// Tracks the spinner state so that repeated Enable calls do not toggle the object again.
 	/// </summary>
@@ -181,11 +182,12 @@ public class UICardIcon : MonoAutoHierarchy
 	public void SetTexture(string path, bool isLoadAsync, string tagName)
 	{
 		m_tagName = tagName;
+		int serial = ++m_loadSerial;
 
 		if(isLoadAsync == true) {
 			// The callback routes through SetTexture(Texture), which also hides the indicator when
 			// loading finishes.
-			System.Action<Texture> callback = (texture) => this.SetTexture(texture);
+			System.Action<Texture> callback = (texture) => { if(serial == m_loadSerial) this.SetTexture(texture); };
 
 			// インジケーターが必要な処理
 			m_request = AppResourceManager.LoadRequest(callback, path, tagName);
