@@ -116,8 +116,8 @@ public class UICardIconInfo : MonoBehaviour
 		public void Start()								{ this.m_titleText = Sys.GetFixedString(this.title); }
 		public void Update()
 		{
-			// Each frame, puts back the title captured in Start if anything has changed the label
-			// since.
+			// Each frame, puts back the title captured in Start or last given to SetTitle if
+			// anything else has changed the label since.
 			if(this.title.text != this.m_titleText) {
 				this.title.text = this.m_titleText;
 			}
@@ -126,7 +126,7 @@ public class UICardIconInfo : MonoBehaviour
 		public void EnableMax(bool enable)				{ this.max.enabled = enable; }
 		public void Set(int levelNum)					{ this.num.text = levelNum.ToString(); }
 		public string GetTitle()						{ return Sys.GetFixedString(this.title); }
-		public void SetTitle(string titleText)			{ this.title.text = titleText; }
+		public void SetTitle(string titleText)			{ this.m_titleText = titleText; this.title.text = titleText; }
 	}
 
 	[System.Serializable]
