@@ -525,7 +525,7 @@ public class UIDialogMemberChange : UIDialog
                                             m_unitNumber == 2 ||
                                             m_unitNumber == 3);
 
-                if (isActionLessonUnit && isNotMatchAttr)
+                if (isActionLessonUnit && isNotMatchAttr && m_currentLeadCardNum != null)
                 {
                     CardObjectList.Add(m_currentLeadCardNum);
                 }
