@@ -78,6 +78,7 @@ public class UIDialogRankUp : MonoAutoHierarchy {
 
 
 	private bool m_isRankUp;
+	private bool m_isSkipped;
 
 
 	public void In(
@@ -215,6 +216,7 @@ public class UIDialogRankUp : MonoAutoHierarchy {
 	{
 		// Blocks input while the filter fades in; the filter then takes touches, letting the
 		// player skip the animation.
+		m_isSkipped = false;
 		AppUICollider.On ();
 		m_filter.In (((UnityEngine.GameObject go_01) => {
 
@@ -229,8 +231,10 @@ public class UIDialogRankUp : MonoAutoHierarchy {
 
 
 					// If the player skipped with a tap, next() has already run once from the touch
-					// handler, so this advances the queue again.
-					next();
+					// handler, so the queue is not advanced again here.
+					if (!m_isSkipped) {
+						next();
+					}
 
 				}));
 
@@ -241,6 +245,7 @@ public class UIDialogRankUp : MonoAutoHierarchy {
 
 	private void play_rankLimit()
 	{
+		m_isSkipped = false;
 		AppUICollider.On ();
 		m_filter.In (((UnityEngine.GameObject go_01) => {
 
@@ -250,7 +255,9 @@ public class UIDialogRankUp : MonoAutoHierarchy {
 
 			m_upList.In(((UnityEngine.GameObject go_03)=>{
 
-				next();
+				if (!m_isSkipped) {
+					next();
+				}
 			}));
 		}));
 	}
@@ -363,6 +370,7 @@ public class UIDialogRankUp : MonoAutoHierarchy {
 
 		m_upList.On();
 
+		m_isSkipped = true;
 		next();
 	}
 
