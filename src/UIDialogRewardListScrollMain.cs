@@ -237,6 +237,10 @@ public class UIDialogRewardListScrollMain : MonoBehaviour
             List<MEventPointRewardObjectExtension> rewardObjList = new List<MEventPointRewardObjectExtension>();
             int count = list.Count;
             int maxEIndex = 0;
+            if (count == 0)
+            {
+                return list;
+            }
 
             // The input is copied as is, and the index of the highest min_event_point is tracked;
             // on ties the first occurrence is kept.
@@ -263,8 +267,8 @@ public class UIDialogRewardListScrollMain : MonoBehaviour
 
             //団員ポイントからギフトポイントの最大値を計算しからループ数を計算する
             int ptDefference = (int)maxPt - maxItemPoint;
-            // When points are below the highest threshold, loopItemCount keeps whatever value it
-            // already had; it is not reset here.
+            // When points are below the highest threshold, no loop entries are generated.
+            loopItemCount = 0;
             if (ptDefference >= 0)
             {
                 if (ptDefference > 0)
@@ -932,8 +936,11 @@ public class UIDialogRewardListScrollMain : MonoBehaviour
             }
         }
 
-        // The flag is set only on the first row, so an empty list would throw here.
-        unClear[0].SetLoopRewardPtFrag(isLoop);
+        // The flag is set only on the first row.
+        if (unClear.Count > 0)
+        {
+            unClear[0].SetLoopRewardPtFrag(isLoop);
+        }
         
         return unClear;
     }
