@@ -163,7 +163,7 @@ public class FluxShowLabelManager : MonoBehaviour
             obj.transform.rotation = parent_.transform.rotation;
             // Position, rotation and scale are copied from the parent in world terms so the label
             // matches its anchor regardless of hierarchy.
-            obj.transform.localScale = parent_.transform.localScale;
+            obj.transform.localScale = Vector3.one;
 
             string text = getText(fData_.m_textId);
             showLabel.label.text = text;
@@ -246,7 +246,7 @@ public class FluxShowLabelManager : MonoBehaviour
 
         for (int i = 0; i < count; i++)
         {
-            if (!list[i].gameObject.activeInHierarchy)
+            if (!list[i].gameObject.activeSelf)
             {
                 list[i].gameObject.transform.parent = gameObject.transform;
                 list[i].gameObject.SetActive(true);
