@@ -207,8 +207,8 @@ public class EtudePoint : MonoBehaviour {
             // 30 fps move about 7 per frame.
             _timeCurrent = Mathf.Min(_timeCurrent + AppTime.deltaTime, _time);
 
-            // Cast to int, so counts above int range overflow here; the long totals do not.
-            int   _updateValue = (int)Mathf.Lerp(0.0f, getPoint, (_timeCurrent / _time));
+            // Counted as long; on the last frame the value is taken as getPoint itself.
+            long  _updateValue = (_timeCurrent >= _time) ? getPoint : (long)Mathf.Lerp(0.0f, getPoint, (_timeCurrent / _time));
 			long  _minus       = getPoint - _updateValue;
 			long  _plus        = nowPoint + _updateValue;
 
