@@ -180,7 +180,7 @@ public class DigestMainResultPoint : MonoBehaviour
 		while (true)
 		{
 			_timeCurrent = Mathf.Min( _timeCurrent + AppTime.deltaTime, _time );
-			int _updateValue = (int)Mathf.Lerp( 0, getPoint, _timeCurrent/_time );
+			long _updateValue = ( _timeCurrent >= _time ) ? getPoint : (long)Mathf.Lerp( 0, getPoint, _timeCurrent/_time );
 			long _minus = getPoint - _updateValue;
 			long _plus = nowPoint + _updateValue;
 
