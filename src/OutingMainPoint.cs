@@ -168,10 +168,10 @@ public class OutingMainPoint : MonoBehaviour
         {
             ++m_loopIndex;
             _timeCurrent = Mathf.Min(_timeCurrent + Time.deltaTime, _time);
-            // The cast to int means getPoint above int.MaxValue cannot be reached by _updateValue
-            // and the loop would not end. Example: getPoint 300, halfway (0.75 s) gives 150, so
-            // the total shows nowPoint+150 and the bonus 150.
-            int _updateValue = (int)Mathf.Lerp(0, getPoint, _timeCurrent / _time);
+            // Counted as long; on the last frame the value is taken as getPoint itself. Example:
+            // getPoint 300, halfway (0.75 s) gives 150, so the total shows nowPoint+150 and the
+            // bonus 150.
+            long _updateValue = (_timeCurrent >= _time) ? getPoint : (long)Mathf.Lerp(0, getPoint, _timeCurrent / _time);
 
             // The bonus shrinks by what the total gains, so total plus bonus stays nowPoint plus
             // getPoint each frame.
@@ -180,8 +180,8 @@ public class OutingMainPoint : MonoBehaviour
             setPointSprite(m_numPt, _plus);        // 配置
             setPointSprite(m_numPlusPt, _minus);
 
-            // _timeCurrent is clamped to _time, so Lerp reaches getPoint exactly on the last frame
-            // and this exit is always taken for int-range values.
+            // _timeCurrent is clamped to _time, so the value is getPoint on the last frame and this
+            // exit is always taken.
             if (_updateValue >= getPoint)
             {
                 m_numPlusPt.SetColorContainer(1);
