@@ -450,7 +450,7 @@ public class DigestMainResultMain : MonoBehaviour
 	}
 	/// <summary>
 	/// Lerps the shown total from nowCoin to nowCoin+getCoin over 1.5 s while the plus figure drops
-	/// to 0. The int cast caps a gain at int range.
+	/// to 0.
 	/// </summary>
 	IEnumerator coinEffect()
 	{
@@ -461,7 +461,7 @@ public class DigestMainResultMain : MonoBehaviour
 		while (true)
 		{
 			_timeCurrent = Mathf.Min( _timeCurrent + AppTime.deltaTime, _time );
-			int _updateValue = (int)Mathf.Lerp( 0, m_getCoin, _timeCurrent/_time );
+			long _updateValue = ( _timeCurrent >= _time ) ? m_getCoin : (long)Mathf.Lerp( 0, m_getCoin, _timeCurrent/_time );
 			long _minus = m_getCoin - _updateValue;
 			long _plus = m_nowCoin + _updateValue;
 
