@@ -199,7 +199,7 @@ public class OutingCtrlResult_EvEnd : MonoBehaviour
 			// 経過時間
 			_timeCurrent = Mathf.Min( _timeCurrent + AppTime.deltaTime, _time );
 			//経過時間の割合で数値を算出
-			int _updateValue = ( int )Mathf.Lerp( 0, m_getCoin, _timeCurrent / _time );
+			long _updateValue = ( _timeCurrent >= _time ) ? m_getCoin : ( long )Mathf.Lerp( 0, m_getCoin, _timeCurrent / _time );
 
 			//減算と加算を用意
 			long _minus = m_getCoin - _updateValue;
