@@ -315,7 +315,7 @@ public class PerformanceResultMain : MonoBehaviour
         {
             _timeCurrent = Mathf.Min(_timeCurrent + AppTime.deltaTime, _time);
 
-            var _updateValue = (long)Mathf.Lerp(0, m_ptGet, _timeCurrent / _time);
+            var _updateValue = (_timeCurrent >= _time) ? m_ptGet : (long)Mathf.Lerp(0, m_ptGet, _timeCurrent / _time);
 
             var _minus = m_ptGet - _updateValue;
             var _plus = m_ptHave + _updateValue;
