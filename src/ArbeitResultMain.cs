@@ -404,7 +404,7 @@ public class ArbeitResultMain : MonoBehaviour
 			// 100.
 			_timeCurrent = Mathf.Min(_timeCurrent + AppTime.deltaTime, _time);
 
-			int _updateValue = (int)Mathf.Lerp(0, m_getCoin, _timeCurrent / _time);
+			int _updateValue = (_timeCurrent >= _time) ? m_getCoin : (int)Mathf.Lerp(0, m_getCoin, _timeCurrent / _time);
 
 			int _minus = m_getCoin - _updateValue;
 			int _plus = m_haveCoin + _updateValue;
