@@ -594,9 +594,9 @@ public class EtudeChanceResultMain : MonoBehaviour
             // 300 gain at 0.75 s shows 150.
             _timeCurrent = Mathf.Min(_timeCurrent + AppTime.deltaTime, _time);
 
-            // A float keeps about seven significant digits, so very large gains may not reach the
-            // exact value; the caller resets the display afterwards.
-            int _updateValue = (int)Mathf.Lerp(0.0f, (float)data_.get, _timeCurrent / _time);
+            // A float keeps about seven significant digits, so on the last frame the value is
+            // taken as data_.get itself.
+            int _updateValue = (_timeCurrent >= _time) ? data_.get : (int)Mathf.Lerp(0.0f, (float)data_.get, _timeCurrent / _time);
 
             int _minus = data_.get - _updateValue;
             long _plus = data_.now + _updateValue;
