@@ -19,7 +19,7 @@ public class ArbeitTalkMasterDataScriptableObject : ScriptableObject
         int relationLength = relationList.Length;
 
         // Only the last slot is tested, so a null earlier in the list stays null.
-        if (relationList[relationLength - 1] != null)
+        if (relationLength == 0 || relationList[relationLength - 1] != null)
         {
             System.Array.Resize<ArbeitTalkRelationData>(ref relationList, relationLength + 1);
             relationList[relationLength] = data_;
