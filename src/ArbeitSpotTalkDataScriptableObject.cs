@@ -5,8 +5,7 @@ public class ArbeitSpotTalkDataScriptableObject : ScriptableObject
     public ArbeitTalkSpotList[] talkList;
 
     /// <summary>
-    /// This needs a list of at least one element, as Clear leaves it. A null last slot is filled,
-    /// otherwise the list grows by one.
+    /// A null last slot is filled; otherwise, or when the list is empty, the list grows by one.
     /// </summary>
     public void TalkAdd(ArbeitTalkSpotList data_)
     {
@@ -18,7 +17,7 @@ public class ArbeitSpotTalkDataScriptableObject : ScriptableObject
 
         int talkSpotLength = talkList.Length;
 
-        if (talkList[talkSpotLength - 1] != null)
+        if (talkSpotLength == 0 || talkList[talkSpotLength - 1] != null)
         {
             System.Array.Resize<ArbeitTalkSpotList>(ref talkList, talkSpotLength + 1);
             talkList[talkSpotLength] = data_;
@@ -57,7 +56,7 @@ public class ArbeitTalkSpotList : System.Object
 
         int dataLength = dataList.Length;
 
-        if (dataList[dataLength - 1] != null)
+        if (dataLength == 0 || dataList[dataLength - 1] != null)
         {
             System.Array.Resize<ArbeitTalkSpotData>(ref dataList, dataLength + 1);
             dataList[dataLength] = data_;
@@ -73,7 +72,7 @@ public class ArbeitTalkSpotList : System.Object
     /// </summary>
     public void Clear()
     {
-        // This keeps one slot because Add reads index Length - 1.
+        // This keeps one slot for the next Add to fill.
         dataList = new ArbeitTalkSpotData[1];
     }
 }
