@@ -110,7 +110,7 @@ namespace Flux
 		{
 			// A ChangeVolume event leaves the cue playing at finish. Play and Stop events stop it
 			// here only when m_finish is set.
-			if (m_data.m_action != FCRISoundAction.ChangeVolume && m_data.m_finish)
+			if (m_soundData != null && m_data.m_action != FCRISoundAction.ChangeVolume && m_data.m_finish)
 			{
 				m_soundData.Stop(false);
 			}
@@ -122,7 +122,10 @@ namespace Flux
 		protected override void OnStop()
 		{
 			//停止時ストップ
-			m_soundData.Stop(false);
+			if (m_soundData != null)
+			{
+				m_soundData.Stop(false);
+			}
 		}
 
 		/// <summary>
@@ -130,7 +133,7 @@ namespace Flux
 		/// </summary>
 		protected override void OnUpdateEvent(float timeSinceTrigger)
 		{
-			if (m_currentSpeed == Sequence.Speed)
+			if (m_soundData == null || m_currentSpeed == Sequence.Speed)
 			{
 				return;
 			}
