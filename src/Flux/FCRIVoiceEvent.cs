@@ -104,7 +104,7 @@ namespace Flux
 		{
 			// A volume change is left in place at finish. Other actions stop the voice only when
 			// m_finish is set.
-			if (m_data.m_action != FCRISoundAction.ChangeVolume && m_data.m_finish)
+			if (m_voiceData != null && m_data.m_action != FCRISoundAction.ChangeVolume && m_data.m_finish)
 			{
 				m_voiceData.Stop(false);
 			}
