@@ -16,7 +16,7 @@ public class FluxMessageInfoScriptableObject : ScriptableObject
         {
             var _length = dataList.Length;
 
-            if (dataList[_length - 1] != null)
+            if (_length == 0 || dataList[_length - 1] != null)
             {
                 System.Array.Resize(ref dataList, _length + 1);
                 dataList[_length] = data_;
