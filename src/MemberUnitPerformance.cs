@@ -678,11 +678,11 @@ public class MemberUnitPerformance : MemberUnitCommon
 		// Old members are read before the deck is overwritten, so both old and new cards get their
 		// card data refreshed below.
 		List<long?> list2 = new List<long?>(SysUser.GetUnitArray(Sys.UnitType.Performance, obj.deck_no));
-		obj.card_no_1 = list[0];
-		obj.card_no_2 = list[1];
-		obj.card_no_3 = list[2];
-		obj.card_no_4 = list[3];
-		obj.card_no_5 = list[4];
+		obj.card_no_1 = list[0] == -1 ? (long?)null : list[0];
+		obj.card_no_2 = list[1] == -1 ? (long?)null : list[1];
+		obj.card_no_3 = list[2] == -1 ? (long?)null : list[2];
+		obj.card_no_4 = list[3] == -1 ? (long?)null : list[3];
+		obj.card_no_5 = list[4] == -1 ? (long?)null : list[4];
 		// The API manager takes a one-based deck number.
 		MonoSingleton<MemberAPIManager>.Instance.PerformanseDeckNoSet = m_currentPerformanceUnitNum + 1;
 		MonoSingleton<MemberCardDataManager>.Instance.memberCardDataList.Update(list);
