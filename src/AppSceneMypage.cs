@@ -447,8 +447,8 @@ public class AppSceneMypage : AppScene<AppSceneMypage>, IAppScene
 
 		// Both acb and awb files of every cue sheet per chara are queued, since both are needed
 		// for playback.
-		int _charaIdListLength = MonoSingleton<MypageVoiceManager>.Instance.charaCueSheetInfoDic.Count;
-		for (int i = 0; i < _charaIdListLength; i++) {
+		// The dictionary is keyed by favourite slot, which can have gaps, so its keys are walked.
+		foreach (int i in MonoSingleton<MypageVoiceManager>.Instance.charaCueSheetInfoDic.Keys) {
 			var _charaDataLength = MonoSingleton<MypageVoiceManager>.Instance.charaCueSheetInfoDic[i].Count;
 			for (int i2 = 0; i2 < _charaDataLength; i2++) 
 			{
