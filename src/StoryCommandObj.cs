@@ -52,11 +52,11 @@ public class StoryCommandObj : StoryCommandBase {
 				return;
 			}
 
-			// If either mArg4 or mArg5 is set, both must parse as numbers; otherwise the layer's X
-			// and Y are used. Z always comes from the layer.
+			// If either mArg4 or mArg5 is set, an empty one falls back to the layer's value;
+			// otherwise the layer's X and Y are used. Z always comes from the layer.
 			if (m_dataScenario.mArg4 != string.Empty || m_dataScenario.mArg5 != string.Empty) {
-				m_x = float.Parse(m_dataScenario.mArg4);
-				m_y = float.Parse(m_dataScenario.mArg5);
+				m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : layerDatas.mX);
+				m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : layerDatas.mY);
 			} else {
 				m_x = float.Parse(layerDatas.mX);
 				m_y = float.Parse(layerDatas.mY);

@@ -50,8 +50,8 @@ public class StoryCommandStill : StoryCommandBase {
 				m_illustMain.spriteTexture.Texture = m_engine.GetTexture(textureDatas.mFileName);
 				
 				if (m_dataScenario.mArg4 != string.Empty || m_dataScenario.mArg5 != string.Empty) {
-					m_x = float.Parse(m_dataScenario.mArg4);
-					m_y = float.Parse(m_dataScenario.mArg5);
+					m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : layerDatas.mX);
+					m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : layerDatas.mY);
 				} else {
 					m_x = float.Parse(layerDatas.mX);
 					m_y = float.Parse(layerDatas.mY);
