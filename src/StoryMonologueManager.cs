@@ -583,9 +583,8 @@ public class StoryMonologueManager : MonoBehaviour
             }
         }
 
-        // Sorting restores labels in key order, so the table order follows the sorted history
-        // keys.
-        keys.Sort();
+        // Sorting restores labels in slot order, so the table order follows the history slots.
+        keys.Sort( ( a, b ) => monologueSlot( a ).CompareTo( monologueSlot( b ) ) );
 
         for( int i = 0, max = keys.Count; i < max; i++ )
         {
