@@ -280,9 +280,9 @@ public class FluxEmotionIconManager : MonoBehaviour {
 			m_iconObjectPoolList[poolKey].RemoveAll( o => o == null );
 			int iconCount = m_iconObjectPoolList[poolKey].Count;
 			for( int i = 0; i < iconCount; ++i ){
-				// The first pooled icon that is inactive in the hierarchy is reused. An icon under
-				// an inactive parent also counts as free.
-				if(m_iconObjectPoolList[poolKey][i].activeInHierarchy == false ){
+				// The first pooled icon that Remove has deactivated is reused; an icon in use under
+				// an inactive parent does not count as free.
+				if(m_iconObjectPoolList[poolKey][i].activeSelf == false ){
 					m_iconObjectPoolList[poolKey][i].SetActive(true);
 					icon = m_iconObjectPoolList[poolKey][i];
 					break;
