@@ -375,7 +375,7 @@ public class FluxMessageManager : MonoBehaviour
 
         for (int i = 0; i < count; i++)
         {
-            if (!m_messageObjectPoolList[messageType_][i].messageObj.activeInHierarchy)
+            if (!m_messageObjectPoolList[messageType_][i].messageObj.activeSelf)
             {
                 // A reused balloon is first moved under this manager, then reparented to the link
                 // object below, so every path ends under the same parent.
