@@ -50,13 +50,13 @@ public class StoryCommandStill : StoryCommandBase {
 				m_illustMain.spriteTexture.Texture = m_engine.GetTexture(textureDatas.mFileName);
 				
 				if (m_dataScenario.mArg4 != string.Empty || m_dataScenario.mArg5 != string.Empty) {
-					m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : layerDatas.mX);
-					m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : layerDatas.mY);
+					m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : layerDatas.mX, System.Globalization.CultureInfo.InvariantCulture);
+					m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : layerDatas.mY, System.Globalization.CultureInfo.InvariantCulture);
 				} else {
-					m_x = float.Parse(layerDatas.mX);
-					m_y = float.Parse(layerDatas.mY);
+					m_x = float.Parse(layerDatas.mX, System.Globalization.CultureInfo.InvariantCulture);
+					m_y = float.Parse(layerDatas.mY, System.Globalization.CultureInfo.InvariantCulture);
 				}
-				m_go.transform.localPosition = new Vector3(m_x, m_y, float.Parse(layerDatas.mZ));
+				m_go.transform.localPosition = new Vector3(m_x, m_y, float.Parse(layerDatas.mZ, System.Globalization.CultureInfo.InvariantCulture));
 			} else if (!m_illustMain.gameObject.activeSelf) {
 				m_go = m_illustMain.gameObject;
 			} else if (m_illustMain.gameObject.activeSelf) {
@@ -70,7 +70,7 @@ public class StoryCommandStill : StoryCommandBase {
 			float time = 0.5f;
 
 			if (m_dataScenario.mArg6 != string.Empty) {
-				time = float.Parse (m_dataScenario.mArg6);
+				time = float.Parse (m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// Both fades use "NoWait"; the tap wait comes from the input manager instead.
 			m_engine.fadeManager.Fade("NoWait", StoryFadePlayer.FadeType.FadeIn, m_illustMain.spriteRenderer, time, null);
