@@ -55,11 +55,11 @@ public class StoryCommandObj : StoryCommandBase {
 			// If either mArg4 or mArg5 is set, an empty one falls back to the layer's value;
 			// otherwise the layer's X and Y are used. Z always comes from the layer.
 			if (m_dataScenario.mArg4 != string.Empty || m_dataScenario.mArg5 != string.Empty) {
-				m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : layerDatas.mX);
-				m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : layerDatas.mY);
+				m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : layerDatas.mX, System.Globalization.CultureInfo.InvariantCulture);
+				m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : layerDatas.mY, System.Globalization.CultureInfo.InvariantCulture);
 			} else {
-				m_x = float.Parse(layerDatas.mX);
-				m_y = float.Parse(layerDatas.mY);
+				m_x = float.Parse(layerDatas.mX, System.Globalization.CultureInfo.InvariantCulture);
+				m_y = float.Parse(layerDatas.mY, System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			var playerTween = m_engine.tweenManager.Get(m_objMain.gameObject);
@@ -68,14 +68,14 @@ public class StoryCommandObj : StoryCommandBase {
 				playerTween.ForceEndTween();
 			}
 
-			m_go.transform.localPosition = new Vector3(m_x, m_y, float.Parse(layerDatas.mZ));
+			m_go.transform.localPosition = new Vector3(m_x, m_y, float.Parse(layerDatas.mZ, System.Globalization.CultureInfo.InvariantCulture));
 			m_objMain.spriteTexture.Texture = m_engine.GetTexture(textureDatas.mFileName);
 			// Alpha 0 so the fade-in starts from invisible.
 			m_objMain.spriteRenderer.color = new Color(1,1,1,0);
 			m_go.SetActive(true);
 			float time = 0.5f;
 			if (m_dataScenario.mArg6 != string.Empty) {
-				time = float.Parse (m_dataScenario.mArg6);
+				time = float.Parse (m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			m_engine.fadeManager.Fade(m_dataScenario.mPageCtrl, StoryFadePlayer.FadeType.FadeIn, m_objMain.spriteRenderer, time, null);
 		}
