@@ -32,11 +32,11 @@ public class StoryCommandChoice : StoryCommandBase
 		// If no layer matches, the position comes from mArg5 and mArg6, and both must parse.
 		if (m_engine.dataLoader.layerDatas.TryGetValue(m_dataScenario.mArg3, out value))
 		{
-			m_go.transform.localPosition = new Vector3(float.Parse(value.mX), float.Parse(value.mY), float.Parse(value.mZ));
+			m_go.transform.localPosition = new Vector3(float.Parse(value.mX, System.Globalization.CultureInfo.InvariantCulture), float.Parse(value.mY, System.Globalization.CultureInfo.InvariantCulture), float.Parse(value.mZ, System.Globalization.CultureInfo.InvariantCulture));
 		}
 		else
 		{
-			m_go.transform.localPosition = new Vector3(float.Parse(m_dataScenario.mArg5), float.Parse(m_dataScenario.mArg6));
+			m_go.transform.localPosition = new Vector3(float.Parse(m_dataScenario.mArg5, System.Globalization.CultureInfo.InvariantCulture), float.Parse(m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture));
 		}
 		m_choiceMain.choiesUILabel.text = m_dataScenario.mText;
 		if (m_dataScenario.mArg7 != string.Empty)
