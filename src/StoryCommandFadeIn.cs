@@ -42,7 +42,7 @@ public class StoryCommandFadeIn : StoryCommandBase {
 			float time = 0.5f;
 			// mArg6 is the fade time in seconds, 0.5 when empty.
 			if (m_dataScenario.mArg6 != string.Empty) {
-				time = float.Parse (m_dataScenario.mArg6);
+				time = float.Parse (m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// The collider is enabled while the filter covers the screen and disabled again at the
 			// end of the fade-out.
