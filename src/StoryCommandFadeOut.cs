@@ -29,7 +29,7 @@ public class StoryCommandFadeOut : StoryCommandBase {
 
 			float time = 0.5f;
 			if (m_dataScenario.mArg6 != string.Empty) {
-				time = float.Parse (m_dataScenario.mArg6);
+				time = float.Parse (m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			UIWidget widget = m_engine.storyFilterMain.filterUIWidget;
 			// The filter is hidden and its collider turned off only once the fade has finished.
