@@ -25,7 +25,7 @@ public class StoryCommandObjOff : StoryCommandBase {
 		if (m_objMain != null) {
 			float time = 0.5f;
 			if (m_dataScenario.mArg6 != string.Empty) {
-				time = float.Parse (m_dataScenario.mArg6);
+				time = float.Parse (m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			m_engine.fadeManager.Fade(m_dataScenario.mPageCtrl, StoryFadePlayer.FadeType.FadeOut, m_objMain.spriteRenderer, time, delegate {
 				m_objMain.gameObject.SetActive(false);
