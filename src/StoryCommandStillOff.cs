@@ -22,7 +22,7 @@ public class StoryCommandStillOff : StoryCommandBase {
 		if (m_illustMain != null) {
 			float time = 0.5f;
 			if (m_dataScenario.mArg6 != string.Empty) {
-				time = float.Parse (m_dataScenario.mArg6);
+				time = float.Parse (m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// The filter and the picture fade together, and only the picture's fade hides the
 			// object and releases input.
