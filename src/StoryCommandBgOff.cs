@@ -30,7 +30,7 @@ public class StoryCommandBgOff : StoryCommandBase
 			float mDuration = 0.5f;
 			if (m_dataScenario.mArg6 != string.Empty)
 			{
-				mDuration = float.Parse(m_dataScenario.mArg6);
+				mDuration = float.Parse(m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			m_engine.fadeManager.Fade(m_dataScenario.mPageCtrl, StoryFadePlayer.FadeType.FadeOut, m_bgMain.spriteRenderer, mDuration, delegate
 			{
