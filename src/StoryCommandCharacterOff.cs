@@ -29,7 +29,7 @@ public class StoryCommandCharacterOff : StoryCommandBase
 			float mDuration = 0.5f;
 			if (m_dataScenario.mArg6 != string.Empty)
 			{
-				mDuration = float.Parse(m_dataScenario.mArg6);
+				mDuration = float.Parse(m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// For a character that is already hidden, the page control becomes "NoWait" so Wait
 			// does not block on a fade that never starts.
