@@ -19,7 +19,7 @@ public class StoryCommandWait : StoryCommandBase {
         m_waitdeltaTime = 0f;
         // mArg6 must parse as a float or this throws; the wait is half that value, e.g. "3" waits
         // 1.5 s.
-        m_waitTime = float.Parse(m_dataScenario.mArg6);
+        m_waitTime = float.Parse(m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 		m_waitTime /= 2f;
     }
 
