@@ -367,7 +367,7 @@ public class StoryLimeManager : MonoBehaviour
 		m_waitEndTime = 0;
 		if (data.mArg6.Length > 0)
 		{
-			m_waitReadTime = float.Parse(data.mArg6);
+			m_waitReadTime = float.Parse(data.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 		}
         else
         {
@@ -404,7 +404,7 @@ public class StoryLimeManager : MonoBehaviour
 
 		float power = 8.0f;
 		// A missing or unreadable strength falls back to 8.
-		if (!float.TryParse(data.mArg2, out power)) power = 8.0f;
+		if (!float.TryParse(data.mArg2, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out power)) power = 8.0f;
 
 		bool immediate = ((data.mArg4 == "Off") || isBack) ? true : false;
 
