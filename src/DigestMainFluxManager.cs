@@ -144,8 +144,8 @@ public class DigestMainFluxManager : BaseFluxManager<DigestMainFluxManager> {
 				var cueSheet = MonoSingleton<AppCueSheetManager>.Instance.addCueSheetList(digestSoundDataList [keySoundData [i]].mCueSheet, false, path);
 				// Volume, fade and seek values are stored as strings and parsed here; text that
 				// float.Parse rejects throws.
-				cueSheet.SetStatus ( float.Parse (digestSoundDataList [keySoundData [i]].mVolume), false, float.Parse (digestSoundDataList [keySoundData [i]].mFadeInTime), float.Parse (digestSoundDataList [keySoundData [i]].mFadeOutTime));
-				cueSheet.setSeek ( float.Parse (digestSoundDataList [keySoundData [i]].mSeekSecond) );
+				cueSheet.SetStatus ( float.Parse (digestSoundDataList [keySoundData [i]].mVolume, System.Globalization.CultureInfo.InvariantCulture), false, float.Parse (digestSoundDataList [keySoundData [i]].mFadeInTime, System.Globalization.CultureInfo.InvariantCulture), float.Parse (digestSoundDataList [keySoundData [i]].mFadeOutTime, System.Globalization.CultureInfo.InvariantCulture));
+				cueSheet.setSeek ( float.Parse (digestSoundDataList [keySoundData [i]].mSeekSecond, System.Globalization.CultureInfo.InvariantCulture) );
 				appCueSheetList.Add (digestSoundDataList [keySoundData [i]].mSeq, cueSheet);
 			}
 			// Playback only begins after every cue sheet has been set up.
@@ -249,13 +249,13 @@ public class DigestMainFluxManager : BaseFluxManager<DigestMainFluxManager> {
 				string cueName = digestSoundDataList [keySoundData [i]].mCueName;
 				// A cue starts once, on the first frame the timer reaches its start second;
 				// playList keys on mSeq so it never restarts.
-				if ( float.Parse (digestSoundDataList [keySoundData [i]].mStartSecond) <= _timer && (playList.Contains (digestSoundDataList [keySoundData [i]].mSeq) == false) ) {
+				if ( float.Parse (digestSoundDataList [keySoundData [i]].mStartSecond, System.Globalization.CultureInfo.InvariantCulture) <= _timer && (playList.Contains (digestSoundDataList [keySoundData [i]].mSeq) == false) ) {
 					playList.Add (digestSoundDataList [keySoundData [i]].mSeq);
 					sheet = appCueSheetList [digestSoundDataList [keySoundData [i]].mSeq];
 					sheet.play (cueName);
 				}
 				// Stop is issued on every frame at or after the end second, not just once.
-				if ( float.Parse (digestSoundDataList [keySoundData [i]].mEndSecond) <= _timer ) {
+				if ( float.Parse (digestSoundDataList [keySoundData [i]].mEndSecond, System.Globalization.CultureInfo.InvariantCulture) <= _timer ) {
 					sheet = appCueSheetList [digestSoundDataList [keySoundData [i]].mSeq];
 					sheet.stop (cueName);
 				}
