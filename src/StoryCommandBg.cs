@@ -58,15 +58,15 @@ public class StoryCommandBg : StoryCommandBase
 				// empty one makes float.Parse throw.
 				if (m_dataScenario.mArg4 != string.Empty || m_dataScenario.mArg5 != string.Empty)
 				{
-					m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : storyLayerData.mX);
-					m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : storyLayerData.mY);
+					m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : storyLayerData.mX, System.Globalization.CultureInfo.InvariantCulture);
+					m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : storyLayerData.mY, System.Globalization.CultureInfo.InvariantCulture);
 				}
 				else
 				{
-					m_x = float.Parse(storyLayerData.mX);
-					m_y = float.Parse(storyLayerData.mY);
+					m_x = float.Parse(storyLayerData.mX, System.Globalization.CultureInfo.InvariantCulture);
+					m_y = float.Parse(storyLayerData.mY, System.Globalization.CultureInfo.InvariantCulture);
 				}
-				m_bg.transform.localPosition = new Vector3(m_x, m_y, float.Parse(storyLayerData.mZ));
+				m_bg.transform.localPosition = new Vector3(m_x, m_y, float.Parse(storyLayerData.mZ, System.Globalization.CultureInfo.InvariantCulture));
 			}
 			else if (!m_bgMain.gameObject.activeSelf)
 			{
@@ -90,7 +90,7 @@ public class StoryCommandBg : StoryCommandBase
 			float mDuration = 0.5f;
 			if (m_dataScenario.mArg6 != string.Empty)
 			{
-				mDuration = float.Parse(m_dataScenario.mArg6);
+				mDuration = float.Parse(m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			m_engine.fadeManager.Fade(m_dataScenario.mPageCtrl, StoryFadePlayer.FadeType.FadeIn, m_bgMain.spriteRenderer, mDuration);
 		}

@@ -139,21 +139,21 @@ public class StoryCommandCharacter : StoryCommandBase
 				}
 				if (m_dataScenario.mArg4 != string.Empty || m_dataScenario.mArg5 != string.Empty)
 				{
-					m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : value2.mX);
-					m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : value2.mY);
+					m_x = float.Parse((m_dataScenario.mArg4 != string.Empty) ? m_dataScenario.mArg4 : value2.mX, System.Globalization.CultureInfo.InvariantCulture);
+					m_y = float.Parse((m_dataScenario.mArg5 != string.Empty) ? m_dataScenario.mArg5 : value2.mY, System.Globalization.CultureInfo.InvariantCulture);
 				}
 				else
 				{
-					m_x = float.Parse(value2.mX);
-					m_y = float.Parse(value2.mY);
+					m_x = float.Parse(value2.mX, System.Globalization.CultureInfo.InvariantCulture);
+					m_y = float.Parse(value2.mY, System.Globalization.CultureInfo.InvariantCulture);
 				}
-				Vector3 position = new Vector3(m_x, m_y, float.Parse(value2.mZ));
+				Vector3 position = new Vector3(m_x, m_y, float.Parse(value2.mZ, System.Globalization.CultureInfo.InvariantCulture));
 				m_chrMain.Init(value.mFileName, value.mFaceFileName, position);
 				m_chrObject.SetActive(true);
 				float mDuration = 0.5f;
 				if (m_dataScenario.mArg6 != string.Empty)
 				{
-					mDuration = float.Parse(m_dataScenario.mArg6);
+					mDuration = float.Parse(m_dataScenario.mArg6, System.Globalization.CultureInfo.InvariantCulture);
 				}
 				m_chrMain.FadeIn(m_dataScenario.mPageCtrl, mDuration);
 			}
