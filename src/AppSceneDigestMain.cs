@@ -571,9 +571,9 @@ public class AppSceneDigestMain : AppScene<AppSceneDigestMain>, IAppScene
 			string _stPath = this.digestSoundDataList[_keysSound[i]].mType + "/" + this.digestSoundDataList[_keysSound[i]].mCueSheet;
 			AppCueSheet _appCueSheet = MonoSingleton<AppCueSheetManager>.Instance.addCueSheetList(this.digestSoundDataList[_keysSound[i]].mCueSheet, false, _stPath, null);
 			// Volume, fade and seek values are stored as text and parsed with float.Parse in the
-			// current culture. A malformed value throws here.
-			_appCueSheet.SetStatus(float.Parse(this.digestSoundDataList[_keysSound[i]].mVolume), false, float.Parse(this.digestSoundDataList[_keysSound[i]].mFadeInTime), float.Parse(this.digestSoundDataList[_keysSound[i]].mFadeOutTime));
-			_appCueSheet.setSeek(float.Parse(this.digestSoundDataList[_keysSound[i]].mSeekSecond));
+			// invariant culture. A malformed value throws here.
+			_appCueSheet.SetStatus(float.Parse(this.digestSoundDataList[_keysSound[i]].mVolume, System.Globalization.CultureInfo.InvariantCulture), false, float.Parse(this.digestSoundDataList[_keysSound[i]].mFadeInTime, System.Globalization.CultureInfo.InvariantCulture), float.Parse(this.digestSoundDataList[_keysSound[i]].mFadeOutTime, System.Globalization.CultureInfo.InvariantCulture));
+			_appCueSheet.setSeek(float.Parse(this.digestSoundDataList[_keysSound[i]].mSeekSecond, System.Globalization.CultureInfo.InvariantCulture));
 			// Cue sheets are keyed by mSeq, so two sound rows with the same mSeq throw.
 			// setSoundData would already have thrown on that.
 			this.appCueSheetList.Add(this.digestSoundDataList[_keysSound[i]].mSeq, _appCueSheet);

@@ -399,7 +399,7 @@ public class DigestMainManager : BaseFluxManager<DigestMainManager>
 					// Times are stored as strings and parsed every frame. A value that float.Parse
 					// rejects throws here. For example, mStartSecond "1.5" starts the cue once the
 					// timer reaches 1.5 s.
-					if (float.Parse(AppScene<AppSceneDigestMain>.Instance.digestSoundDataList[_keysSound[i]].mStartSecond) <= m_timer
+					if (float.Parse(AppScene<AppSceneDigestMain>.Instance.digestSoundDataList[_keysSound[i]].mStartSecond, System.Globalization.CultureInfo.InvariantCulture) <= m_timer
 						&& !(playList.Contains(AppScene<AppSceneDigestMain>.Instance.digestSoundDataList[_keysSound[i]].mSeq)))
 					{
 						playList.Add(AppScene<AppSceneDigestMain>.Instance.digestSoundDataList[_keysSound[i]].mSeq);
@@ -416,7 +416,7 @@ public class DigestMainManager : BaseFluxManager<DigestMainManager>
 					}
 					// Stop is issued on every frame after the end time, not once. It is also
 					// applied to entries whose start was never reached.
-					if (float.Parse(AppScene<AppSceneDigestMain>.Instance.digestSoundDataList[_keysSound[i]].mEndSecond) <= m_timer)
+					if (float.Parse(AppScene<AppSceneDigestMain>.Instance.digestSoundDataList[_keysSound[i]].mEndSecond, System.Globalization.CultureInfo.InvariantCulture) <= m_timer)
 					{
 						AppScene<AppSceneDigestMain>.Instance.appCueSheetList[AppScene<AppSceneDigestMain>.Instance.digestSoundDataList[_keysSound[i]].mSeq].stop(_name, false);
 					}
