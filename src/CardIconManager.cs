@@ -337,7 +337,7 @@ public class CardIconManager : MonoSingleton<CardIconManager>
 			{
 				// double.Parse throws if parameter_coefficient is not a valid number, so a
 				// malformed master value aborts the whole rebuild.
-				double value = double.Parse(boostCardObject.parameter_coefficient);
+				double value = double.Parse(boostCardObject.parameter_coefficient, System.Globalization.CultureInfo.InvariantCulture);
 				cardParamator = SysMaster.GetCardParamator(uCardObject.card_id, uCardObject.card_level, uCardObject.specialtraining, value);
 			}
 			else

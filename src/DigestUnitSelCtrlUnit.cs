@@ -689,7 +689,7 @@ public class DigestUnitSelCtrlUnit : MonoBehaviour
         {
             // The boost card coefficient comes in as a string; a value that will not parse throws
             // here.
-            cardBoostNum = double.Parse(tupBoostCardInfo.parameter_coefficient);
+            cardBoostNum = double.Parse(tupBoostCardInfo.parameter_coefficient, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         SysMaster.CardParamator cardParamator = SysMaster.GetCardParamator(cardId_, cardLevel_, specialtraining_, cardBoostNum);

@@ -139,9 +139,9 @@ public class DigestUnitSelDataManager : MonoSingleton<DigestUnitSelDataManager>
 		if (boostCardInfo != null)
 		{
 			boostFlag = true;
-			// double.Parse throws if parameter_coefficient is null or not a number; it also reads
-			// the string with the current culture.
-			parameterCoefficient = double.Parse(boostCardInfo.parameter_coefficient);
+			// double.Parse throws if parameter_coefficient is null or not a number; it reads
+			// the string with the invariant culture.
+			parameterCoefficient = double.Parse(boostCardInfo.parameter_coefficient, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		guestInfo.boostFlag = boostFlag;
@@ -219,7 +219,7 @@ public class DigestUnitSelDataManager : MonoSingleton<DigestUnitSelDataManager>
 			if (boostCardInfo != null)
 			{
 				boostFlag = true;
-				parameterCoefficient = double.Parse(boostCardInfo.parameter_coefficient);
+				parameterCoefficient = double.Parse(boostCardInfo.parameter_coefficient, System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			guestInfo.boostFlag = boostFlag;

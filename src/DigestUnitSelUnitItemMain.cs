@@ -416,7 +416,7 @@ public class DigestUnitSelUnitItemMain : MonoBehaviour
 		double? result = null;
 		if (mEventBoostCardObject != null)
 		{
-			result = double.Parse(mEventBoostCardObject.parameter_coefficient);
+			result = double.Parse(mEventBoostCardObject.parameter_coefficient, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return result;

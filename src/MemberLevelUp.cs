@@ -37,7 +37,7 @@ public class MemberLevelUp : MonoBehaviour
 		staticMenu.SetPageTop(back);
 
 		// スキル経験値の倍率は通常時 (大成功の倍率は演出側で掛ける)
-		double magnification = double.Parse(Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.result_bonus.normal);
+		double magnification = double.Parse(Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.result_bonus.normal, System.Globalization.CultureInfo.InvariantCulture);
 		m_info.Init(MonoSingleton<MemberManager>.Instance.LoadUCardObj(), magnification, m_btnLevelUp.GrayedOut, m_btnLevelUp.GrayedOutRelease, null, null);
 		m_anime.In(AppUICollider.Off);
 	}

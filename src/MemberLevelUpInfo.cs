@@ -63,12 +63,12 @@ public class MemberLevelUpInfo : MonoBehaviour
     #region プロパティ
 
     #region カード価格計算用
-    private double CoinCoefficient { get { return double.Parse( Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.coin_coefficient.coefficient ); } }
+    private double CoinCoefficient { get { return double.Parse( Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.coin_coefficient.coefficient , System.Globalization.CultureInfo.InvariantCulture); } }
     #endregion
     #region 経験値
-    private double AttrBonus { get { return double.Parse( Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.attr_bonus ); } }
+    private double AttrBonus { get { return double.Parse( Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.attr_bonus , System.Globalization.CultureInfo.InvariantCulture); } }
 	private int BasicVal { get { return Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.basic_val[m_basicVal]; } }//レアリティ
-	private double CarryExpCoefficient { get { return double.Parse( Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.carry_exp_coefficient[m_carryExpCoefficient] ); } }//レアリティ
+	private double CarryExpCoefficient { get { return double.Parse( Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.carry_exp_coefficient[m_carryExpCoefficient] , System.Globalization.CultureInfo.InvariantCulture); } }//レアリティ
 	private int Exclusive { get { return Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.exp.exclusive[m_exclusive]; } }
 	#endregion
 	#region カード強化時必要経験値
@@ -475,7 +475,7 @@ public class MemberLevelUpInfo : MonoBehaviour
 						{
 							m_levelMaxFlag = true;
 
-							double coef = double.Parse(Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.coin_coefficient.coefficient);
+							double coef = double.Parse(Comm.ApiCommManager.Instance.DataStoreReader.lowData.card.selftraining.coin_coefficient.coefficient, System.Globalization.CultureInfo.InvariantCulture);
 							costList[i] -= pastCardExpTotal * coef;
 							result.totalGetExp -= pastCardExpTotal;
 							pastCardExpTotal = (uint)(levelUpBasicVal + levelUpLevelCoefficient * (result.addLevel + m_uCardObj.card_level + 1));

@@ -1401,7 +1401,7 @@ public class SortFilterCommon {
         // The coefficient is parsed only when the caller asks for boosted parameters and the card
         // has a boost entry. Otherwise null is passed to GetCardParamator.
         if (cardparam.boostObj != null && isBoostParam_ )
-            boostParam = double.Parse(cardparam.boostObj.parameter_coefficient);
+            boostParam = double.Parse(cardparam.boostObj.parameter_coefficient, System.Globalization.CultureInfo.InvariantCulture);
 
         // Cards with no boost entry get 0, so under a BoostBounsPoint sort they group together
         // with cards that have a 0 bonus.

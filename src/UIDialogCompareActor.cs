@@ -93,8 +93,8 @@ public class UIDialogCompareActor : UIDialogMemberChange
             if(m_isBoostParam)
             {
                 // parameter_coefficient is a string here; double.Parse throws if it is not a
-                // number in the current culture.
-                inCardDetailDialog(u_card, null, null, double.Parse(boostCard.parameter_coefficient), (UICardIcon.SeasonBadge)boostCard.boost_type);
+                // number in the invariant culture.
+                inCardDetailDialog(u_card, null, null, double.Parse(boostCard.parameter_coefficient, System.Globalization.CultureInfo.InvariantCulture), (UICardIcon.SeasonBadge)boostCard.boost_type);
             }
             else
             {

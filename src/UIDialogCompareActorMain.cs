@@ -272,7 +272,7 @@ public class UIDialogCompareActorMain : UIDialogSelectActorMain
         param = SysMaster.GetCardParamator( u_card.card_id, 
                                             u_card.card_level, 
                                             u_card.specialtraining,
-                                            double.Parse(boostCard.parameter_coefficient) );
+                                            double.Parse(boostCard.parameter_coefficient, System.Globalization.CultureInfo.InvariantCulture) );
       } else {
         param = SysMaster.GetCardParamator( u_card.card_id, 
                                             u_card.card_level, 

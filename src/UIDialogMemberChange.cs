@@ -715,7 +715,7 @@ public class UIDialogMemberChange : UIDialog
             {
                 if(m_isBoostParam)
                 {
-                    inCardDetailDialog(u_card, null, null, double.Parse(boostCard.parameter_coefficient), (UICardIcon.SeasonBadge)boostCard.boost_type);
+                    inCardDetailDialog(u_card, null, null, double.Parse(boostCard.parameter_coefficient, System.Globalization.CultureInfo.InvariantCulture), (UICardIcon.SeasonBadge)boostCard.boost_type);
                 }
                 else
                 {
