@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -55,6 +56,32 @@ public class SoundTests
 		{
 			EngineLoop.Reset();
 			foreach (var file in files) File.Delete(file);
+		}
+	}
+
+	// My Page's voice sheets are keyed by favourite slot, and a slot may be empty.
+	[Fact]
+	public void MypageVoiceSheetsLoadWhenAFavouriteSlotIsEmpty()
+	{
+		var basic = SysSound.GetBasicBgm();
+		string acb = PlaceSheet(basic.cueSheetPath);
+		try
+		{
+			new GameObject("Resource").AddComponent<AppSaveDataManager>();
+			var app = new GameObject("App");
+			app.AddComponent<AppCueSheetManager>();
+			app.AddComponent<AppUser>();
+			var voice = new GameObject("MypageVoiceManager").AddComponent<MypageVoiceManager>();
+			voice.charaCueSheetInfoDic.Add(2, new List<SysSound.CueSheetInfo> { basic, basic });
+
+			voice.AddCueSheet();
+			Assert.Equal(2, voice.charaCueSheetDic.Count);
+			Assert.NotNull(MonoSingleton<AppCueSheetManager>.Instance.getCueSheet(basic.cueSheetName));
+		}
+		finally
+		{
+			EngineLoop.Reset();
+			File.Delete(acb);
 		}
 	}
 }

@@ -112,4 +112,37 @@ public class StoryEngineTests
 			EngineLoop.Reset();
 		}
 	}
+
+	// Scenario numbers are written with a dot whatever the device's number format, and an effect row naming no known
+	// effect does nothing: a wait written 0.5 (it holds half that) ends the scenario within half a second.
+	[Fact]
+	public void ScenarioOnADecimalCommaDeviceSkipsUnknownEffectsAndWaitsItsWrittenTime()
+	{
+		var culture = System.Globalization.CultureInfo.CurrentCulture;
+		try
+		{
+			System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			new GameObject("Resource").AddComponent<AppSaveDataManager>();
+			new GameObject("App").AddComponent<AppBasicCueSheet>();
+			new GameObject("StoryMain").AddComponent<AppSceneStoryMain>().storyViewerFlag = true;
+			var master = new StoryBasicDataSet(); master.Clear();
+			var basic = new StoryBasicDataSet(); basic.Clear();
+			var scenario = new StoryScenarioDataSet(); scenario.Clear();
+			scenario.Add(new StoryScenarioDataList { mSheetName = "Scenario", mScenarioDataList = new List<StoryScenarioData> {
+				Row("*StartLabel"), Row("EffIn", arg1: "NoSuchEffect"), Row("EffOut", arg1: "NoSuchEffect"), Row("Wait", arg6: "0.5"), Row("StoryEnd"),
+			} });
+			var loader = MonoSingleton<StoryDataLoader>.Instance;
+			loader.Init(master, basic, scenario);
+			StoryEngine engine = StoryEngine.Instance;
+			engine.Init("test", Panel<StoryMain>(), Panel<StoryMonologueMain>(), Panel<StoryTapAreaMain>(), Panel<StoryFilterMain>(), new GameObject("3D").AddComponent<Story3DMain>(), loader, Panel<StoryLimeMain>(), Panel<StoryInsteMain>(), false);
+
+			Frames(30);
+			Assert.False(engine.scenarioPlayer.isPlayingScenario);
+		}
+		finally
+		{
+			System.Globalization.CultureInfo.CurrentCulture = culture;
+			EngineLoop.Reset();
+		}
+	}
 }

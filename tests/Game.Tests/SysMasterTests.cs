@@ -1,3 +1,4 @@
+using Comm.Core.Api.GenericObjects.Master.MEvent;
 using Comm.Core.Api.GenericObjects.Master.MItem;
 using Comm.Core.Api.GenericObjects.Master.MScout;
 using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot;
@@ -5,9 +6,10 @@ using Comm.Core.Api.GenericObjects.Others.ItemEventInfoRoot.ItemEventInfo;
 using UnityEngine;
 using Xunit;
 
-// The scout's bonus letter: the other item among the draw's rewards whose effect is the scout letter.
+// SysMaster's lookups in the master data.
 public class SysMasterTests
 {
+	// The scout's bonus letter: the other item among the draw's rewards whose effect is the scout letter.
 	[Fact]
 	public void TheTenDrawsBonusLetterIsTheScoutLetterItem()
 	{
@@ -26,6 +28,26 @@ public class SysMasterTests
 			};
 
 			Assert.Same(letter, SysMaster.GetScoutBonusLetterInfo(7, 10));
+		}
+		finally
+		{
+			EngineLoop.Reset();
+		}
+	}
+
+	// The event table is ordered by program: the one petit event is found wherever it stands.
+	[Fact]
+	public void ThePetitEventIsFoundInTheEventTableOrderedByProgram()
+	{
+		new GameObject("Resource").AddComponent<Comm.ApiCommManager>();
+		try
+		{
+			var petit = new MEventObject { event_id = 1, program_id = 1, event_type = (int)Sys.EventType.Petit };
+			SysMaster.Instance.m_event = new[] { petit,
+				new MEventObject { event_id = 2, program_id = 2, event_type = 1 },
+				new MEventObject { event_id = 3, program_id = 3, event_type = 2 } };
+
+			Assert.Same(petit, SysMaster.GetPetitEventObject());
 		}
 		finally
 		{
