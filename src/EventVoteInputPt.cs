@@ -199,7 +199,7 @@ public sealed class EventVoteInputPt : EventVoteChrMainBase
   {
     if ((UnityEngine.Object) this.m_dialogInput == (UnityEngine.Object) null)
       this.m_dialogInput = UIDialogManager.CreateInput_oneLine_Integer(8, new System.Action<string>(this.onInput), App.UI.Fore, "EventVoteChrMain");
-    this.m_dialogInput.In(this.m_inputPt.ToString(), (GameObjectDelegate) null, (GameObjectDelegate) null);
+    this.m_dialogInput.In(this.m_inputPt.ToString(), null, null);
   }
 
   private void onInput(string str)

@@ -66,7 +66,7 @@ public class TitleUserPolicyMain : TitleDialog
     if (Proc.Func != null)
       return;
     if ((UnityEngine.Object) this.m_dialogPolicy == (UnityEngine.Object) null)
-      this.m_dialogPolicy = UIDialogManager.CreateWebView((Action) null, 13, "Title", string.Empty);
+      this.m_dialogPolicy = UIDialogManager.CreateWebView(null, 13, "Title", string.Empty);
     this.m_dialogPolicy.In();
   }
 
