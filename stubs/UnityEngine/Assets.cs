@@ -124,7 +124,7 @@ namespace UnityEngine
 				return null;
 			var placeholder = type.IsAssignableFrom(typeof(Texture2D)) ? new Texture2D(2, 2)
 				: type == typeof(Sprite) ? Sprite.Create(new Texture2D(2, 2), new Rect(0f, 0f, 2f, 2f), Vector2.zero)
-				: type == typeof(Material) ? new Material((Shader)null)
+				: type == typeof(Material) ? new Material(null)
 				: (Object)Activator.CreateInstance(type, true);
 			placeholder.name = Path.GetFileNameWithoutExtension(path);
 			return placeholder;

@@ -23,19 +23,19 @@ namespace MsgPack.Serialization
 		public static int? UnpackNullableInt32Value(Unpacker unpacker, Type objectType, string memberName)
 		{
 			object v = unpacker.ReadScalar();
-			return v == null ? (int?)null : Convert.ToInt32(v);
+			return v == null ? null : Convert.ToInt32(v);
 		}
 
 		public static long? UnpackNullableInt64Value(Unpacker unpacker, Type objectType, string memberName)
 		{
 			object v = unpacker.ReadScalar();
-			return v == null ? (long?)null : Convert.ToInt64(v);
+			return v == null ? null : Convert.ToInt64(v);
 		}
 
 		public static uint? UnpackNullableUInt32Value(Unpacker unpacker, Type objectType, string memberName)
 		{
 			object v = unpacker.ReadScalar();
-			return v == null ? (uint?)null : Convert.ToUInt32(v);
+			return v == null ? null : Convert.ToUInt32(v);
 		}
 	}
 }
