@@ -206,13 +206,13 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
                 maxItemTabNum = (displayNum > haveItemNum) ? haveItemNum : displayNum;
 
                 switch (item_id) {
-                    case (int)Sys.ItemID.Kameman:
-                    case (int)Sys.ItemID.Limit_Kameman:
+                    case Sys.ItemID.Kameman:
+                    case Sys.ItemID.Limit_Kameman:
                         if (maxItemTabNum > MaxKamemanNum) maxItemTabNum = MaxKamemanNum;
                         break;
 
-                    case (int)Sys.ItemID.KamemaxBox:
-                    case (int)Sys.ItemID.Limit_KamemanBox:
+                    case Sys.ItemID.KamemaxBox:
+                    case Sys.ItemID.Limit_KamemanBox:
                         if (maxItemTabNum > MaxKamemanBoxNum) maxItemTabNum = MaxKamemanBoxNum;
                         break;
                 }
@@ -295,7 +295,7 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
         /// Only the two KAMEMAN kinds get detail text; the boxes get null.
         /// </summary>
         private string getItemDetail(int item_id, int item_num) {
-            if (item_id == (int)Sys.ItemID.Limit_Kameman) {
+            if (item_id == Sys.ItemID.Limit_Kameman) {
 
                 var text1 = SysString.GetItemText(FixedStringAppStringD_ItemText.ID.ItemText036_01);
                 string text2 = string.Format(
@@ -306,7 +306,7 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
 
                 return text1 + text2;
             }
-            else if (item_id == (int)Sys.ItemID.Kameman) {
+            else if (item_id == Sys.ItemID.Kameman) {
 
                 var text1 = SysString.GetItemText(FixedStringAppStringD_ItemText.ID.ItemText006_01);
                 string text2 = string.Format(
@@ -386,16 +386,16 @@ public class UIDialogRecoverSpScrollMain : MonoBehaviour {
                 UItemObject i_UItemObject = userItems[i];
 
                 switch (i_UItemObject.item_id) {
-                    case (int)Sys.ItemID.Limit_Kameman:
+                    case Sys.ItemID.Limit_Kameman:
                         itemObjSecretKameman = i_UItemObject;
                         break;
-                    case (int)Sys.ItemID.Limit_KamemanBox:
+                    case Sys.ItemID.Limit_KamemanBox:
                         itemObjSecretKamemanBox = i_UItemObject;
                         break;
-                    case (int)Sys.ItemID.Kameman:
+                    case Sys.ItemID.Kameman:
                         itemObjKameman = i_UItemObject;
                         break;
-                    case (int)Sys.ItemID.KamemaxBox:
+                    case Sys.ItemID.KamemaxBox:
                         itemObjKamemanBox = i_UItemObject;
                         break;
                 }
