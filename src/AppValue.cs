@@ -76,11 +76,10 @@ public class AppValue {
 		if (IsFloat(key)) {
 			// Values within 0.001 of the stored one count as unchanged. With 1.0 stored, setting
 			// 1.0005 returns without writing or marking a change.
-			float sv = val;
 			float dv = m_floats[key];
 			const float DELTA = 0.001f;
 			
-			if (dv-DELTA <= sv && sv <= dv+DELTA) {
+			if (dv-DELTA <= val && val <= dv+DELTA) {
 				return;
 			}
 		}
