@@ -929,11 +929,11 @@ public static class SysMaster
     public static MEventObject GetPetitEventObject()
     {
         if (master.m_event == null || master.m_event.Length == 0) return null;
-        // 5 is the event_type searched for here, as the summary describes. If several events share
-        // the type, the first one in table order is returned.
+        // Sys.EventType.Petit (5) is the event_type searched for here, as the summary describes. If
+        // several events share the type, the first one in table order is returned.
         foreach (var obj in master.m_event)
         {
-            if (obj.event_type == 5) return obj;
+            if (obj.event_type == (int)Sys.EventType.Petit) return obj;
         }
         return null;
     }
