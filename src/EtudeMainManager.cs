@@ -119,7 +119,7 @@ public class EtudeMainManager : MonoBehaviour
 		// アイテム（初クリア報酬）
 		if (m_inner.m_getFirstItemList != null && m_inner.m_getFirstItemList.Length > 0) {
 			wait = true;
-			UIDialogManager.CreateReward(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Dialog, 1574),
+			UIDialogManager.CreateReward(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Dialog, (int)FixedStringAppStringDialog.ID.Di_Dialog_Reward_Title01),
 				m_inner.m_getFirstItemList[0].itemType, m_inner.m_getFirstItemList[0].num, m_inner.m_getFirstItemList[0].id,
 				() => wait = false, App.UI.Front, AppSceneEtudeMain.TagName).In((go_) => { });
 			while (wait) yield return null;
@@ -157,7 +157,7 @@ public class EtudeMainManager : MonoBehaviour
 		var reward_ = m_inner.m_eventReward.item_event_info[m_eventPtRewardIndex];
 		if (m_eventRewardDialog == null) {
 			m_eventRewardDialog = UIDialogManagerEvent.CreateGetRewardEventPt(
-				string.Format(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Dialog, 4400), SysString.GetEventPointName(m_inner.m_eventPointNameId)),
+				string.Format(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Dialog, (int)FixedStringAppStringDialog.ID.Di_Dialog_EventTitle04), SysString.GetEventPointName(m_inner.m_eventPointNameId)),
 				() => {
 					m_eventPtRewardIndex++;
 					eventPtRewardDialog(finishDel_);
@@ -172,9 +172,9 @@ public class EtudeMainManager : MonoBehaviour
 		// Reward type 26 passes the event id (the program's event, as the screen looks it up).
 		if (reward_.type == 26) {
 			eventId = SysMaster.GetEventObject(m_inner.m_programId).event_id;
-			detailMsg = string.Format(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Dialog, 3896), reward_.min_event_point.ToString("#,0"));
+			detailMsg = string.Format(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Dialog, (int)FixedStringAppStringDialog.ID.Di_Dialog_EventText03), reward_.min_event_point.ToString("#,0"));
 		} else {
-			detailMsg = string.Format(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Dialog, 4401), reward_.min_event_point.ToString("#,0"), SysString.GetEventUnitName(m_inner.m_unitNameId));
+			detailMsg = string.Format(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Dialog, (int)FixedStringAppStringDialog.ID.Di_Dialog_EventText06), reward_.min_event_point.ToString("#,0"), SysString.GetEventUnitName(m_inner.m_unitNameId));
 		}
 		m_eventRewardDialog.In(eventId, detailMsg, reward_);
 	}
@@ -209,14 +209,14 @@ public class EtudeMainManager : MonoBehaviour
 				int errorId;
 				switch (statusCode) {
 					case Comm.Api.enStatusCode.OK:
-						m_friendRequestEndDialog = UIDialogManager.CreateSimple_Mi(UIDialog.Icon.None, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.DigestMain, 959), FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.DigestMain, 960), FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, 921), (go_) => {
+						m_friendRequestEndDialog = UIDialogManager.CreateSimple_Mi(UIDialog.Icon.None, FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.DigestMain, (int)FixedStringAppStringDigestMain.ID.Dgm_Dialog_Title02), FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.DigestMain, (int)FixedStringAppStringDigestMain.ID.Dgm_Dialog_Text02), FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.Cmn, (int)FixedStringAppStringCmn.ID.Btn_Close), (go_) => {
 							m_friendRequestEndDialog.Out((outAnimeGo) => { finishDel_(); });
 						}, App.UI.Front, AppSceneEtudeMain.TagName);
 						m_friendRequestEndDialog.In();
 						return;
-					case Comm.Api.enStatusCode.PlayerNotFound: errorId = 2533; break;			// プレイヤーが存在しない
-					case Comm.Api.enStatusCode.AlreadyFriendRequest: errorId = 2535; break;	// 申請済み
-					case Comm.Api.enStatusCode.AlreadyFriend: errorId = 2534; break;			// すでにフレンド
+					case Comm.Api.enStatusCode.PlayerNotFound: errorId = (int)FixedStringAppStringD_Error.ID.Error_016; break;			// プレイヤーが存在しない
+					case Comm.Api.enStatusCode.AlreadyFriendRequest: errorId = (int)FixedStringAppStringD_Error.ID.Error_018; break;	// 申請済み
+					case Comm.Api.enStatusCode.AlreadyFriend: errorId = (int)FixedStringAppStringD_Error.ID.Error_017; break;			// すでにフレンド
 					default:
 						DialogNetworkError.OpenTop(statusCode);
 						return;
@@ -224,7 +224,7 @@ public class EtudeMainManager : MonoBehaviour
 				UIDialogManager.CreateError(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.D_Error, errorId), () => { finishDel_(); }, App.UI.Fore, AppSceneEtudeMain.TagName).In();
 			});
 		};
-		FriendDialogConfirm.CreateIn(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.DigestMain, 957), FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.DigestMain, 958),
+		FriendDialogConfirm.CreateIn(FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.DigestMain, (int)FixedStringAppStringDigestMain.ID.Dgm_Dialog_Title01), FixedStringManager.Instance.GetString(FixedStringAppCategory.ID.DigestMain, (int)FixedStringAppStringDigestMain.ID.Dgm_Dialog_Text01),
 			AppSceneEtudeMain.TagName, buttonDel, (ui) => {
 				m_dialogConfirm = ui;
 				m_dialogConfirm.Init(AppSceneEtudeMain.TagName, (data) => { StaticDialog.CardDetail_InOtherCard(data.id, data.lv, data.intimacy, data.training, data.skillLvStar, data.skillLvAdlib); });
