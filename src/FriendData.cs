@@ -4,7 +4,7 @@ using Comm.Core.Api.GenericObjects.Master.MCard;
 using Comm.Core.Api.GenericObjects.Master.MChara;
 using System;
 using System.Collections.Generic;
-using D = Comm.Core.Api.GenericObjects.Others.FriendList;
+using FriendList = Comm.Core.Api.GenericObjects.Others.FriendList;
 
 /// <summary>フレンドデータ</summary>
 public class FriendData
@@ -80,7 +80,7 @@ public class FriendData
     /// Builds one FriendData per server entry; a null array gives an empty list. index keeps the
     /// entry's position in the server array.
     /// </summary>
-    static List<FriendData> createData(D.FriendListObject[] friends)
+    static List<FriendData> createData(FriendList.FriendListObject[] friends)
     {
         var add = new List<FriendData>();
 
