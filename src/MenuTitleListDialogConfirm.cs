@@ -63,7 +63,7 @@ public class MenuTitleListDialogConfirm : MenuTitleListDialogBase
             mainObj.BtnMain.btn.SetActive( true );
             mainObj.BtnSub.btn.SetActive( true );
 
-            // AddEventClick runs each time Set or BtnChange runs, so the handlers may add up.
+            // AddEventClick replaces each button's handler, so only the latest Set's actions run.
             mainObj.BtnMain.AddEventClick( this.m_clickMain );
             mainObj.BtnSub.AddEventClick( this.m_clickSub );
 

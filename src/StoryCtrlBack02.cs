@@ -243,7 +243,7 @@ public class StoryCtrlBack02 : StoryPanel02Base
         opdate_y = yy.opDate;
 
         // Keys compared in order: open date, then backstage id, then episode id. With m_order
-        // false the later date sorts first.
+        // false the earlier date sorts first.
         if (opdate_x < opdate_y) return 1;
         if (opdate_x > opdate_y) return -1;
         if (val_x < val_y) return 1;

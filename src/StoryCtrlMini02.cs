@@ -65,7 +65,7 @@ public class StoryCtrlMini02 : StoryPanel02Base
 
 		m_groupId = groupId_;
 		m_chrId = chrId_;
-		// Each new list starts from the default filter and the default (newest-first) order.
+		// Each new list starts from the default filter and the default (oldest-first) order.
 		m_filterBtn6Value = AppScene<AppSceneStory>.Instance.storyUtil.GetDefaultBtnStoryFilter (StoryUtil.StoryFilterType.Mini);
 		m_order = false;
 
@@ -185,7 +185,7 @@ public class StoryCtrlMini02 : StoryPanel02Base
 	}
 
 	/// <summary>
-	/// Sorts by opDate, then programId, lessonId and lessonEpisodeId. With m_order false the newest
+	/// Sorts by opDate, then programId, lessonId and lessonEpisodeId. With m_order false the oldest
 	/// comes first, and true reverses it. opDate is compared as a string, so dates only sort
 	/// correctly when they share one fixed-width format.
 	/// </summary>
