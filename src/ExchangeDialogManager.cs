@@ -169,21 +169,21 @@ public class ExchangeDialogManager : MonoSingleton<ExchangeDialogManager>
         }
 
         var icon = UIDialog.Icon.Reward;
-        var isGetVoice = info.type == 24;
-        var isGetMovie = info.type == 25;
+        var isGetVotePoint = info.type == (int)Sys.ItemType.VotePoint;
+        var isGetVoiceSet = info.type == (int)Sys.ItemType.VoiceSet;
         var title = SysString.GetExchange(FixedStringAppStringExchange.ID.Ec_Dialog_Title02);
         var text = string.Empty;
 
-        // over_flag 1 or a card result always uses Text02, ahead of the voice and movie texts.
-        if (over_flag == 1 || info.type == 20)
+        // over_flag 1 or a card result always uses Text02, ahead of the vote point and voice set texts.
+        if (over_flag == 1 || info.type == (int)Sys.ItemType.Card)
         {
             text = SysString.GetExchange(FixedStringAppStringExchange.ID.Ec_Dialog_Text02);
         }
-        else if(isGetVoice)
+        else if(isGetVotePoint)
         {
             text = SysString.GetExchange(FixedStringAppStringExchange.ID.Ec_Dialog_Text07);
         }
-        else if (isGetMovie)
+        else if (isGetVoiceSet)
         {
             text = SysString.GetExchange(FixedStringAppStringExchange.ID.Ec_Dialog_Text08);
         }
@@ -193,9 +193,9 @@ public class ExchangeDialogManager : MonoSingleton<ExchangeDialogManager>
         }
         var uiText = string.Format(text, strItemName);
 
-        // Only type 25 opens the dialog with the extra button. Type 24 picks its own text but
+        // Only a voice set opens the dialog with the extra button. A vote point picks its own text but
         // still shows the simple dialog.
-        if (isGetMovie)
+        if (isGetVoiceSet)
         {
             InResultExchangeVoice(title, uiText
                 , AppScene<AppSceneExchange>.Instance.RefreshList
