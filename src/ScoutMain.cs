@@ -162,12 +162,10 @@ public class ScoutMain : MonoBehaviour {
 		}
 
 		//　リストから表示しないガチャを削除
-		int removeCount = 0;
 		for (int i = 0; i < removeList.Count; i++) {
 			// Each marked Choice entry is removed by reference, so earlier removals do not
 			// change which item is removed.
 			sortScoutTypeList.Remove(removeScoutList[i]);
-			removeCount++;
 		}
 
 		sortScoutTypeListCount = sortScoutTypeList.Count;
