@@ -504,10 +504,10 @@ public class PerformanceMain : MonoBehaviour
 		m_proc.FuncUpdate = () => {
 			if (MonoSingleton<PerformanceFluxManager>.Instance.IsShowPlaying)
 			{
+				m_proc.Func = null;
 				m_ui.In(() => {
 					m_proc.Func = inGameUpdate;
 				});	
-				m_proc.Func = null;
 			}
 		};
 	}

@@ -448,6 +448,39 @@ public class ScreenTests : IDisposable
 		NoException();
 	}
 
+	[Fact]
+	public void PerformanceGoesIntoTheShowWhenItsPanelsAreAlreadyIn()
+	{
+		// The show screen's managers and its panels, as AppScenePerformance sets them up, on the App's managers.
+		StartApp(() => { });
+		EngineLoop.RunFrame();
+		var managers = new GameObject("Performance");
+		var flux = managers.AddComponent<PerformanceFluxManager>();
+		var time = managers.AddComponent<PerformanceTimeManager>();
+		var go = new GameObject("PerformanceMain");
+		go.SetActive(false);
+		var main = go.AddComponent<PerformanceMain>();
+		Fill(main.Ui, go, 1);
+		main.Ui.Btn.speed.labelColor.UILabelColor = new UILabelColorContainer.UILabelColors[0];
+		go.SetActive(true);
+		main.onAwake();
+		flux.SetPerformanceTimeEvent(time.SetLength);
+		time.TargetLabel(main.Ui.top.time.label);
+		main.onStart();
+		EngineLoop.RunFrame();
+
+		// The hide button tapped and released before playback: the release brings the panels in.
+		main.Ui.In();
+		EngineLoop.RunFrame();
+
+		// The show starts: the screen goes on into the show, which shows its time left.
+		MonoSingleton<FluxManager>.Instance.SetPerformanceTime(new Flux.FPerformanceTimeData { LengthTime = 10 });
+		EngineLoop.RunFrame();
+		EngineLoop.RunFrame();
+		Assert.Equal("00:10", main.Ui.top.time.label.text);
+		NoException();
+	}
+
 	/// <summary>The manifest a start downloads, listing these files, and the files as their download leaves them (empty).</summary>
 	static void Manifest(params string[] paths)
 	{
