@@ -496,7 +496,7 @@ public class AppSceneLesson : AppScene<AppSceneLesson>, IAppScene {
 			case (int)Sys.ProgramType.Event:
 			case (int)Sys.ProgramType.EventCamp:
 			case (int)Sys.ProgramType.EventVote:
-			case (int)Sys.ProgramType.EventOuting:
+			case (int)Sys.ProgramType.EventSeason:
 				//イベント演出
 				this.lessonMainEvCutin = AppUIManager.CreateInstance(lessonMainEvCutin, App.UI.Main, TagName);
 				break;
@@ -505,7 +505,7 @@ public class AppSceneLesson : AppScene<AppSceneLesson>, IAppScene {
 				this.lessonMainEtudeCutin = AppUIManager.CreateInstance(lessonMainEtudeCutin, App.UI.Main, TagName);
 				this.lessonMainRival = AppUIManager.CreateInstance(lessonMainRival, App.UI.Main, TagName);
 				break;
-			case (int)Sys.ProgramType.EventSeason:
+			case (int)Sys.ProgramType.EventOuting:
 				//おでかけ演出
 				this.lessonMainOutingCutin = AppUIManager.CreateInstance(lessonMainOutingCutin, App.UI.Main, TagName);
 				break;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -445,6 +446,38 @@ public class ScreenTests : IDisposable
 		Assert.NotNull(Comm.ApiCommManager.Instance.DataStoreReader.TippingChange);
 		Assert.NotNull(ui.GetComponentInChildren<EtudeChanceResultMain>());
 		Assert.Equal(1, Get<int?>(AppSceneActing.Instance, "m_default_program_id"));
+		NoException();
+	}
+
+	[Fact]
+	public void LessonOfAnOutingProgramMakesTheOutingCutIn()
+	{
+		// The persistent menu, the lesson screen's prefabs and its data (no characters, no graffiti).
+		MenuPrefabs();
+		foreach (var path in new[] { "LessonMain/LessonMain", "LessonMain/LessonMain_Result", "LessonMain/LessonMain_TapArea", "Dialog/TouchScreen",
+			"LessonMain/LessonMain_EvCutin", "LessonMain/LessonMain_EtudeCutin", "LessonMain/LessonMain_OutingCutin", "LessonMain/LessonMain_Rival" })
+			EngineLoop.RegisterAsset("Prefab/UI/" + path, new GameObject(Path.GetFileName(path)));
+		EngineLoop.RegisterAsset("Prefab/3D/LessonMain/Lesson_Chr", new GameObject("Lesson_Chr"));
+		EngineLoop.RegisterAsset("ScriptableObject/Lesson/LessonMain.asset", new LessonMainDataScriptableObject());
+		EngineLoop.RegisterAsset("ScriptableObject/Lesson/LessonGraffiti.asset", new LessonGraffitiDataScriptableObject());
+		StartApp(() =>
+		{
+			// Program 1, an outing program (its lesson on no spot).
+			SysMaster.Instance.m_program = new[] { new Comm.Core.Api.GenericObjects.Master.MProgram.MProgramObject { program_id = 1, program_type = (int)Sys.ProgramType.EventOuting } };
+			SysMaster.Instance.m_program_lesson_spot = new Comm.Core.Api.GenericObjects.Master.MProgramLessonSpot.MProgramLessonSpotObject[0];
+			StaticMenuObject();
+		});
+		EngineLoop.RunFrame();
+
+		// The lesson scene's Init, as the scene manager runs it for program 1.
+		var scene = new GameObject("Lesson").AddComponent<AppSceneLesson>();
+		scene.programId = 1;
+		bool done = false;
+		IEnumerator Init() { yield return scene.StartCoroutine(scene.Init()); done = true; }
+		scene.StartCoroutine(Init());
+		Run(() => done);
+		Assert.NotNull(scene.lessonMainOutingCutin);
+		Assert.Null(scene.lessonMainEvCutin);
 		NoException();
 	}
 
