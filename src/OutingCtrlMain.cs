@@ -51,7 +51,7 @@ public class OutingCtrlMain : MonoBehaviour
         public int maxCount = 5;
         private const string GaugeResult_Clear = "GaugeResult_Clear";
         private const string GaugeResult_Failure = "GaugeResult_Failure";
-        private const string GaugeResult_Off = "GaugeResult_OFf";
+        private const string GaugeResult_Off = "GaugeResult_Off";
         private const string GaugeOn = "Gauge_On";
         private const string GaugeOff = "Gauge_Off";
 
