@@ -221,15 +221,14 @@ public partial class LessonMain: MonoBehaviour {
             }
         }
         
-        // The tap prompt plays In once, then Out is restarted every frame until a tap sets
-        // _tapFlag.
+        // The tap prompt plays In, waits for a tap that sets _tapFlag, then plays Out once.
         AnimatorHelper.Get(AppScene<AppSceneLesson>.Instance.touchScreen.GetComponent<TouchScreen>().Anime.gameObject).Play("In", null, null);
         _tapFlag = false;
         while(_tapFlag == false)
         {
-            AnimatorHelper.Get(AppScene<AppSceneLesson>.Instance.touchScreen.GetComponent<TouchScreen>().Anime.gameObject).Play("Out", null, null);
             yield return 0;
         }
+        AnimatorHelper.Get(AppScene<AppSceneLesson>.Instance.touchScreen.GetComponent<TouchScreen>().Anime.gameObject).Play("Out", null, null);
 
         // The loading overlay covers the icon downloads and is removed only after every one has
         // completed.
