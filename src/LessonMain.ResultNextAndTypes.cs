@@ -581,17 +581,17 @@ public partial class LessonMain : MonoBehaviour
 
         //Tapボタンを無効化する。
         GameObject tapButton = AppScene<AppSceneLesson>.Instance.touchScreen.GetComponent<TouchScreen>().Anime.gameObject;
-        // Plays "In", then replays "Out" every frame until a tap, so the input that follows is
-        // only the final continue tap.
+        // Plays "In", then "Out" once after a tap, so the input that follows is only the final
+        // continue tap.
         AnimatorHelper.Get(tapButton).Play("In", null);
 
         // Clears any earlier tap so the screen always waits for a new one.
         _tapFlag = false;
         while (_tapFlag == false)
         {
-            AnimatorHelper.Get(tapButton).Play("Out", null);
             yield return 0;
         }
+        AnimatorHelper.Get(tapButton).Play("Out", null);
 
         // BGM停止
         stopBGM();
