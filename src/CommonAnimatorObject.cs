@@ -112,7 +112,6 @@ public class CommonAnimatorObject : MonoAutoHierarchy
 		{
 			base.gameObject.SetActive(true);
 		}
-		m_colliderOff = colliderOff;
 		// A running animation is stopped first, and its pending collider release is applied now
 		// because its finish callback will not come.
 		if (Anime.IsPlay)
@@ -123,6 +122,7 @@ public class CommonAnimatorObject : MonoAutoHierarchy
 				AppUICollider.Off();
 			}
 		}
+		m_colliderOff = colliderOff;
 		AppUICollider.On();
 		m_finishDel = finishDel;
 		Anime.Play(animeName, new GameObjectDelegate(onFinish), null);

@@ -514,6 +514,21 @@ public class ScreenTests : IDisposable
 		NoException();
 	}
 
+	[Fact]
+	public void AnimatorObjectReleasesTheInterruptedAnimationsInputBlock()
+	{
+		// The UI collider AppSceneManager holds, and a panel played by its Animator.
+		Player.Set(new GameObject("AppSceneManager").AddComponent<AppUICollider>(), "m_ui", new GameObject("Collider").AddComponent<SmartPointerObject>());
+		var panel = new GameObject("Panel").AddComponent<CommonAnimatorObject>();
+		Player.Set(panel, "m_anime", panel.gameObject.AddComponent<Animator>());
+
+		// An Out that keeps its block, started during an In that releases its own: once the Out's caller releases, input is free.
+		panel.In();
+		panel.Out(null, false);
+		AppUICollider.Off();
+		Assert.False(AppUICollider.IsOn);
+	}
+
 	/// <summary>The manifest a start downloads, listing these files, and the files as their download leaves them (empty).</summary>
 	static void Manifest(params string[] paths)
 	{
