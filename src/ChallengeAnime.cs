@@ -37,18 +37,17 @@ public class ChallengeAnime : MonoBehaviour
         {
             this.m_anime = AnimatorHelper.Get(this.m_animeMain);
         }
-        // Out blocks input from the moment it starts and releases it only if it interrupts a
-        // running animation.
-        if (stateName == "Out")
-        {
-            AppUICollider.On();
-        }
         // Interrupting a running animation re-enables input, so a half-finished In cannot leave
         // the UI locked.
         if (this.m_anime.IsPlay)
         {
             this.m_anime.Stop();
             AppUICollider.Off();
+        }
+        // Out blocks input from the moment it starts, after any interrupted animation's release.
+        if (stateName == "Out")
+        {
+            AppUICollider.On();
         }
         GameObjectDelegate gameObjectDelegate = delegate(GameObject go)
         {

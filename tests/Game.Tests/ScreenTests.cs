@@ -511,6 +511,30 @@ public class ScreenTests : IDisposable
 		EngineLoop.RunFrame();
 		EngineLoop.RunFrame();
 		Assert.Equal("00:10", main.Ui.top.time.label.text);
+	}
+
+	[Fact]
+	public void ChallengeKeepsInputBlockedWhileLeavingDuringItsIn()
+	{
+		// The texts the screen shows (left empty), the persistent menu DownloadLong made, and the screen's prefab.
+		TestData.AddStrings(FixedStringAppCategory.ID.Challenge, (int[])Enum.GetValuesAsUnderlyingType(typeof(FixedStringAppStringChallenge.ID)));
+		MenuPrefabs();
+		Prefab("Prefab/UI/Challenge/Challenge.prefab", typeof(ChallengeMain)).gameObject.layer = AppUIManager.GetLayer(App.UI.Main);
+		StartApp(() =>
+		{
+			// No tasks; the screen's tutorial seen.
+			SysMaster.Instance.m_task_daily = new Comm.Core.Api.GenericObjects.Master.MTaskDaily.MTaskDailyObject[0];
+			SysMaster.Instance.m_task_weekly = new Comm.Core.Api.GenericObjects.Master.MTaskWeekly.MTaskWeeklyObject[0];
+			SysMaster.Instance.m_task_limited = new Comm.Core.Api.GenericObjects.Master.MTaskLimited.MTaskLimitedObject[0];
+			SysUser.Instance.scene_tutorial_id = 1L << (int)TutorialData.TutorialSubDef.ScreenType.Challenge;
+			StaticMenuObject();
+			AppSceneManager.Next(AppScreen.ScreenType.Mypage_Mission_Daily);
+		});
+		Run(() => AppSceneChallenge.Instance != null && AppSceneChallenge.Instance.m_challengeMain != null && !AppUICollider.IsOn);
+
+		// Leaving the screen while its In still plays: the Out runs with input blocked.
+		AppSceneChallenge.EndScreen(null);
+		Assert.True(AppUICollider.IsOn);
 		NoException();
 	}
 
