@@ -72,14 +72,17 @@ public class UITransformTransition : MonoBehaviour {
         // reach the end state.
         UIEventListener.Get(m_cardObj).onClick += (GameObject go) =>
          {
-             m_proc.Func += () =>
+             Action step = null;
+             step = () =>
              {
+                 m_proc.Func -= step;
                  moveRange += 0.1f;
                  if (moveRange >= 1.0f)
                  {
                      moveRange = 1.0f;
                  }
              };
+             m_proc.Func += step;
          };
     }
 

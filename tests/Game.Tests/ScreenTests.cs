@@ -553,6 +553,24 @@ public class ScreenTests : IDisposable
 		Assert.False(AppUICollider.IsOn);
 	}
 
+	[Fact]
+	public void CardZoomTransitionStepsOncePerTap()
+	{
+		// The zoomed card as UIDialogCardDetailZoom sets it up: its picture is its second child.
+		var card = new GameObject("Card");
+		new GameObject("Frame").transform.parent = card.transform;
+		new GameObject("Picture").AddComponent<UITexture>().transform.parent = card.transform;
+		var transition = card.AddComponent<UITransformTransition>();
+		transition.OnInit();
+
+		// One tap is one step, however many frames pass.
+		UIEventListener.Get(card).onClick(card);
+		for (int i = 0; i < 5; i++)
+			EngineLoop.RunFrame();
+		Assert.Equal(0.1f, transition.MoveRange);
+		NoException();
+	}
+
 	/// <summary>The manifest a start downloads, listing these files, and the files as their download leaves them (empty).</summary>
 	static void Manifest(params string[] paths)
 	{
