@@ -43,7 +43,7 @@ namespace Flux
 		{
 			if (MonoSingleton<FluxManager>.Instance != null)
 			{
-				m_anime = new Animator();
+				m_anime = Owner.GetComponent<Animator>();
 			}
 		}
 
