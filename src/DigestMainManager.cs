@@ -503,7 +503,7 @@ public class DigestMainManager : BaseFluxManager<DigestMainManager>
 	private void sequence04Play()
 	{
 		// 参照置き換え
-		m_digestMain.DigestGetScore02.setScoreSprite(AppScene<AppSceneDigestMain>.Instance.score05);
+		m_digestMain.DigestGetScore03.setScoreSprite(AppScene<AppSceneDigestMain>.Instance.score05);
 		m_digestMain.DigestGetScore02.setScoreSprite(AppScene<AppSceneDigestMain>.Instance.score04);
 
 		// トレジャー
