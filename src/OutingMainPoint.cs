@@ -152,7 +152,10 @@ public class OutingMainPoint : MonoBehaviour
         if (nowPoint == afterPoint)
         {
             // 色変え
-            m_numPlusPt.SetColorContainer(1);
+            if (m_numPlusPt.m_table != null)
+            {
+                m_numPlusPt.SetColorContainer(1);
+            }
             m_isPointEffect = false;
             yield break;
         }
@@ -178,13 +181,19 @@ public class OutingMainPoint : MonoBehaviour
             long _minus = getPoint - _updateValue;
             long _plus = nowPoint + _updateValue;
             setPointSprite(m_numPt, _plus);        // 配置
-            setPointSprite(m_numPlusPt, _minus);
+            if (m_numPlusPt.m_table != null)
+            {
+                setPointSprite(m_numPlusPt, _minus);
+            }
 
             // _timeCurrent is clamped to _time, so the value is getPoint on the last frame and this
             // exit is always taken.
             if (_updateValue >= getPoint)
             {
-                m_numPlusPt.SetColorContainer(1);
+                if (m_numPlusPt.m_table != null)
+                {
+                    m_numPlusPt.SetColorContainer(1);
+                }
                 break;
             }
             else

@@ -571,6 +571,30 @@ public class ScreenTests : IDisposable
 		NoException();
 	}
 
+	[Fact]
+	public void OutingPointCountsUpWithoutTheBonusTableAndStopsItsSound()
+	{
+		// The outing screen's result sheet, which holds the count-up's looping sound "1".
+		string acb = SoundTests.PlaceSheet(SysSound.GeResultSe().cueSheetPath);
+		new GameObject("Resource").AddComponent<AppSaveDataManager>();
+		var sheets = new GameObject("App").AddComponent<AppCueSheetManager>();
+		var scene = new GameObject("Scene").AddComponent<AppSceneOutingMain>();
+		scene.appCueSheetResult = sheets.addCueSheetList(SysSound.GeResultSe().cueSheetName, false, SysSound.GeResultSe().cueSheetPath, null);
+		// A point display whose bonus table the scene leaves unassigned, as SetPoint allows; 1000 points gain 300.
+		var prefab = (OutingMainPoint)Prefab("Prefab/UI/OutingMain/OutingMainPoint", typeof(OutingMainPoint));
+		Get<OutingMainPoint.NumPlusPt>(prefab, "m_numPlusPt").m_table = null;
+		var point = UnityEngine.Object.Instantiate(prefab);
+		point.StartCoroutine(point.PointEffect(300, 1000, 1300));
+		Run(() => scene.appCueSheetResult.getCueState("1") == CriAtomExPlayback.Status.Playing);
+
+		// The count-up ends on the new total, with its sound stopped.
+		Run(() => !point.IsPointEffect);
+		Assert.Equal(CriAtomExPlayback.Status.Removed, scene.appCueSheetResult.getCueState("1"));
+		Assert.Equal("Num_Coin_3", Get<OutingMainPoint.NumPt>(point, "m_numPt").m_numList[2].spriteName);
+		NoException();
+		File.Delete(acb);
+	}
+
 	/// <summary>The manifest a start downloads, listing these files, and the files as their download leaves them (empty).</summary>
 	static void Manifest(params string[] paths)
 	{
